@@ -1,0 +1,55 @@
+using System.Runtime.InteropServices;
+
+namespace InteropDalralioDom
+{
+    /// <summary>
+    /// Member order matches the type library vtable; keep the layout when editing.
+    /// </summary>
+    [ComImport]
+    [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    [Guid("571421A9-3015-11D5-B40D-00104B091E6B")]
+    public interface IPollingGroup : IDomBaseObject
+    {
+
+        [DispId(536870924)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        IDomBase GetObject([In][MarshalAs(UnmanagedType.BStr)] string Path);
+
+        [DispId(536870925)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        string get_Path([In][MarshalAs(UnmanagedType.Interface)] IDomBase Parent = null);
+
+        [DispId(536870926)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        string Format([In][MarshalAs(UnmanagedType.BStr)] string Format = "");
+
+        [DispId(536870922)]
+        bool Predicate([In][MarshalAs(UnmanagedType.BStr)] string Expression);
+
+        [DispId(536870939)]
+        [return: MarshalAs(UnmanagedType.IUnknown)]
+        object get_Service([In][MarshalAs(UnmanagedType.BStr)] string Service);
+
+        [DispId(536870941)]
+        [return: MarshalAs(UnmanagedType.Struct)]
+        object get_UserData([In][MarshalAs(UnmanagedType.BStr)] string Key);
+
+        [DispId(536870941)]
+        void set_UserData([In][MarshalAs(UnmanagedType.BStr)] string Key, [In][MarshalAs(UnmanagedType.Struct)] object pVal);
+
+        /// <summary>
+        /// Delete shares DispId 536870923 with the product program interface.
+        /// </summary>
+        [DispId(536870923)]
+        void Delete();
+
+        /// <summary>
+        /// Returns a related object looked up by Name as the base IDomBase type; callers cast to
+        /// the concrete interface.
+        /// </summary>
+        [DispId(536870938)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        IDomBase get_RelatedObject([In][MarshalAs(UnmanagedType.BStr)] string Name);
+    }
+
+}

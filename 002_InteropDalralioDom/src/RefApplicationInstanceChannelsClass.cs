@@ -1,0 +1,91 @@
+using InteropDalralioDom;
+
+namespace InteropDalralioDom {
+    using System;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+    using System.Collections;
+    
+    
+    /// <summary>
+    /// COM import of the application instance channels collection. Every extern binds through its
+    /// DispId and interface slot, so DispIds and member order must match the type library.
+    /// </summary>
+    [ClassInterface(ClassInterfaceType.None)]
+    [Guid("DB279818-3FCF-4104-9C3D-65AE6EC0B8D2")]
+    [ComImport()]
+    public class RefApplicationInstanceChannelsClass : IRefApplicationInstanceChannels, RefApplicationInstanceChannels {
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        [DispId(536870924)]
+        public virtual extern IDomBase GetObject([In()] [MarshalAs(UnmanagedType.BStr)] string Path);
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [SpecialName]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        [DispId(536870925)]
+        public virtual extern string get_Path([In()] [MarshalAs(UnmanagedType.Interface)] IDomBase Parent = null);
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        [DispId(536870926)]
+        public virtual extern string Format([In()] [MarshalAs(UnmanagedType.BStr)] string Format = "");
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(536870922)]
+        public virtual extern bool Predicate([In()] [MarshalAs(UnmanagedType.BStr)] string Expression);
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [SpecialName]
+        [return: MarshalAs(UnmanagedType.IUnknown)]
+        [DispId(536870939)]
+        public virtual extern object get_Service([In()] [MarshalAs(UnmanagedType.BStr)] string Service);
+        
+        /// <summary>
+        /// Shares DispId 536870941 with set_UserData because the two form one keyed property.
+        /// Values cross as VARIANT.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [SpecialName]
+        [return: MarshalAs(UnmanagedType.Struct)]
+        [DispId(536870941)]
+        public virtual extern object get_UserData([In()] [MarshalAs(UnmanagedType.BStr)] string Key);
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [SpecialName]
+        [DispId(536870941)]
+        public virtual extern void set_UserData([In()] [MarshalAs(UnmanagedType.BStr)] string Key, [In()] [MarshalAs(UnmanagedType.Struct)] object pVal);
+        
+        /// <summary>
+        /// DispId -4 is the enumerator. The custom marshaler adapts IEnumVARIANT to IEnumerator so
+        /// foreach works.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=1.0.5000.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
+        [DispId(-4)]
+        [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
+        public virtual extern IEnumerator GetEnumerator();
+        
+        /// <summary>
+        /// Hidden indexer that returns the base interface type. The typed get_Item below is the
+        /// default member.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [SpecialName]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        [DispId(537329668)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
+        public virtual extern IDomBaseObject get__Item([In()] [MarshalAs(UnmanagedType.Struct)] object Index);
+        
+        /// <summary>
+        /// DispId 0 makes this the default indexed member. Index is a VARIANT, so the accepted key
+        /// types depend on the server.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [SpecialName]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        [DispId(0)]
+        public virtual extern ApplicationInstanceChannel get_Item([In()] [MarshalAs(UnmanagedType.Struct)] object Index);
+    }
+}
