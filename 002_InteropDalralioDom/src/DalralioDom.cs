@@ -250,7 +250,7 @@ namespace InteropDalralioDom {
     [TypeLibType(4176)]
     [Guid("571421A2-3015-11D5-B40D-00104B091E6B")]
     [ComImport()]
-    public interface IProject : IDomBaseObject {
+    public partial interface IProject : IDomBaseObject {
         
         [DispId(536870924)]
         [return: MarshalAs(UnmanagedType.Interface)]

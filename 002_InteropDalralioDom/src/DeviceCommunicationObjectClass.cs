@@ -9,7 +9,7 @@ namespace InteropDalralioDom {
     [ComImport]
     [GuidAttribute("5714220C-3015-11D5-B40D-00104B091E6B")]
     [ClassInterfaceAttribute(ClassInterfaceType.None)]
-    public class DeviceCommunicationObjectClass : IDeviceCommunicationObject, DeviceCommunicationObject {
+    public partial class DeviceCommunicationObjectClass : IDeviceCommunicationObject, DeviceCommunicationObject {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(536870924)]
         [return: MarshalAs(UnmanagedType.Interface)]

@@ -9,7 +9,7 @@ namespace InteropDalralioDom {
     [ComImport]
     [GuidAttribute("5714220E-3015-11D5-B40D-00104B091E6B")]
     [ClassInterfaceAttribute(ClassInterfaceType.None)]
-    public class DeviceParameterClass : IDeviceParameter, DeviceParameter {
+    public partial class DeviceParameterClass : IDeviceParameter, DeviceParameter {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(536870924)]
         [return: MarshalAs(UnmanagedType.Interface)]

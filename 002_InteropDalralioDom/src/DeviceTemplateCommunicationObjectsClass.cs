@@ -10,7 +10,7 @@ namespace InteropDalralioDom
     /// DeviceTemplateCommunicationObjectsClass
     /// </summary>
     [ClassInterface(ClassInterfaceType.None), Guid("5714224E-3015-11D5-B40D-00104B091E6B"), ComImport]
-    public class DeviceTemplateCommunicationObjectsClass : IDeviceTemplateCommunicationObjects, DeviceTemplateCommunicationObjects
+    public partial class DeviceTemplateCommunicationObjectsClass : IDeviceTemplateCommunicationObjects, DeviceTemplateCommunicationObjects
     {
         // Methods 
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x2000000C)]

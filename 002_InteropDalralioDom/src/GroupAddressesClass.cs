@@ -10,7 +10,7 @@ namespace InteropDalralioDom
     /// exposes adding.
     /// </summary>
     [ClassInterface(ClassInterfaceType.None), ComImport, Guid("57142244-3015-11D5-B40D-00104B091E6B")]
-    public class GroupAddressesClass : IGroupAddresses, GroupAddresses
+    public partial class GroupAddressesClass : IGroupAddresses, GroupAddresses
     {
         [return: MarshalAs(UnmanagedType.Interface)]
         [DispId(0x2000000c)]

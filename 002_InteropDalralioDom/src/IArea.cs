@@ -10,7 +10,7 @@ namespace InteropDalralioDom
     /// members.
     /// </summary>
     [ComImport, Guid("571421AB-3015-11D5-B40D-00104B091E6B"), TypeLibType((short) 0x1050)]
-    public interface IArea : IDomBaseObject
+    public partial interface IArea : IDomBaseObject
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x2000000c)]
         [return: MarshalAs(UnmanagedType.Interface)]

@@ -13,7 +13,7 @@ namespace InteropDalralioDom
     [Guid("571421DE-3015-11D5-B40D-00104B091E6B")]
     [ComImport]
     [TypeLibType(4176)]
-    public interface IAreas : IDomBasePrimaryCollection
+    public partial interface IAreas : IDomBasePrimaryCollection
     {
         [DispId(536870924)]
         [MethodImpl(MethodImplOptions.InternalCall)]

@@ -11,7 +11,7 @@ namespace InteropDalralioDom
     [Guid("571421A5-3015-11D5-B40D-00104B091E6B")]
     [ComImport]
     [TypeLibType(4176)]
-    public interface IAssociation : IDomBaseObject
+    public partial interface IAssociation : IDomBaseObject
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(536870924)]

@@ -12,7 +12,7 @@ namespace InteropDalralioDom
     [TypeLibType(4176)]
     [Guid("571421D2-3015-11D5-B40D-00104B091E6B")]
     [ComImport]
-    public interface IAssociations : IDomBasePrimaryCollection
+    public partial interface IAssociations : IDomBasePrimaryCollection
     {
         [DispId(536870924)]
         [MethodImpl(MethodImplOptions.InternalCall)]

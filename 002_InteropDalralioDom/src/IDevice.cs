@@ -7,7 +7,7 @@ namespace InteropDalralioDom
     [ComImport()]
     [Guid("571421A3-3015-11D5-B40D-00104B091E6B")]
     [TypeLibType((short)4176)]
-    public interface IDevice : IDomBaseObject
+    public partial interface IDevice : IDomBaseObject
     {
         [DispId(536870924)]
         [MethodImpl(MethodImplOptions.InternalCall)]

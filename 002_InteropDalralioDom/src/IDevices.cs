@@ -12,7 +12,7 @@ namespace InteropDalralioDom
     [Guid("571421D0-3015-11D5-B40D-00104B091E6B")]
     [TypeLibType(4176)]
 
-    public interface IDevices : IDomBasePrimaryCollection
+    public partial interface IDevices : IDomBasePrimaryCollection
     {
         [DispId(536870924)]
         [return: MarshalAs(UnmanagedType.Interface)]

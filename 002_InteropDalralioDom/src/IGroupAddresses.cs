@@ -12,7 +12,7 @@ namespace InteropDalralioDom
 	/// </summary>
 	[Guid("571421DC-3015-11D5-B40D-00104B091E6B")]
 	[ComImport, TypeLibType((short)4176)]
-	public interface IGroupAddresses : IDomBasePrimaryCollection
+	public partial interface IGroupAddresses : IDomBasePrimaryCollection
 	{
 		[DispId(536870924), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		[return: MarshalAs(UnmanagedType.Interface)]

@@ -11,7 +11,7 @@ namespace InteropDalralioDom;
 [Guid("571421AD-3015-11D5-B40D-00104B091E6B")]
 [ComImport]
 [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
-public interface IMiddleGroup : IDomBaseObject
+public partial interface IMiddleGroup : IDomBaseObject
 {
 	[DispId(536870924)]
 	[MethodImpl(MethodImplOptions.InternalCall)]

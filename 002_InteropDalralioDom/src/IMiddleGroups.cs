@@ -12,7 +12,7 @@ namespace InteropDalralioDom;
 [Guid("571421DB-3015-11D5-B40D-00104B091E6B")]
 [ComImport]
 [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
-public interface IMiddleGroups : IDomBasePrimaryCollection
+public partial interface IMiddleGroups : IDomBasePrimaryCollection
 {
 	[return: MarshalAs(UnmanagedType.Interface)]
 	[DispId(536870924)]

@@ -9,7 +9,7 @@ namespace InteropDalralioDom
   /// and attribute order is irrelevant.
   /// </summary>
   [ComImport, Guid("571421A8-3015-11D5-B40D-00104B091E6B"), TypeLibType((short) 4176)]
-  public interface IProjectPart : IDomBaseObject
+  public partial interface IProjectPart : IDomBaseObject
   {
     /// <summary>
     /// These repeated base members occupy the first vtable slots. Keep them ahead of the

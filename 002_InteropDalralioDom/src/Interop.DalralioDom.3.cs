@@ -115,7 +115,7 @@ namespace InteropDalralioDom
 	[System.Runtime.InteropServices.ComImport]
 	[System.Runtime.InteropServices.GuidAttribute("57142233-3015-11D5-B40D-00104B091E6B")]
 	[System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
-	public class UIParameterClass : IUIParameter, UIParameter
+	public partial class UIParameterClass : IUIParameter, UIParameter
 	{
 		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		[System.Runtime.InteropServices.DispIdAttribute(536870924)]
@@ -362,24 +362,19 @@ namespace InteropDalralioDom
 	/// The event handler delegates are hidden from COM. Each signature must match its event method
 	/// parameter for parameter, or hooking the event fails at runtime.
 	/// </summary>
-	[System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
 	[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 	public delegate void _IDomObjectChangeEvent_OnAddItemEventHandler([System.Runtime.InteropServices.InAttribute] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] IDomBaseCollection Collection, [System.Runtime.InteropServices.InAttribute] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] IDomBaseObject Item);
 
 	[System.Runtime.InteropServices.ComVisibleAttribute(false)]
-	[System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
 	public delegate void _IDomObjectChangeEvent_OnDeleteItemEventHandler([System.Runtime.InteropServices.InAttribute] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] IDomBasePrimaryCollection Collection, [System.Runtime.InteropServices.InAttribute] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] IDomBaseObject Item);
 
-	[System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
 	[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 	public delegate void _IDomObjectChangeEvent_OnInsertItemEventHandler([System.Runtime.InteropServices.InAttribute] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] IDomBasePrimaryCollection Collection, [System.Runtime.InteropServices.InAttribute] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] IDomBaseObject Item);
 
 	[System.Runtime.InteropServices.ComVisibleAttribute(false)]
-	[System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
 	public delegate void _IDomObjectChangeEvent_OnPropertyChangedEventHandler([System.Runtime.InteropServices.InAttribute] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] IDomBase Object, [System.Runtime.InteropServices.InAttribute] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string prop, [System.Runtime.InteropServices.InAttribute] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Struct)] object OldValue, [System.Runtime.InteropServices.InAttribute] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Struct)] object NewValue);
 
 	[System.Runtime.InteropServices.ComVisibleAttribute(false)]
-	[System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
 	public delegate void _IDomObjectChangeEvent_OnRemoveItemEventHandler([System.Runtime.InteropServices.InAttribute] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] IDomBaseCollection Collection, [System.Runtime.InteropServices.InAttribute] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] IDomBaseObject Item);
 
 	/// <summary>

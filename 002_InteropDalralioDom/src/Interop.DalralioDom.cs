@@ -159,7 +159,7 @@ namespace InteropDalralioDom
     [Guid("57142248-3015-11D5-B40D-00104B091E6B")]
     [ClassInterface(ClassInterfaceType.None)]
     [ComImport]
-    public class AllGroupAddressesClass : IAllGroupAddresses, AllGroupAddresses
+    public partial class AllGroupAddressesClass : IAllGroupAddresses, AllGroupAddresses
     {
         // Methods
         [DispId(0x2000000C), MethodImpl(MethodImplOptions.InternalCall)]

@@ -267,7 +267,6 @@ namespace InteropDalralioDom
 
 		public void Dispose()
 		{
-			Finalize();
 			GC.SuppressFinalize(this);
 		}
 	}

@@ -442,7 +442,7 @@ namespace InteropDalralioDom
     [ClassInterface((short)0)]
     [ComImport]
     [Guid("5714220B-3015-11D5-B40D-00104B091E6B")]
-    public class DeviceClass : IDevice, Device
+    public partial class DeviceClass : IDevice, Device
     {
         #region Methods
 

@@ -192,7 +192,7 @@ namespace InteropDalralioDom {
     [Guid("57142214-3015-11D5-B40D-00104B091E6B")]
     [ComImport]
     [ClassInterface(ClassInterfaceType.None)]
-    public class GroupAddressClass : IGroupAddress, GroupAddress {
+    public partial class GroupAddressClass : IGroupAddress, GroupAddress {
         [DispId(0x2000000C)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]

@@ -184,7 +184,7 @@ namespace InteropDalralioDom
 	[System.Runtime.InteropServices.ComImport()]
 	[System.Runtime.InteropServices.Guid("571421E0-3015-11D5-B40D-00104B091E6B")]
 	[System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden | System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
-	public interface IAllGroupAddresses : InteropDalralioDom.IDomBaseCollection
+	public partial interface IAllGroupAddresses : InteropDalralioDom.IDomBaseCollection
 	{
 		#region Methods
 

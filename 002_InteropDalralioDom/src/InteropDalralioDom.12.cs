@@ -89,7 +89,7 @@ namespace InteropDalralioDom
 	}
 
 	[Guid("571421C7-3015-11D5-B40D-00104B091E6B"), TypeLibType(4176), ComImport]
-	public interface IApplicationProgram : IDomBaseObject
+	public partial interface IApplicationProgram : IDomBaseObject
 	{
 		[DispId(536870924), MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)]
 		new IDomBase GetObject([In, MarshalAs(UnmanagedType.BStr)] string Path);

@@ -174,7 +174,7 @@ namespace InteropDalralioDom
     [Guid("571421A4-3015-11D5-B40D-00104B091E6B")]
     [InterfaceType(ComInterfaceType.InterfaceIsDual)]
     [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
-    public interface IDeviceCommunicationObject : IDomBaseObject
+    public partial interface IDeviceCommunicationObject : IDomBaseObject
     {
         [DispId(0x2000000c)]
         [return: MarshalAs(UnmanagedType.Interface)]
@@ -304,7 +304,7 @@ namespace InteropDalralioDom
     [Guid("571421A6-3015-11D5-B40D-00104B091E6B")]
     [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [InterfaceType(ComInterfaceType.InterfaceIsDual)]
-    public interface IDeviceParameter : IDomBaseObject
+    public partial interface IDeviceParameter : IDomBaseObject
     {
         [return: MarshalAs(UnmanagedType.Interface)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]

@@ -80,7 +80,7 @@ namespace InteropDalralioDom {
     /// Summary description for IDomRoot.
     /// </summary>
     [ComImport, Guid("51A5FD4C-A8D6-11D4-B36F-00104B091E6B"), TypeLibType(((short)4176))]
-    public interface IDomRoot : IDomBaseObject {
+    public partial interface IDomRoot : IDomBaseObject {
         [DispId(0x2000000c)]
         [return: MarshalAs(UnmanagedType.Interface)]
         IDomBase GetObject([In, MarshalAs(UnmanagedType.BStr)] string Path);

@@ -147,7 +147,7 @@ namespace InteropDalralioDom
   /// This has the same member layout as IEibDataSubtype, and the same vtable ordering rule applies.
   /// </summary>
   [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible), ComImport, Guid("571421C4-3015-11D5-B40D-00104B091E6B")]
-  public interface IEibDataType : IDomBaseObject
+  public partial interface IEibDataType : IDomBaseObject
   {
     [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x2000000c)]
     [return: MarshalAs(UnmanagedType.Interface)]
@@ -228,7 +228,7 @@ namespace InteropDalralioDom
   /// stay in base vtable order.
   /// </summary>
   [Guid("571421C0-3015-11D5-B40D-00104B091E6B"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible), ComImport]
-  public interface IEiba : IDomBaseObject
+  public partial interface IEiba : IDomBaseObject
   {
     [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x2000000c)]
     [return: MarshalAs(UnmanagedType.Interface)]

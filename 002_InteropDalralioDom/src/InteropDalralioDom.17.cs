@@ -79,7 +79,7 @@ namespace InteropDalralioDom
         IDomBase get_RelatedObject([In, MarshalAs(UnmanagedType.BStr)] string Name);
     }
     [ComImport, TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), Guid("571421AC-3015-11D5-B40D-00104B091E6B")]
-    public interface IGroupAddress : IDomBaseObject
+    public partial interface IGroupAddress : IDomBaseObject
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(536870924)]

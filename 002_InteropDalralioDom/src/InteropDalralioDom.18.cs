@@ -258,7 +258,7 @@ namespace InteropDalralioDom
 	[Guid("571421AA-3015-11D5-B40D-00104B091E6B")]
 	[TypeLibType(4176)]
 	[ComImport]
-	public interface ILine : IDomBaseObject
+	public partial interface ILine : IDomBaseObject
 	{
 		[DispId(536870924)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
@@ -314,7 +314,7 @@ namespace InteropDalralioDom
 	[Guid("571421D9-3015-11D5-B40D-00104B091E6B")]
 	[ComImport]
 	[TypeLibType(4176)]
-	public interface ILines : IDomBasePrimaryCollection
+	public partial interface ILines : IDomBasePrimaryCollection
 	{
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(536870924)]

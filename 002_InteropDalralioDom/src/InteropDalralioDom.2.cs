@@ -135,7 +135,7 @@ namespace InteropDalralioDom
     /// get_RelatedObject. The members it shares with the collections keep the same DispIds.
     /// </summary>
     [Guid("57142213-3015-11D5-B40D-00104B091E6B"), ComImport, ClassInterface(ClassInterfaceType.None)]
-    public class AreaClass : IArea, Area
+    public partial class AreaClass : IArea, Area
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x2000000C)]
         [return: MarshalAs(UnmanagedType.Interface)]
@@ -172,7 +172,7 @@ namespace InteropDalralioDom
     /// Add takes an address before the name.
     /// </summary>
     [Guid("57142246-3015-11D5-B40D-00104B091E6B"), ClassInterface(ClassInterfaceType.None), ComImport]
-    public class AreasClass : IAreas, Areas
+    public partial class AreasClass : IAreas, Areas
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x2000000C)]
         [return: MarshalAs(UnmanagedType.Interface)]

@@ -337,7 +337,7 @@ namespace InteropDalralioDom {
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.Guid("5714220A-3015-11D5-B40D-00104B091E6B")]
-    public class ProjectClass : IProject, Project {
+    public partial class ProjectClass : IProject, Project {
         
         [System.Runtime.InteropServices.DispId(536870924)]
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]

@@ -7,7 +7,7 @@ namespace InteropDalralioDom
 	// Coclasses
 	[Guid("5714220D-3015-11D5-B40D-00104B091E6B"), ClassInterface(ClassInterfaceType.None)]
 	[ComImport]
-	public class AssociationClass : IAssociation, Association
+	public partial class AssociationClass : IAssociation, Association
 	{
 		/// <summary>
 		/// Path is sent as a BSTR and resolved by the component. The result is the generic IDomBase
@@ -192,7 +192,7 @@ namespace InteropDalralioDom
 
 	[Guid("5714223A-3015-11D5-B40D-00104B091E6B"), ClassInterface(ClassInterfaceType.None)]
 	[ComImport]
-	public class AssociationsClass : IAssociations, Associations
+	public partial class AssociationsClass : IAssociations, Associations
 	{
 		[DispId(536870924), MethodImpl(MethodImplOptions.InternalCall)]
 		[return: MarshalAs(UnmanagedType.Interface)]

@@ -15,7 +15,7 @@ namespace InteropDalralioDom
 	[ComImport,
 		ClassInterface(ClassInterfaceType.None),
 		Guid("5812421D-D6FC-4C88-9CD7-B4AA9515CE0A")]
-	public class ChannelDatapointsClass : IChannelDatapoints, ChannelDatapoints
+	public partial class ChannelDatapointsClass : IChannelDatapoints, ChannelDatapoints
 	{
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(536870924)]
@@ -174,7 +174,7 @@ namespace InteropDalralioDom
 	[ComImport,
 		ClassInterface(ClassInterfaceType.None),
 		Guid("6065206A-34F4-4918-B062-E8FB6CBC31CC")]
-	public class ChannelInstanceParametersClass : IChannelInstanceParameters, ChannelInstanceParameters
+	public partial class ChannelInstanceParametersClass : IChannelInstanceParameters, ChannelInstanceParameters
 	{
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(536870924)]
@@ -297,7 +297,7 @@ namespace InteropDalralioDom
 	[ComImport,
 		ClassInterface(ClassInterfaceType.None),
 		Guid("932B5740-3FC9-43D8-8B5A-6D4CC5F2A7E0")]
-	public class ChannelParametersClass : IChannelParameters, ChannelParameters
+	public partial class ChannelParametersClass : IChannelParameters, ChannelParameters
 	{
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(536870924)]

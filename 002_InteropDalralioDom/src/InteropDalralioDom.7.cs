@@ -95,7 +95,7 @@ namespace InteropDalralioDom
     [ClassInterface(ClassInterfaceType.None)]
     [Guid("57142230-3015-11D5-B40D-00104B091E6B")]
     [ComImport]
-    public class CommunicationObjectClass : ICommunicationObject, CommunicationObject
+    public partial class CommunicationObjectClass : ICommunicationObject, CommunicationObject
     {
         [DispId(0x2000000C)]
         public extern virtual IDomBase GetObject([In, MarshalAs(UnmanagedType.BStr)] string Path);

@@ -276,7 +276,7 @@ namespace InteropDalralioDom
     /// component's type library, or late-bound calls will reach the wrong member or fail.
     /// </summary>
     [ComImport, GuidAttribute("57142228-3015-11D5-B40D-00104B091E6B"), ClassInterface(ClassInterfaceType.None)]
-    public class EibaClass : IEiba, Eiba
+    public partial class EibaClass : IEiba, Eiba
     {
         // Methods
         [DispId(536870923), MethodImpl(MethodImplOptions.InternalCall)]
@@ -387,7 +387,7 @@ namespace InteropDalralioDom
     /// Count, Item or enumerator.
     /// </summary>
     [ComImport, GuidAttribute("5714222C-3015-11D5-B40D-00104B091E6B"), ClassInterface(ClassInterfaceType.None)]
-    public class EibDataTypeClass : IEibDataType, EibDataType
+    public partial class EibDataTypeClass : IEibDataType, EibDataType
     {
         // Methods
         [MethodImpl(MethodImplOptions.InternalCall), DispId(536870924)][return: MarshalAs(UnmanagedType.Interface)]

@@ -87,7 +87,7 @@ namespace InteropDalralioDom
     /// Delete, related objects and named string attributes.
     /// </summary>
     [ClassInterface(ClassInterfaceType.None), Guid("5714222F-3015-11D5-B40D-00104B091E6B"), ComImport]
-    public class ApplicationProgramClass : IApplicationProgram, ApplicationProgram
+    public partial class ApplicationProgramClass : IApplicationProgram, ApplicationProgram
     {
         [DispId(0x2000000c)]
         [return: MarshalAs(UnmanagedType.Interface)]

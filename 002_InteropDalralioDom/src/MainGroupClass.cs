@@ -13,7 +13,7 @@ namespace InteropDalralioDom
 	[ComImport]
 	[Guid("57142216-3015-11D5-B40D-00104B091E6B")]
 	[ClassInterface(ClassInterfaceType.None)]
-	public class MainGroupClass : IMainGroup, MainGroup {
+	public partial class MainGroupClass : IMainGroup, MainGroup {
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(536870924)]
 		[return: MarshalAs(UnmanagedType.Interface)]

@@ -14,7 +14,7 @@ namespace InteropDalralioDom
 	[ComImport]
 	[Guid("57142247-3015-11D5-B40D-00104B091E6B")]
 	[ClassInterface(ClassInterfaceType.None)]
-	public class MainGroupsClass : IMainGroups, MainGroups {
+	public partial class MainGroupsClass : IMainGroups, MainGroups {
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(536870924)]
 		[return: MarshalAs(UnmanagedType.Interface)]

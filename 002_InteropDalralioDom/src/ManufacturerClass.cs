@@ -12,7 +12,7 @@ namespace InteropDalralioDom
 	[ComImport]
 	[Guid("57142218-3015-11D5-B40D-00104B091E6B")]
 	[ClassInterface(ClassInterfaceType.None)]
-	public class ManufacturerClass : IManufacturer, Manufacturer {
+	public partial class ManufacturerClass : IManufacturer, Manufacturer {
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(536870924)]
 		[return: MarshalAs(UnmanagedType.Interface)]

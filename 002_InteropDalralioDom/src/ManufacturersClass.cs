@@ -13,7 +13,7 @@ namespace InteropDalralioDom
 	[ComImport]
 	[ClassInterface(ClassInterfaceType.None)]
 	[Guid("5714224B-3015-11D5-B40D-00104B091E6B")]
-	public class ManufacturersClass : IManufacturers, Manufacturers {
+	public partial class ManufacturersClass : IManufacturers, Manufacturers {
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(536870924)]
 		[return: MarshalAs(UnmanagedType.Interface)]

@@ -8,7 +8,7 @@ namespace InteropDalralioDom
     /// members only through IProjectPart and ProjectPart.
     /// </summary>
     [ComImport, ClassInterface(ClassInterfaceType.None), Guid("57142210-3015-11D5-B40D-00104B091E6B")]
-    public class ProjectPartClass : IProjectPart, ProjectPart
+    public partial class ProjectPartClass : IProjectPart, ProjectPart
     {
         [DispId(0x2000000c), MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]

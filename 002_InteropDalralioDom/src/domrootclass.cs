@@ -13,7 +13,7 @@ namespace InteropDalralioDom
 	[Guid("6039BD3D-A8AC-11D4-B36F-00104B091E6B")]
 	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
 	[ClassInterface(ClassInterfaceType.None)]
-	public class DomRootClass : DomRoot, IDomRoot, _IDomObjectChangeEvent_Event
+	public partial class DomRootClass : DomRoot, IDomRoot, _IDomObjectChangeEvent_Event
 	{
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(536870924)]

@@ -50,7 +50,7 @@ namespace InteropDalralioDom {
 	[ComImport]
 	[Guid("571421CB-3015-11D5-B40D-00104B091E6B")]
 	[TypeLibType(4176)]
-	public interface IUIParameter : IDomBaseObject {
+	public partial interface IUIParameter : IDomBaseObject {
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(536870924)]
 		[return: MarshalAs(UnmanagedType.Interface)]
@@ -198,7 +198,7 @@ namespace InteropDalralioDom {
 	[ComImport]
 	[ClassInterface(ClassInterfaceType.None)]
 	[Guid("57142212-3015-11D5-B40D-00104B091E6B")]
-	public class LineClass : ILine, Line {
+	public partial class LineClass : ILine, Line {
 		/// <summary>
 		/// Members repeat the interface declarations with the same DispIds and marshaling; if they
 		/// differ, calls through the class and through the interface disagree.
@@ -258,7 +258,7 @@ namespace InteropDalralioDom {
 	[ComImport]
 	[Guid("57142241-3015-11D5-B40D-00104B091E6B")]
 	[ClassInterface(ClassInterfaceType.None)]
-	public class LinesClass : ILines, Lines {
+	public partial class LinesClass : ILines, Lines {
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(536870924)]
 		[return: MarshalAs(UnmanagedType.Interface)]

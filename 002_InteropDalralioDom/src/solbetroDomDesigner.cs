@@ -13,7 +13,7 @@ namespace InteropDalralioDom
     [ComImport()]
     [Guid("571421AE-3015-11D5-B40D-00104B091E6B")]
     [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible)]
-    public interface IMainGroup : IDomBaseObject {
+    public partial interface IMainGroup : IDomBaseObject {
     
         /// <summary>
         /// Path is marshalled as a BSTR; the result is the base interface and must be cast to the
@@ -83,7 +83,7 @@ namespace InteropDalralioDom
     [ComImport()]
     [Guid("571421DF-3015-11D5-B40D-00104B091E6B")]
     [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible)]
-    public interface IMainGroups : IDomBasePrimaryCollection {
+    public partial interface IMainGroups : IDomBasePrimaryCollection {
     
         [DispId(536870924)]
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -177,7 +177,7 @@ namespace InteropDalralioDom
     [ComImport()]
     [Guid("571421B0-3015-11D5-B40D-00104B091E6B")]
     [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible)]
-    public interface IManufacturer : IDomBaseObject {
+    public partial interface IManufacturer : IDomBaseObject {
     
         [DispId(536870924)]
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -229,7 +229,7 @@ namespace InteropDalralioDom
     [ComImport()]
     [Guid("571421E3-3015-11D5-B40D-00104B091E6B")]
     [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible)]
-    public interface IManufacturers : IDomBasePrimaryCollection {
+    public partial interface IManufacturers : IDomBasePrimaryCollection {
     
         [DispId(536870924)]
         [MethodImpl(MethodImplOptions.InternalCall)]
