@@ -14,6 +14,11 @@ namespace LogicTimeDefinitions
     /// </summary>
     public class ParameterDefinitions
     {
+        /// <summary>
+        /// The most inputs a logic gate (gatter) has: the templates go from 1 to 8 inputs.
+        /// </summary>
+        public static int s_max_GatterInputs = 8;
+
         public enum GateFilterTypes
         {
             FilterTypeTelegramsWithObjectValue0 = 0x00,
