@@ -3,7 +3,7 @@ using DownloadComponent.Parameter;
 using LogicTimeDefinitions;
 using LinkTypes=DownloadComponent.DownloadDefinitions.LinkTypes;
 using ObjectTypes=DownloadComponent.DownloadDefinitions.ObjectTypes;
-using SELDATROLogicInterfaces;
+using LSGLLogicInterfaces;
 
 namespace DownloadComponent.Reconstruction
 {
@@ -96,7 +96,7 @@ namespace DownloadComponent.Reconstruction
             IElement element = _parameterToElementMapping[externalInOutParameter] as IElement;
             // Only In and InOut objects feed into the diagram. Pure outputs are consumers, not
             // sources.
-            if (externalInOutParameter.ObjectType == ObjectTypes.In ||
+            if (externalInOutParameter.ObjectType == ObjectTypes.Input ||
                 externalInOutParameter.ObjectType == ObjectTypes.InOut)
             {
                 if (linkInfo.LinkType == LinkTypes.Object && linkInfo.LinkIndex == externalInOutParameter.ElementIndex)

@@ -1,7 +1,7 @@
 using System;
 using System.Collections;
 using ArgumentException=System.ArgumentException;
-using SELDATROLogicInterfaces;
+using LSGLLogicInterfaces;
 using LogicTimeDefinitions;
 
 namespace DownloadComponent.Reconstruction.Positioning
