@@ -28,7 +28,7 @@ namespace pelrivik.DownloadImageHelper
                     // Each native element is copied into a managed segment with its own buffers,
                     // so the native array stays owned by the caller.
                     IMAGE_SEGMENT nativeSegment = (IMAGE_SEGMENT)Marshal.PtrToStructure(
-                        new IntPtr(nativeSegments.pSegments.ToInt32() + i * Marshal.SizeOf(typeof(IMAGE_SEGMENT))), 
+                        new IntPtr(nativeSegments.pSegments.ToInt64() + i * Marshal.SizeOf(typeof(IMAGE_SEGMENT))), 
                         typeof(IMAGE_SEGMENT));
 					_segments.AddSegment(new ImageSegment(nativeSegment));
 				}
@@ -109,9 +109,7 @@ namespace pelrivik.DownloadImageHelper
                     IMAGE_SEGMENT converted = segment.AsNativeSegment;
 
 					int size = Marshal.SizeOf(typeof(IMAGE_SEGMENT));
-					// Pointer arithmetic goes through ToInt32, so addresses above the 32-bit range
-					// are truncated.
-					IntPtr pos = new IntPtr(nativeSegments.pSegments.ToInt32() + i * size);
+					IntPtr pos = new IntPtr(nativeSegments.pSegments.ToInt64() + i * size);
 					// Reads back the freshly allocated, uninitialised slot only to get a struct
 					// instance; every field that matters is then overwritten.
 					IMAGE_SEGMENT next = (IMAGE_SEGMENT) Marshal.PtrToStructure(pos, typeof(IMAGE_SEGMENT));
@@ -147,12 +145,12 @@ namespace pelrivik.DownloadImageHelper
                 // Layout: CLSID followed by Count * 16 bytes. For example, 3 procedures with a
                 // 16-byte CLSID give 16 + 48 = 64 bytes.
                 IntPtr baseAddress = Marshal.AllocHGlobal((int)(_procedures.Count * Procedure.MaxProcedureLength + Procedure.SizeofInterpreterCLSID));
-                IntPtr pos = new IntPtr(baseAddress.ToInt32());
+                IntPtr pos = new IntPtr(baseAddress.ToInt64());
 
                 // Only the first procedure's interpreter class is written; the others are assumed
                 // to match.
                 Marshal.Copy(((Procedure)_procedures[0]).InterpreterClass.ToByteArray(), 0, pos, (int) Procedure.SizeofInterpreterCLSID);
-                int startOffset = pos.ToInt32() + (int) Procedure.SizeofInterpreterCLSID;
+                long startOffset = pos.ToInt64() + (int) Procedure.SizeofInterpreterCLSID;
                 for (int i = 0; i < _procedures.Count; i++)
                 {
                     Procedure procedure = (Procedure) _procedures[i];
@@ -164,7 +162,8 @@ namespace pelrivik.DownloadImageHelper
 
                 // With bDeleteOnRelease set to true, the stream frees the HGLOBAL when it is
                 // released. The block is freed here only if creation failed.
-                int hr = ImageHelper.CreateStreamOnHGlobal(baseAddress, true, out inputStream);
+                // Ole32 is not there off Windows: the stand-in stream copies the block (and frees it).
+                int hr = HGlobalStream.CreateStreamOnHGlobal(baseAddress, (int)(_procedures.Count * Procedure.MaxProcedureLength + Procedure.SizeofInterpreterCLSID), true, out inputStream);
                 if (hr != 0)
                 {
                     Marshal.FreeHGlobal(baseAddress);

@@ -74,7 +74,7 @@ namespace pelrivik.DownloadImageHelper
 		internal static void CleanupNative(IMAGE_SEGMENTS nativeSegments)
 		{
 			for (int i = 0; i < nativeSegments.cSegments; i++) {
-                IMAGE_SEGMENT nativeSegment = (IMAGE_SEGMENT)Marshal.PtrToStructure(new IntPtr(nativeSegments.pSegments.ToInt32() + i * Marshal.SizeOf(typeof(IMAGE_SEGMENT))), typeof(IMAGE_SEGMENT));
+                IMAGE_SEGMENT nativeSegment = (IMAGE_SEGMENT)Marshal.PtrToStructure(new IntPtr(nativeSegments.pSegments.ToInt64() + i * Marshal.SizeOf(typeof(IMAGE_SEGMENT))), typeof(IMAGE_SEGMENT));
 				ImageSegment.CleanupNative(nativeSegment);
 			}
 			Marshal.FreeCoTaskMem(nativeSegments.pSegments);

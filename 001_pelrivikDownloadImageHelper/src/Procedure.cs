@@ -34,6 +34,14 @@ namespace pelrivik.DownloadImageHelper
             ADM1_Extended = 0xF0  /* extended byte */
 		}
 
+		/// <summary>The load state machines (memory parts) of a device: the index CreateUnloadProcedure takes.</summary>
+		public enum EMemTypes {
+			DeviceAddressTable = 1,
+			AssociationTable = 2,
+			ObjectTable = 3,
+			ApplProg = 4
+		}
+
 		private Guid _interpreter = s_defaultInterpreter;
         /// <summary>
         /// Every procedure is exactly MaxProcedureLength bytes; unused trailing bytes stay zero.

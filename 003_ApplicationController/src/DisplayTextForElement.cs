@@ -22,23 +22,23 @@ namespace ApplicationController
     {
       TemplateDefinitions.ElementTypes elementType = TemplateDefinitions.GetElementTypeFromTemplateId(element.TemplateId);
       switch (elementType) {
-        case TemplateDefinitions.ElementTypes.Gate :
+        case TemplateDefinitions.ElementTypes.ElementTypeGate :
           return GetTextForGate(element);
-        case TemplateDefinitions.ElementTypes.Gatter:
+        case TemplateDefinitions.ElementTypes.ElementTypeGatter:
           return GetTextForGatter(element);
-        case TemplateDefinitions.ElementTypes.In:
+        case TemplateDefinitions.ElementTypes.ElementTypeInput:
           return GetTextForInput(element);
-        case TemplateDefinitions.ElementTypes.Out:
+        case TemplateDefinitions.ElementTypes.ElementTypeOutput:
           return GetTextForOutput(element);
-        case TemplateDefinitions.ElementTypes.StaircaseLight:
+        case TemplateDefinitions.ElementTypes.ElementTypeStaircaseLight:
           return GetTextForStaircaseLight(element);
-        case TemplateDefinitions.ElementTypes.Timer:
+        case TemplateDefinitions.ElementTypes.ElementTypeTimer:
           return GetTextForTimer(element);
-        case TemplateDefinitions.ElementTypes.Worksheet:
+        case TemplateDefinitions.ElementTypes.ElementTypeWorksheet:
           return GetTextForWorksheet(element);
-        case TemplateDefinitions.ElementTypes.ValueComparer:
+        case TemplateDefinitions.ElementTypes.ElementTypeValueComparer:
           return GetTextForValueComparer(element);
-        case TemplateDefinitions.ElementTypes.BidirectionalGate:
+        case TemplateDefinitions.ElementTypes.ElementTypeBidirectionalGate:
           return GetTextForBidirectionalGate(element);
         default:
           throw new ArgumentException("no such element type found");
@@ -84,10 +84,10 @@ namespace ApplicationController
       int intValue = Convert.ToInt32(timer.GetParameter(ParameterDefinitions.TimerParameterNameFilterType()).Value);
       ParameterDefinitions.FilterTypes filterType = (ParameterDefinitions.FilterTypes)intValue;
       switch (filterType) {
-        case ParameterDefinitions.FilterTypes.Out0:
+        case ParameterDefinitions.FilterTypes.FilterTypeTelegramsWithObjectValue0:
           return "F1";
 
-        case ParameterDefinitions.FilterTypes.Out1:
+        case ParameterDefinitions.FilterTypes.FilterTypeTelegramsWithObjectValue1:
           return "F0";
 
         default:
@@ -130,7 +130,7 @@ namespace ApplicationController
         comparerOpeation,
         CommunicationObjectController.MakeRepresentationalName(new ObjectType(comparer).Type));
       CommunicationObjectController.Subtype currentOperandSubtype = new ObjectType(comparer).Subtype;
-      if (currentOperandSubtype != CommunicationObjectController.Subtype.None) {
+      if (currentOperandSubtype != CommunicationObjectController.Subtype.none) {
         mainType += string.Format(" ({0})", 
           CommunicationObjectController.MakeShortRepresentationalNameForSubtype(currentOperandSubtype));
       }
@@ -217,11 +217,11 @@ namespace ApplicationController
       ParameterDefinitions.GateAdditionalFunction addFunction = 
         (ParameterDefinitions.GateAdditionalFunction)intVal;
       switch (addFunction) {
-        case ParameterDefinitions.GateAdditionalFunction.Bit :
+        case ParameterDefinitions.GateAdditionalFunction.saveWhileBlocking :
           return _resources.GetString("GateAdditionalFunctionSaveWhileBlocking");
-        case ParameterDefinitions.GateAdditionalFunction.EEPROM :
+        case ParameterDefinitions.GateAdditionalFunction.saveValueWithSendTrigger :
           return _resources.GetString("GateAdditionalFunctionSaveWithSendTrigger");
-        case ParameterDefinitions.GateAdditionalFunction.None:
+        case ParameterDefinitions.GateAdditionalFunction.none:
           return "-";
         default :
           return "-";
@@ -231,9 +231,9 @@ namespace ApplicationController
     private static string GetLocalizedFilterTypeSymbol(string stringvalue) 
     {
       int intVal = Convert.ToInt32(stringvalue);
-      if (intVal == (int)ParameterDefinitions.FilterTypes.Out0) {
+      if (intVal == (int)ParameterDefinitions.FilterTypes.FilterTypeTelegramsWithObjectValue0) {
         return _resources.GetString("FilterTypeObjectsValue0");
-      } else if (intVal == (int)ParameterDefinitions.FilterTypes.Out1) {
+      } else if (intVal == (int)ParameterDefinitions.FilterTypes.FilterTypeTelegramsWithObjectValue1) {
         return _resources.GetString("FilterTypeObjectsValue1");
       } else {
         return "-";

@@ -97,7 +97,6 @@ namespace ApplicationController
 				{
 					// A type change discards the old subtype and takes the default for the new
 					// type, so the pair never holds a subtype left over from another type.
-					// GetDefaultFor throws for any type outside the six listed ones.
 					_type = new ObjectType(newType, GetDefaultFor(newType));
 				}
 			}
@@ -105,21 +104,8 @@ namespace ApplicationController
 
 		public static CommunicationObjectController.Subtype GetDefaultFor(CommunicationObjectController.Type type)
 		{
-			switch (type)
-			{
-				case CommunicationObjectController.Type.COMMAND_IN:
-				case CommunicationObjectController.Type.STATUS_IN:
-				case CommunicationObjectController.Type.PARAMETER_IN:
-					return CommunicationObjectController.Subtype.ENTERABLE;
-				
-				case CommunicationObjectController.Type.COMMAND_OUT:
-				case CommunicationObjectController.Type.STATUS_OUT:
-				case CommunicationObjectController.Type.PARAMETER_OUT:
-					return CommunicationObjectController.Subtype.COMMON_STATUS;
-				
-				default:
-					throw new System.InvalidOperationException("there is no default for type: " + type.ToString());
-			}
+			// The default subtype of a type is the one FixSubtype gives an unset subtype of it.
+			return CommunicationObjectController.FixSubtype(type, CommunicationObjectController.Subtype.none);
 		}
 
 		public string Subtype

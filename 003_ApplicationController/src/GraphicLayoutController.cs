@@ -30,7 +30,7 @@ namespace ApplicationController
 			IComand setPointInversionComand =  LogicRegistry.LogicComandFactory.CreateSetPointInversionComand (toBeInverted, newInvertState);
 			ComandResult result;
 			result = setPointInversionComand.Validate ();
-			if (result.Result == ComandResult.ResultEnum.OK)
+			if (result.Result == ComandResult.ResultEnum.Ok)
 			{
 				// Now inverting the point is a creational act, we have to open an undo marker
 
@@ -179,7 +179,7 @@ namespace ApplicationController
 			LogicTimeDefinitions.TemplateDefinitions.ElementTypes theType = LogicTimeDefinitions.TemplateDefinitions.GetElementTypeFromTemplateId( element.TemplateId);
 			// Worksheet templates get the worksheet subclass. All other types share the plain
 			// graphical element.
-			if( theType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.Worksheet)
+			if( theType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeWorksheet)
 			{
 				newElement = new GraphicalElementWorksheet( element, _font);
 			}
@@ -327,7 +327,7 @@ namespace ApplicationController
 			graphicLoader.Save(this);
 
 			// The external data is written to the device after both file parts are saved.
-			CoreRepository.Instance.LayoutToDeviceBroker.WriteLayoutToDeviceExtData();
+			CoreRepository.Instance.LayoutToDeviceBroker.OverrideExtDataFromGivenLayout(this._layoutFilename);
 
 			// Now we are clean :-)
 			this._modified = false;
@@ -716,7 +716,7 @@ namespace ApplicationController
 
 			LSGLLogicInterfaces.ComandResult result = addAction.Do();
 
-			if( result.Result != LSGLLogicInterfaces.ComandResult.ResultEnum.OK)
+			if( result.Result != LSGLLogicInterfaces.ComandResult.ResultEnum.Ok)
 			{
 				throw new LSGLLogicInterfaces.ComandResultException( result);
 			}
@@ -1784,7 +1784,7 @@ namespace ApplicationController
 			//The Clone operation applies its work to its internally LayoutClone.
 			LSGLLogicInterfaces.ComandResult result = cloneAction.Do();
 
-			if( result.Result != LSGLLogicInterfaces.ComandResult.ResultEnum.OK)
+			if( result.Result != LSGLLogicInterfaces.ComandResult.ResultEnum.Ok)
 			{
 				throw new LSGLLogicInterfaces.ComandResultException( result);
 			}
@@ -1917,9 +1917,9 @@ namespace ApplicationController
 					LSGLLogicInterfaces.IElement contraPart = link.GetOutElement();
 					foreach( GraphicalElement element in sourceElements)
 					{
-						if( (object)element != inPoint.GetElement())
+						if( (object)element.LogicElement != inPoint.GetElement())
 						{
-							if( (object)element == contraPart)
+							if( (object)element.LogicElement == contraPart)
 							{
 								linksToBeCloned.Add( link.GetId(), link);
 							}

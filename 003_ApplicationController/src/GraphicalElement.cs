@@ -37,7 +37,7 @@ namespace ApplicationController
 				}
 				else
 				{
-					if (LogicTimeDefinitions.TemplateDefinitions.GetElementTypeFromTemplateId(_templateId) == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.Gatter)
+					if (LogicTimeDefinitions.TemplateDefinitions.GetElementTypeFromTemplateId(_templateId) == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeGatter)
 						return CompareForGatter(x, y);
 				
 					if (_templateId == LogicTimeDefinitions.TemplateDefinitions.s_templateIdValueComparer)

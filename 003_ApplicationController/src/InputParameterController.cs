@@ -93,7 +93,7 @@ namespace ApplicationController
 				// Only Variable and Constant let the user edit the initial value; every other
 				// mode, including VariableFromBus, freezes it.
 				ParameterDefinitions.HotBootMode hotBootMode = ParameterDefinitions.GetHotBootModeFromLocalizedName(InitialTypeHotBoot);
-				return (hotBootMode != ParameterDefinitions.HotBootMode.Variable && hotBootMode != ParameterDefinitions.HotBootMode.Constant);
+				return (hotBootMode != ParameterDefinitions.HotBootMode.UseInitialValueWithUpdate && hotBootMode != ParameterDefinitions.HotBootMode.UseInitialValueNoUpdate);
 			}
 		}
 
@@ -102,7 +102,7 @@ namespace ApplicationController
 			get
 			{
 				ParameterDefinitions.ColdBootMode coldBootMode = ParameterDefinitions.GetColdBootModeFromLocalizedName(InitialTypeColdBoot);
-				return (coldBootMode != ParameterDefinitions.ColdBootMode.Variable && coldBootMode != ParameterDefinitions.ColdBootMode.Constant);
+				return (coldBootMode != ParameterDefinitions.ColdBootMode.UseInitialValueWithUpdate && coldBootMode != ParameterDefinitions.ColdBootMode.UseInitialValueNoUpdate);
 			}
 		}
 
@@ -156,8 +156,8 @@ namespace ApplicationController
 		protected void SetUpdateFlagAccordingToBootMode()
 		{
 			bool updateEnabled=false;
-			if (ParameterDefinitions.GetHotBootModeFromLocalizedName(InitialTypeHotBoot) == ParameterDefinitions.HotBootMode.VariableFromBus ||
-				ParameterDefinitions.GetColdBootModeFromLocalizedName(InitialTypeColdBoot) == ParameterDefinitions.ColdBootMode.VariableFromBus)
+			if (ParameterDefinitions.GetHotBootModeFromLocalizedName(InitialTypeHotBoot) == ParameterDefinitions.HotBootMode.AskBusForValue ||
+				ParameterDefinitions.GetColdBootModeFromLocalizedName(InitialTypeColdBoot) == ParameterDefinitions.ColdBootMode.AskBusForValue)
 			{
 				updateEnabled = true;
 			}
@@ -177,7 +177,7 @@ namespace ApplicationController
 		{
 			IComand command = LogicRegistry.LogicComandFactory.CreateSetParameterComand(element.GetParameter(parameterName), newValue);
 			ComandResult validationResult = command.Validate();
-			if (validationResult.Result != ComandResult.ResultEnum.Valid)
+			if (validationResult.Result != ComandResult.ResultEnum.Ok)
 			{
 				throw new ComandResultException(validationResult);
 			}

@@ -21,7 +21,7 @@ namespace ApplicationController
 			TemplateDefinitions.ElementTypes elementType=TemplateDefinitions.GetElementTypeFromTemplateId(templateId);
 			switch(elementType)
 			{
-				case TemplateDefinitions.ElementTypes.Gatter:
+				case TemplateDefinitions.ElementTypes.ElementTypeGatter:
 					return SymbolForGatter(templateId);
 				default:
 					return "";
@@ -36,7 +36,7 @@ namespace ApplicationController
 			TemplateDefinitions.ElementTypes elementType=TemplateDefinitions.GetElementTypeFromTemplateId(templateID);
 			switch(elementType)
 			{
-				case TemplateDefinitions.ElementTypes.Worksheet:
+				case TemplateDefinitions.ElementTypes.ElementTypeWorksheet:
 					return (Icon)_resources.GetObject("WorkSheetIcon");
 				default:
 					return null;
@@ -48,12 +48,12 @@ namespace ApplicationController
 			TemplateDefinitions.GatterTypes gatterType=TemplateDefinitions.GetGatterTypeFromTemplateId(templateId);
 			switch(gatterType)
 			{
-				case TemplateDefinitions.GatterTypes.And:
+				case TemplateDefinitions.GatterTypes.GatterTypeAND:
 					// Standard gate labels: "&" for AND, ">=1" for OR, "=1" for XOR.
 					return "&";
-				case TemplateDefinitions.GatterTypes.Or:
+				case TemplateDefinitions.GatterTypes.GatterTypeOR:
 					return ">=1";
-				case TemplateDefinitions.GatterTypes.Xor:
+				case TemplateDefinitions.GatterTypes.GatterTypeXOR:
 					return "=1";
 			}
 			return "";

@@ -63,29 +63,29 @@ namespace ApplicationController
 		{
 			TemplateDefinitions.ElementTypes type = TemplateDefinitions.GetElementTypeFromTemplateId(element.TemplateId);
 
-			if (type == TemplateDefinitions.ElementTypes.LogicElement) 
+			if (type == TemplateDefinitions.ElementTypes.ElementTypeGatter) 
 			{
 				return MaximumLogicalElements;
 			}
-			if (type == TemplateDefinitions.ElementTypes.Gate)
+			if (type == TemplateDefinitions.ElementTypes.ElementTypeGate)
 			{
 				return MaximumGates;
 			}
-			if (type == TemplateDefinitions.ElementTypes.RelayTimer || type == TemplateDefinitions.ElementTypes.FilterTimer) 
+			if (type == TemplateDefinitions.ElementTypes.ElementTypeTimer || type == TemplateDefinitions.ElementTypes.ElementTypeStaircaseLight) 
 			{
 				return MaximumTimers;
 			}
-			if (type == TemplateDefinitions.ElementTypes.Worksheet) 
+			if (type == TemplateDefinitions.ElementTypes.ElementTypeWorksheet) 
 			{
 				return MaximumWorksheets;
 			}
-			if (type == TemplateDefinitions.ElementTypes.CounterCompare)
+			if (type == TemplateDefinitions.ElementTypes.ElementTypeValueComparer)
 			{
 				return LogicTimeValidators.ElementCountValidator.MAX_NUMBER_OF_COUNTCOMPARERS;
 			}
 			// Delay modules share the gate limit because both types draw from one number pool, see
 			// CollectCheckTypesIncludingEquivalentTypesFor.
-			if (type == TemplateDefinitions.ElementTypes.DelayModule)
+			if (type == TemplateDefinitions.ElementTypes.ElementTypeBidirectionalGate)
 			{
 				return MaximumGates;
 			}
@@ -135,7 +135,7 @@ namespace ApplicationController
 					// With no validator registered, any value is accepted.
 					if (LSGLLogicInterfaces.LSGLValidatorInterfaces.ValidatorRegistry.Validator == null) 
 				{
-					return new ComandResult(ComandResult.ResultEnum.Success, null);
+					return new ComandResult(ComandResult.ResultEnum.Ok, null);
 				}
 				
 				// validate for conflicts using the Validator
@@ -143,9 +143,9 @@ namespace ApplicationController
 					((LSGLLogicInterfaces.LSGLValidatorInterfaces.IValidator)(LSGLLogicInterfaces.LSGLValidatorInterfaces.ValidatorRegistry.Validator)).CanSetParameterValue(_parameter, _value);
 				switch (result1.Result)
 				{
-					case LSGLLogicInterfaces.LSGLValidatorInterfaces.ValidationResult.ResultEnum.Success:
-						return new ComandResult(ComandResult.ResultEnum.Success, null);
-					case LSGLLogicInterfaces.LSGLValidatorInterfaces.ValidationResult.ResultEnum.Failed:
+					case LSGLLogicInterfaces.LSGLValidatorInterfaces.ValidationResult.ResultEnum.OK:
+						return new ComandResult(ComandResult.ResultEnum.Ok, null);
+					case LSGLLogicInterfaces.LSGLValidatorInterfaces.ValidationResult.ResultEnum.ERROR:
 						return new ComandResult(ComandResult.ResultEnum.Failed, result1.Description);
 					default:
 						return new ComandResult(ComandResult.ResultEnum.Failed, result1.Description);
@@ -218,7 +218,7 @@ namespace ApplicationController
 		{
 			TemplateDefinitions.ElementTypes type = TemplateDefinitions.GetElementTypeFromTemplateId(element.TemplateId);
 
-			if (type == TemplateDefinitions.ElementTypes.LogicElement || type == TemplateDefinitions.ElementTypes.RelayTimer || type == TemplateDefinitions.ElementTypes.FilterTimer || type == TemplateDefinitions.ElementTypes.Gate || type == TemplateDefinitions.ElementTypes.Worksheet || type == TemplateDefinitions.ElementTypes.CounterCompare || type == TemplateDefinitions.ElementTypes.DelayModule)
+			if (type == TemplateDefinitions.ElementTypes.ElementTypeGatter || type == TemplateDefinitions.ElementTypes.ElementTypeTimer || type == TemplateDefinitions.ElementTypes.ElementTypeStaircaseLight || type == TemplateDefinitions.ElementTypes.ElementTypeGate || type == TemplateDefinitions.ElementTypes.ElementTypeWorksheet || type == TemplateDefinitions.ElementTypes.ElementTypeValueComparer || type == TemplateDefinitions.ElementTypes.ElementTypeBidirectionalGate)
 			{
 				return true;
 			}
@@ -343,17 +343,17 @@ namespace ApplicationController
 			checkTypes.Add(type);
 			switch(type)
 			{
-				case TemplateDefinitions.ElementTypes.RelayTimer:
-					checkTypes.Add(TemplateDefinitions.ElementTypes.FilterTimer);
+				case TemplateDefinitions.ElementTypes.ElementTypeTimer:
+					checkTypes.Add(TemplateDefinitions.ElementTypes.ElementTypeStaircaseLight);
 					break;
-				case TemplateDefinitions.ElementTypes.FilterTimer:
-					checkTypes.Add(TemplateDefinitions.ElementTypes.RelayTimer);
+				case TemplateDefinitions.ElementTypes.ElementTypeStaircaseLight:
+					checkTypes.Add(TemplateDefinitions.ElementTypes.ElementTypeTimer);
 					break;
-				case TemplateDefinitions.ElementTypes.Gate:
-					checkTypes.Add(TemplateDefinitions.ElementTypes.DelayModule);
+				case TemplateDefinitions.ElementTypes.ElementTypeGate:
+					checkTypes.Add(TemplateDefinitions.ElementTypes.ElementTypeBidirectionalGate);
 					break;
-				case TemplateDefinitions.ElementTypes.DelayModule:
-					checkTypes.Add(TemplateDefinitions.ElementTypes.Gate);
+				case TemplateDefinitions.ElementTypes.ElementTypeBidirectionalGate:
+					checkTypes.Add(TemplateDefinitions.ElementTypes.ElementTypeGate);
 					break;
 			}
 
@@ -393,13 +393,13 @@ namespace ApplicationController
 			TemplateDefinitions.ElementTypes type = TemplateDefinitions.GetElementTypeFromTemplateId(newElement.TemplateId);
 		    switch(type)
 		    {
-		        case TemplateDefinitions.ElementTypes.LogicElement:
-				case TemplateDefinitions.ElementTypes.RelayTimer:
-				case TemplateDefinitions.ElementTypes.FilterTimer:
-				case TemplateDefinitions.ElementTypes.Gate:
-				case TemplateDefinitions.ElementTypes.Worksheet:
-				case TemplateDefinitions.ElementTypes.CounterCompare:
-				case TemplateDefinitions.ElementTypes.DelayModule:
+		        case TemplateDefinitions.ElementTypes.ElementTypeGatter:
+				case TemplateDefinitions.ElementTypes.ElementTypeTimer:
+				case TemplateDefinitions.ElementTypes.ElementTypeStaircaseLight:
+				case TemplateDefinitions.ElementTypes.ElementTypeGate:
+				case TemplateDefinitions.ElementTypes.ElementTypeWorksheet:
+				case TemplateDefinitions.ElementTypes.ElementTypeValueComparer:
+				case TemplateDefinitions.ElementTypes.ElementTypeBidirectionalGate:
 					IParameter parameter = newElement.GetParameter(ParameterDefinitions.AllElementsNumberParameterName);
 					string smallestNumber = FindSmallestUnusedUniqueNumber(newElement.GetLayout(),  type, newElement);
 					((IParameterInternal)parameter).Value = smallestNumber;

@@ -63,6 +63,7 @@ namespace ApplicationController
 		public void SetNumber(string number)
 		{
 			NumberParameterManager.ValidateNumber(_staircase, number);
+			SetToMustBeCommitted();
 			_newNumber = number;
 		}
 
@@ -74,7 +75,7 @@ namespace ApplicationController
 		{
 			IComand command = LogicRegistry.LogicComandFactory.CreateRenameElementComand(_staircase, name);
 			ComandResult result = command.Validate();
-			if (result.Result == ComandResult.ResultEnum.Success)
+			if (result.Result == ComandResult.ResultEnum.Ok)
 			{
 				_errorMessageForNameCannotBeSet = null;
 				return true;

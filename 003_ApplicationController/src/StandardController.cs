@@ -31,7 +31,7 @@ namespace ApplicationController
 			IComand command;
 			command =  LogicRegistry.LogicComandFactory.CreateRenameElementComand(_element, _name);
 			ComandResult result = command.Validate();
-			if (result.Result != ComandResult.ResultEnum.Success)
+			if (result.Result != ComandResult.ResultEnum.Ok)
 			{
 				throw new ComandResultException(result);
 			}

@@ -50,7 +50,7 @@ namespace ApplicationController
         /// </summary>
         public static FloatableValue GetValueFromControls(NumericUpDown numericValue, NumericUpDown floatValue, ComboBox floatExponent, ObjectType type)
         {
-            if (type.Subtype == MelriVel.CommunicationObjectController.Subtype.EIS5EquipmentLocalTemperature)
+            if (type.Subtype == MelriVel.CommunicationObjectController.Subtype.EIS5)
             {
                 int exponent = 0;
 
@@ -193,7 +193,7 @@ namespace ApplicationController
         /// </summary>
         public static void AdjustControls(NumericUpDown numericValue, NumericUpDown floatValue, ComboBox floatExponent, Label floatLabel, ObjectType type, FloatableValue value)
         {
-            if (type.Subtype == MelriVel.CommunicationObjectController.Subtype.EIS5EquipmentLocalTemperature)
+            if (type.Subtype == MelriVel.CommunicationObjectController.Subtype.EIS5)
             {
                 if (numericValue != null)
                 {

@@ -4,7 +4,7 @@ using System.IO;
 using System.Xml;
 using System.Drawing;
 
-using LoggingFramework.LogService;
+using static LoggingFramework.LogService;
 
 using LSGLLogicInterfaces;
 using LSGLLogic.LSGLLoader;

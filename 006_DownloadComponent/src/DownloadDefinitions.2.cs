@@ -23,7 +23,7 @@ namespace DownloadComponent
         {
             foreach (ILink link in outPoint.Links)
             {
-                if (TemplateDefinitions.GetElementTypeFromTemplateId(link.GetInElement().TemplateId) == TemplateDefinitions.ElementTypes.ExternalOut)
+                if (TemplateDefinitions.GetElementTypeFromTemplateId(link.GetInElement().TemplateId) == TemplateDefinitions.ElementTypes.ElementTypeOutput)
                     return true;
             }
 
@@ -34,7 +34,7 @@ namespace DownloadComponent
         {
             foreach (ILink link in inPoint.Links)
             {
-                if (TemplateDefinitions.GetElementTypeFromTemplateId(link.GetOutElement().TemplateId) == TemplateDefinitions.ElementTypes.ExternalIn)
+                if (TemplateDefinitions.GetElementTypeFromTemplateId(link.GetOutElement().TemplateId) == TemplateDefinitions.ElementTypes.ElementTypeInput)
                     return true;
             }
 
@@ -46,7 +46,7 @@ namespace DownloadComponent
             foreach (ILink link in outPoint.Links)
             {
                 IElement externalOut = link.GetInElement();
-                if (TemplateDefinitions.GetElementTypeFromTemplateId(externalOut.TemplateId) == TemplateDefinitions.ElementTypes.ExternalOut)
+                if (TemplateDefinitions.GetElementTypeFromTemplateId(externalOut.TemplateId) == TemplateDefinitions.ElementTypes.ElementTypeOutput)
                 {
                     int parameterValue = System.Convert.ToInt32(externalOut.GetParameter(ParameterDefinitions.CommunicationObjectUniqueNumberParameterName).Value);
                     long externalOutObjectNumber = DownloadDefinitions.GetObjectNumberFromUniqueObejctNumber(parameterValue);
@@ -103,7 +103,7 @@ namespace DownloadComponent
                 case DownloadDefinitions.LinkTypes.Marker:
                     return MarkerNumberManager.Instance.GetMarkerFor(outPoint);
                 case DownloadDefinitions.LinkTypes.Object:
-                    if (TemplateDefinitions.GetElementTypeFromTemplateId(outPoint.GetElement().TemplateId) == TemplateDefinitions.ElementTypes.ExternalIn)
+                    if (TemplateDefinitions.GetElementTypeFromTemplateId(outPoint.GetElement().TemplateId) == TemplateDefinitions.ElementTypes.ElementTypeInput)
                     {
                         int parameterValue = System.Convert.ToInt32(outPoint.GetElement().GetParameter(ParameterDefinitions.CommunicationObjectUniqueNumberParameterName).Value);
                         return DownloadDefinitions.GetObjectNumberFromUniqueObejctNumber(parameterValue);
@@ -152,7 +152,7 @@ namespace DownloadComponent
         /// </summary>
         internal static DownloadDefinitions.LinkTypes GetLinkTypeForOutPoint(IOutPoint outPoint)
         {
-            if (IsOutPointLinkedToExternalOut(outPoint) || TemplateDefinitions.GetElementTypeFromTemplateId(outPoint.GetElement().TemplateId) == TemplateDefinitions.ElementTypes.ExternalIn)
+            if (IsOutPointLinkedToExternalOut(outPoint) || TemplateDefinitions.GetElementTypeFromTemplateId(outPoint.GetElement().TemplateId) == TemplateDefinitions.ElementTypes.ElementTypeInput)
             {
                 return DownloadDefinitions.LinkTypes.Object;
             }
@@ -171,7 +171,7 @@ namespace DownloadComponent
         {
             if (inPoint.IsLinked())
             {
-                if (TemplateDefinitions.GetElementTypeFromTemplateId(inPoint.GetElement().TemplateId) == TemplateDefinitions.ElementTypes.ExternalOut)
+                if (TemplateDefinitions.GetElementTypeFromTemplateId(inPoint.GetElement().TemplateId) == TemplateDefinitions.ElementTypes.ElementTypeOutput)
                 {
                     int parameterValue = System.Convert.ToInt32(inPoint.GetElement().GetParameter(ParameterDefinitions.CommunicationObjectUniqueNumberParameterName).Value);
                     return DownloadDefinitions.GetObjectNumberFromUniqueObejctNumber(parameterValue);
@@ -252,32 +252,32 @@ namespace DownloadComponent
             {
                 switch (TemplateDefinitions.GetElementTypeFromTemplateId(element.TemplateId))
                 {
-                    case TemplateDefinitions.ElementTypes.DelayedSwitchOffDelay:
-                    case TemplateDefinitions.ElementTypes.OnPulser:
+                    case TemplateDefinitions.ElementTypes.ElementTypeGate:
+                    case TemplateDefinitions.ElementTypes.ElementTypeBidirectionalGate:
                         gateCount++;
                         break;
 
-                    case TemplateDefinitions.ElementTypes.OrGate:
+                    case TemplateDefinitions.ElementTypes.ElementTypeGatter:
                         logicalElementCount++;
                         // The limit applies to the sum of inputs over all OR gates, not to each
                         // gate.
                         logicalElementInputsCount += (uint)element.GetInPoints().Count;
                         break;
 
-                    case TemplateDefinitions.ElementTypes.ExternalIn:
+                    case TemplateDefinitions.ElementTypes.ElementTypeInput:
                         externalInCounter++;
                         break;
 
-                    case TemplateDefinitions.ElementTypes.ExternalOut:
+                    case TemplateDefinitions.ElementTypes.ElementTypeOutput:
                         externalOutCounter++;
                         break;
 
-                    case TemplateDefinitions.ElementTypes.DelayedSwitchOnDelay:
-                    case TemplateDefinitions.ElementTypes.DelayedSwitchOnOffDelay:
+                    case TemplateDefinitions.ElementTypes.ElementTypeTimer:
+                    case TemplateDefinitions.ElementTypes.ElementTypeStaircaseLight:
                         timerCount++;
                         break;
 
-                    case TemplateDefinitions.ElementTypes.ValueComperator:
+                    case TemplateDefinitions.ElementTypes.ElementTypeValueComparer:
                         valueComparatorCounter++;
                         break;
                 }
@@ -414,7 +414,7 @@ namespace DownloadComponent
         private byte[] CreateCommonParameterImage()
         {
             CoreRepository coreInstance = CoreRepository.Instance;
-            ILayout layout = coreInstance.LayoutToDeviceBroker;
+            var layout = coreInstance.LayoutToDeviceBroker;
             uint ecuTicks = coreInstance.InitializationParameter.ECUTicks;
 
             Parameter.CommonParameters commonParameter = new Parameter.CommonParameters(ecuTicks);
@@ -493,8 +493,8 @@ namespace DownloadComponent
                 TemplateDefinitions.ElementTypes elementType = TemplateDefinitions.GetElementTypeFromTemplateId(element.TemplateId);
                 switch (elementType)
                 {
-                    case TemplateDefinitions.ElementTypes.DelayedSwitchOffDelay:
-                    case TemplateDefinitions.ElementTypes.OnPulser:
+                    case TemplateDefinitions.ElementTypes.ElementTypeGate:
+                    case TemplateDefinitions.ElementTypes.ElementTypeBidirectionalGate:
                         Parameter.GateParameter g = new Parameter.GateParameter(element);
                         // SortedList.Add throws ArgumentException if two elements produce the same
                         // ElementIndex. Duplicate element numbers therefore abort building the
@@ -502,33 +502,33 @@ namespace DownloadComponent
                         _gates.Add(g.ElementIndex, g);
                         break;
 
-                    case TemplateDefinitions.ElementTypes.OrGate:
+                    case TemplateDefinitions.ElementTypes.ElementTypeGatter:
                         Parameter.LogicalElementParameter l = new Parameter.LogicalElementParameter(element);
                         _logicalElements.Add(l.ElementIndex, l);
                         break;
 
                     // Inputs and outputs share one table and one key space. Their ElementIndex
                     // values must not collide.
-                    case TemplateDefinitions.ElementTypes.ExternalIn:
-                    case TemplateDefinitions.ElementTypes.ExternalOut:
+                    case TemplateDefinitions.ElementTypes.ElementTypeInput:
+                    case TemplateDefinitions.ElementTypes.ElementTypeOutput:
                         Parameter.ExternalInOutParameter ext = new Parameter.ExternalInOutParameter(element);
                         _externalInOut.Add(ext.ElementIndex, ext);
                         break;
 
-                    case TemplateDefinitions.ElementTypes.ValueComperator:
+                    case TemplateDefinitions.ElementTypes.ElementTypeValueComparer:
                         Parameter.ValueComparatorParameter vc = new Parameter.ValueComparatorParameter(element);
                         _comparators.Add(vc.ElementIndex, vc);
                         break;
 
-                    case TemplateDefinitions.ElementTypes.DelayedSwitchOnDelay:
-                    case TemplateDefinitions.ElementTypes.DelayedSwitchOnOffDelay:
+                    case TemplateDefinitions.ElementTypes.ElementTypeTimer:
+                    case TemplateDefinitions.ElementTypes.ElementTypeStaircaseLight:
                         Parameter.TimerParameter t = new Parameter.TimerParameter(element);
                         _timers.Add(t.ElementIndex, t);
                         break;
 
                     // Version information is not part of any parameter table and is skipped on
                     // purpose. Any type without a case aborts the load.
-                    case TemplateDefinitions.ElementTypes.VersionInfo:
+                    case TemplateDefinitions.ElementTypes.ElementTypeWorksheet:
                         break;
 
                     default:

@@ -205,6 +205,14 @@ namespace DownloadComponent
             }
         }
 
+        /// <summary>
+        /// Address space of the device tables and parameter blocks, in which they are written and read back.
+        /// </summary>
+        public static DeviceCreateImage.ADDRESS_SPACE AddressSpaceUserMemory
+        {
+            get { return DeviceCreateImage.ADDRESS_SPACE.AS_USRMEM; }
+        }
+
         public static uint BaseAddressValueComparator
         {
             get { return s_baseAddressValueComparator; }

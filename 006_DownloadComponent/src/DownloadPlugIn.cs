@@ -10,7 +10,8 @@ using pelrivik.DownloadImageHelper;
 using System.Globalization;
 using System.Threading;
 using DownloadComponent.Parameter;
-using System.Reflection;
+using IStream = DeviceCreateImage.IStream;
+using IErrorInfo = DeviceCreateImage.IErrorInfo;
 using LSGLLogic.LSGLLoader;
 using LoggingFramework;
 using MelriVel;
@@ -246,11 +247,11 @@ namespace DownloadComponent
 
                     case DownloadPassesManager.DownloadPasses.ImageDownload:
 
-                        helper.AddProcedure(new Procedure(Procedure.EibAdm1Codes.GroupAddressMode1CodeClearMemory));
-                        helper.AddProcedure(new Procedure(Procedure.EibAdm1Codes.LoadStateMachineSetDeviceAdressToAddressTableLoadingCode));
-                        helper.AddProcedure(new Procedure(Procedure.EibAdm1Codes.LoadStateMachineRecalculateChecksumAndProgramCode));
+                        helper.AddProcedure(new Procedure(Procedure.EibAdm1Codes.ADM1_Start));
+                        helper.AddProcedure(new Procedure(Procedure.EibAdm1Codes.ADM1_Load));
+                        helper.AddProcedure(new Procedure(Procedure.EibAdm1Codes.ADM1_Restart));
 
-                        helper.AddProcedure(new Procedure(Procedure.EibAdm1Codes.EndImageSequenceCode));
+                        helper.AddProcedure(new Procedure(Procedure.EibAdm1Codes.ADM1_End));
 
                         pImageOut = helper.CreateNativeSegments();
                         ppProcedureStream = helper.CreateProcedureStream();
@@ -367,17 +368,17 @@ namespace DownloadComponent
             // remember index of patched path associaiton table download
             for (int i = 0; i < helper.Procedures.Count; i++)
             {
-                if ((helper.Procedures[i] as Procedure).ProcedureData[0] == (int)Procedure.EibAdm1Codes.LoadStateMachineSetDeviceAdressToAddressTableLoadingCode)
+                if ((helper.Procedures[i] as Procedure).ProcedureData[0] == (int)Procedure.EibAdm1Codes.ADM1_Load)
                 {
                     // store index of first 14 command 
                     iFirstAdm1LoadingCode = i;
                 }
-                else if ((helper.Procedures[i] as Procedure).ProcedureData[0] == (int)Procedure.EibAdm1Codes.LoadStateMachineLoadCompleted)
+                else if ((helper.Procedures[i] as Procedure).ProcedureData[0] == (int)Procedure.EibAdm1Codes.ADM1_LoadCompleted)
                 {
                     // store index of patched download procedure
                     iPatchedDownloadIndex = i;
                 }
-                else if ((helper.Procedures[i] as Procedure).ProcedureData[0] == (int)Procedure.EibAdm1Codes.GroupAddressMode1CodeMemoryWrite)
+                else if ((helper.Procedures[i] as Procedure).ProcedureData[0] == (int)Procedure.EibAdm1Codes.ADM1_Write)
                 {
                     // iterate to the last procedure on the stream before end command
                     iLoadApplProgram = i;
@@ -426,13 +427,13 @@ namespace DownloadComponent
 
         private void SetDeviceUnloaded(ImageHelper helper)
         {
-            helper.AddProcedure(new Procedure(Procedure.EibAdm1Codes.GroupAddressMode1CodeClearMemory));
-            helper.AddProcedure(new Procedure(Procedure.EibAdm1Codes.LoadStateMachineSetDeviceAdressToAddressTableLoadingCode));
+            helper.AddProcedure(new Procedure(Procedure.EibAdm1Codes.ADM1_Start));
+            helper.AddProcedure(new Procedure(Procedure.EibAdm1Codes.ADM1_Load));
             helper.AddProcedure(Procedure.CreateUnloadProcedure((byte)Procedure.EMemTypes.DeviceAddressTable));
             helper.AddProcedure(Procedure.CreateUnloadProcedure((byte)Procedure.EMemTypes.AssociationTable));
             helper.AddProcedure(Procedure.CreateUnloadProcedure((byte)Procedure.EMemTypes.ObjectTable));
             helper.AddProcedure(Procedure.CreateUnloadProcedure((byte)Procedure.EMemTypes.ApplProg));
-            helper.AddProcedure(new Procedure(Procedure.EibAdm1Codes.EndImageSequenceCode));
+            helper.AddProcedure(new Procedure(Procedure.EibAdm1Codes.ADM1_End));
         }
 
         //
@@ -475,7 +476,7 @@ namespace DownloadComponent
                     Marshal.ThrowExceptionForHR((int)HawkDefinitions.HawkHresults.HAWK_E_DIFFERENT_PROGRAM_LOADED);
                 }
 
-                if (df.UserDecision == DownloadWarningForm.UserDecisions.Undefined)
+                if (df.UserDecision == DownloadWarningForm.UserDecisions.Unknown)
                 {
                     throw new System.NotSupportedException("unknown user decision detected");
                 }
@@ -865,13 +866,13 @@ namespace DownloadComponent
             helper.AddImageSegment( new ImageSegment( location, version));
 
             // 1) Load download table
-            helper.AddProcedure(new Procedure(Procedure.EibAdm1Codes.GroupAddressMode1CodeClearMemory));
-            helper.AddProcedure(new Procedure(Procedure.EibAdm1Codes.LoadStateMachineSetDeviceAdressToAddressTableLoadingCode));
+            helper.AddProcedure(new Procedure(Procedure.EibAdm1Codes.ADM1_Start));
+            helper.AddProcedure(new Procedure(Procedure.EibAdm1Codes.ADM1_Load));
 
             helper.AddProcedure(Procedure.CreatePropertyReadProcedure(ADDRESS_SPACE.AS_OBJECT_PROP, PropertyAccess.ProgramVersionObjectIndex,PropertyAccess.ProgramVersionPropertyID));
 
             // make init and exit image sequences
-            helper.AddProcedure(new Procedure(Procedure.EibAdm1Codes.EndImageSequenceCode));
+            helper.AddProcedure(new Procedure(Procedure.EibAdm1Codes.ADM1_End));
 
         }
 
@@ -941,7 +942,7 @@ namespace DownloadComponent
                          
                 {
                     // register user callback if we haven't yet one. We need it to return input
-                    if (!(DownloadComponent.Reconstruction.Reconstructor.TypeResolver is DownloadComponent.Reconstruction.TypeResolverForm))
+                    if (!(DownloadComponent.Reconstruction.Reconstructor.TypeResolver is DownloadComponent.Reconstruction.TypeResolverUserFeedback))
                     {
                         DownloadComponent.Reconstruction.Reconstructor.RegisterTypeResolver(new DownloadComponent.Reconstruction.TypeResolverUserFeedback());
                     }
@@ -1063,8 +1064,8 @@ namespace DownloadComponent
         private void AppendParameterImageRead(ImageHelper helper)
         {
             // Open handshake for under/overflow operation
-            helper.AddProcedure(new Procedure(Procedure.EibAdm1Codes.GroupAddressMode1CodeClearMemory));
-            helper.AddProcedure(new Procedure(Procedure.EibAdm1Codes.LoadStateMachineSetDeviceAdressToAddressTableLoadingCode));
+            helper.AddProcedure(new Procedure(Procedure.EibAdm1Codes.ADM1_Start));
+            helper.AddProcedure(new Procedure(Procedure.EibAdm1Codes.ADM1_Load));
 
             // 1)  MemoryRead Association  Table
             uint associationTableLength = 511;
@@ -1101,7 +1102,7 @@ namespace DownloadComponent
 
 
             // make init and exit image sequences
-            helper.AddProcedure(new Procedure(Procedure.EibAdm1Codes.EndImageSequenceCode));
+            helper.AddProcedure(new Procedure(Procedure.EibAdm1Codes.ADM1_End));
                         
         }
 

@@ -31,7 +31,7 @@ namespace Ets2Import
             {
                 // We can create a controller with an ETS2 device dravevio logic time object.
 
-                this._pathToLayoutFile = Path.GetTempPath() + "\\Ets2DeviceCopy.xml";
+                this._pathToLayoutFile = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "Ets2DeviceCopy.xml");
 
                 // This importer is used only to check the source configuration here;
                 // ApplyToThisDevice builds a fresh one, so the layout file is written only when a
@@ -202,8 +202,8 @@ namespace Ets2Import
                 // copy parameters:
 
                 device.Line = this._ets2Device.Line;
-                CommunicationObjects ets2Objects = new CommunicationObjects(this._ets2Device);
-                CommunicationObjects objects = new CommunicationObjects(device);
+                MelriVel.CommunicationObjects ets2Objects = new MelriVel.CommunicationObjects(this._ets2Device);
+                MelriVel.CommunicationObjects objects = new MelriVel.CommunicationObjects(device);
 
                 foreach (ObjectWithUniqueNumber ets2ObjectWithUniqueNumber in ets2Objects.ObjectsWithUniqueNumber)
                 {
@@ -237,7 +237,7 @@ namespace Ets2Import
                             foreach (IAssociation ets2Association in ets2Associations)
                             {
                                 IGroupAddress gr = ets2Association.GroupAddress;
-                                Association association = associations.Add((GroupAddress)gr);
+                                Association association = associations.Add((InteropDalralioDom.GroupAddress)gr);
                                 // The group address is released right after Add; the association
                                 // keeps its own reference to it.
                                 Marshal.ReleaseComObject(gr);
@@ -279,7 +279,7 @@ namespace Ets2Import
             }
         }
 
-        protected void MakeUnreferencedObjectsInvisible(CommunicationObjects objects, LSGLLogicInterfaces.ILayout layout)
+        protected void MakeUnreferencedObjectsInvisible(MelriVel.CommunicationObjects objects, LSGLLogicInterfaces.ILayout layout)
         {
             ArrayList uniqueNumbersOfReferencedCommObjects = new ArrayList();
 

@@ -108,7 +108,18 @@ namespace Ets2Import
             _mapGattersIndexToObject.Clear();
             _mapWorksheetsIndexToObject.Clear();
 
-            InitializeFromDevice();
+            // The old device's configuration is taken over as it is: its points are negated before
+            // they are linked, which the validators refuse step by step, so they are suspended
+            // while the layout is built.
+            LSGLLogicInterfaces.LSGLValidatorInterfaces.ValidatorRegistry.Validator?.SuspendValidation();
+            try
+            {
+                InitializeFromDevice();
+            }
+            finally
+            {
+                LSGLLogicInterfaces.LSGLValidatorInterfaces.ValidatorRegistry.Validator?.ResumeValidation();
+            }
             SaveLogicLayout();
             SaveGraphicalRepresentation();
         }
@@ -570,7 +581,7 @@ namespace Ets2Import
             {
                 if (timerCreator.OutputIsLinkedTo == LinkedToTypes.LinkedToOutput &&
                     timerCreator.OutputLinkIndex == indexOfExternalOut &&
-                    TemplateDefinitions.GetElementTypeFromTemplateId(timerCreator.TimerOrStaircase.TemplateId) == TemplateDefinitions.ElementTypes.Staircase)
+                    TemplateDefinitions.GetElementTypeFromTemplateId(timerCreator.TimerOrStaircase.TemplateId) == TemplateDefinitions.ElementTypes.ElementTypeStaircaseLight)
                 {
                     // This is a link to the staircase "output", as only staircases have link informations that link
                     // them to a communication object
@@ -610,7 +621,7 @@ namespace Ets2Import
             {
                 if (timerCreator.OutputIsLinkedTo == LinkedToTypes.LinkedToMarker &&
                     timerCreator.OutputLinkIndex == linkedToIndex &&
-                    TemplateDefinitions.GetElementTypeFromTemplateId(timerCreator.TimerOrStaircase.TemplateId) == TemplateDefinitions.ElementTypes.Staircase)
+                    TemplateDefinitions.GetElementTypeFromTemplateId(timerCreator.TimerOrStaircase.TemplateId) == TemplateDefinitions.ElementTypes.ElementTypeStaircaseLight)
                 {
                     // This is a link to the staircase "output", as only staircases have link informations that link
                     // them to a communication object
@@ -1622,7 +1633,7 @@ namespace Ets2Import
                 CreateInputLinkInfo(timerInfo);
                 // The template type is checked after creation, so this depends on CreateTimer
                 // having already run.
-                if (TemplateDefinitions.GetElementTypeFromTemplateId(_timer.TemplateId) == TemplateDefinitions.ElementTypes.Staircase)
+                if (TemplateDefinitions.GetElementTypeFromTemplateId(_timer.TemplateId) == TemplateDefinitions.ElementTypes.ElementTypeStaircaseLight)
                 {
                     // only staircases have link info of outputs
                     CreateOutputLinkInfo(timerInfo);

@@ -128,7 +128,7 @@ namespace HostObjects
 		{
 			DomObject program = DomObject.Of(device.ApplicationProgram);
 			DomObject communicationObject = new DomObject(typeof(CommunicationObject));
-			communicationObject["Number"] = number;
+			communicationObject["Number"] = (short)number;
 			communicationObject["UniqueNumber"] = uniqueNumber;
 			communicationObject["Name"] = name;
 			communicationObject["Function"] = function;
@@ -263,7 +263,7 @@ namespace HostObjects
 		{
 			DomObject deviceObject = new DomObject(typeof(DeviceCommunicationObject));
 			deviceObject["CommunicationObject"] = communicationObject.Proxy;
-			deviceObject["CommunicationObjectNumber"] = communicationObject["Number"];
+			deviceObject["CommunicationObjectNumber"] = (int)(short)communicationObject["Number"];
 			deviceObject["CommunicationObjectName"] = communicationObject["Name"];
 			deviceObject["CommunicationObjectFunction"] = communicationObject["Function"];
 			deviceObject["Name"] = communicationObject["Name"];

@@ -191,7 +191,7 @@ namespace InteropDalralioDom
 	public partial class CommunicationObjectClass
 	{
 		public virtual extern int UniqueNumber { get; }
-		public virtual extern int Number { get; }
+		public virtual extern short Number { get; }
 		public virtual extern UIParameter ParentParameter { get; }
 		public virtual extern object ParentParameterValue { get; }
 	}

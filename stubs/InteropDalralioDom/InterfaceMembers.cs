@@ -206,7 +206,7 @@ namespace InteropDalralioDom
 	public partial interface ICommunicationObject
 	{
 		int UniqueNumber { get; }
-		int Number { get; }
+		short Number { get; }
 		UIParameter ParentParameter { get; }
 		object ParentParameterValue { get; }
 	}

@@ -113,9 +113,10 @@ namespace InteropHawk
 			pImage.pSegments = Marshal.AllocCoTaskMem(Marshal.SizeOf(typeof(IMAGE_SEGMENT)));
 			Marshal.StructureToPtr(segment, pImage.pSegments, false);
 
-			// Write and verify the three tables (up to the end of the object table).
-			uint start = AddressTable;
-			uint end = ObjectTable + 3 + (uint)(4 * count) - 1;
+			// Write and verify the segment (its masked bytes: the tables, and what the plug-in adds
+			// to the segment, e.g. its parameter blocks).
+			uint start = StartAddress;
+			uint end = EndAddress;
 			ppProcedureStream = new ProcedureStream(new byte[][] {
 				new byte[] { 0x09, (byte)(start >> 8), (byte)start, (byte)(end >> 8), (byte)end }
 			});

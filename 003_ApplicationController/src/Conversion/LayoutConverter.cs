@@ -161,16 +161,16 @@ namespace ApplicationController.Conversion
       switch (oldFilterType) {
         case 0:
         case 0x40:
-          newValue = ParameterDefinitions.GateFilterTypes.Out0;
+          newValue = ParameterDefinitions.GateFilterTypes.FilterTypeTelegramsWithObjectValue0;
           break;
 
         case 1:
         case 0x41:
-          newValue = ParameterDefinitions.GateFilterTypes.Out1;
+          newValue = ParameterDefinitions.GateFilterTypes.FilterTypeTelegramsWithObjectValue1;
           break;
 
         default:
-          newValue = ParameterDefinitions.GateFilterTypes.Unknown;
+          newValue = ParameterDefinitions.GateFilterTypes.FilterTypeNoFilter;
           break;
       }
       return newValue;
@@ -214,19 +214,19 @@ namespace ApplicationController.Conversion
     /// </summary>
     protected void AdjustParametersForGate(XmlNode parametersNode) {
       ParameterDefinitions.GateAdditionalFunction additionalFunction;
-      additionalFunction = ParameterDefinitions.GateAdditionalFunction.None;
+      additionalFunction = ParameterDefinitions.GateAdditionalFunction.none;
       XmlNode saveEnabledNode = GetParameterNodeByParameterName(parametersNode, "SaveEnabled");
       if (saveEnabledNode != null) {
         int saveEnabledValue = XmlConvert.ToInt32(saveEnabledNode["Value"].InnerText);
         if (saveEnabledValue == 1) {
-          additionalFunction = ParameterDefinitions.GateAdditionalFunction.Bit;
+          additionalFunction = ParameterDefinitions.GateAdditionalFunction.saveWhileBlocking;
         }
       }
       this.AppendParameter(parametersNode, ParameterDefinitions.GateParameterNameAdditionalFunction, 
         (int)additionalFunction + "", "long");
-      // DeleteParameter throws if SaveEnabled is missing, so a gate without it stops the
-      // conversion even though the lookup above allowed null.
-      this.DeleteParameter(parametersNode, "SaveEnabled");
+      if (saveEnabledNode != null) {
+        this.DeleteParameter(parametersNode, "SaveEnabled");
+      }
       XmlNode filterNode = this.GetChildNodeByNameElement(parametersNode, 
         ParameterDefinitions.GateParameterNameFilterType());
       XmlNode filterValueNode = filterNode["Value"];

@@ -30,23 +30,21 @@ namespace ApplicationController.UndoableActions
         {
             if (!_alreadyExecuted)
             {
-                // Pop this action on the Undo-Redo stack
-                _controller.LogicLayout.UndoManager.Push(this); 
-
                 IAddLinkComand linkComand = LogicRegistry.LogicComandFactory.CreateAddLinkComand(_outPoint, _inPoint);
                 ComandResult result = linkComand.Validate();
 
                 if (result.Result == ComandResult.ResultEnum.Ok)
                 {
+                    // Pop this action on the Undo-Redo stack
+                    _controller.LogicLayout.UndoManager.Push(this); 
+
                     ILink newlyCreatedLink = linkComand.Add();
                     CreateGraphicalLink(newlyCreatedLink);
 
                     // Updating the states of all ConnectorElements
                       _controller.UpdateLinksConnectorStates();
+                    _alreadyExecuted = true;
                 }
-                // The flag is set whatever the result, so a repeat Do throws even after a failed
-                // validation; Undo and Redo then work on a null link.
-                _alreadyExecuted = true;
 
                 return result;
             }

@@ -40,18 +40,18 @@ namespace ApplicationController.UndoableActions
                 // Removing all links, before deleting this element
                 RemoveAffectedLinks();
 
-                _controller.RemoveWithoutCommand(_elementToDelete);
-                _controller.UpdateLinksConnectorStates();
-
-                // Pop this action on the Undo-Redo stack
-                _controller.LogicLayout.UndoManager.Push(this);
-
                 // create in logic
                 IComand deleteCommand = LogicRegistry.LogicComandFactory.CreateDeleteElementComand(_elementToDelete.LogicElement);
                 ComandResult result = deleteCommand.Validate();
 
                 if (result.Result == ComandResult.ResultEnum.Ok)
                 {
+                    _controller.RemoveWithoutCommand(_elementToDelete);
+                    _controller.UpdateLinksConnectorStates();
+
+                    // Pop this action on the Undo-Redo stack
+                    _controller.LogicLayout.UndoManager.Push(this);
+
                     deleteCommand.Do();
                     _alreadyExecuted = true;
                 }
@@ -79,14 +79,14 @@ namespace ApplicationController.UndoableActions
                     {
                         try
                         {
-                            // ValidateNumber throws ArgumentException when the number can no
+                            // ValidateNumber throws ValidationException when the number can no
                             // longer be used; the catch below only logs it, and the element keeps
                             // the number it has now.
                             NumberParameterManager.ValidateNumber(element, _originalNumber);
                             IParameterInternal numberParameter = element.GetParameter(LogicTimeDefinitions.ParameterDefinitions.AllElementsNumberParameterName) as IParameterInternal;
                             numberParameter.Value = _originalNumber;
                         }
-                        catch (System.ArgumentException ex)
+                        catch (MelriVel.ValidationException ex)
                         {
                             if (LoggingFramework.LogService.Log.IsInfoLogOn())
                             {

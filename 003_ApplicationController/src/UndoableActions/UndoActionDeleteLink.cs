@@ -27,15 +27,13 @@ namespace ApplicationController.UndoableActions
         {
             if (!AlreadyExecuted())
             {
-                // The graphical link is removed before validation and is not put back if
-                // validation fails; the action is then not pushed and not marked executed.
-                _controller.RemoveWithoutCommand(_deletedLink);
-               
                 IComand deleteCommand = LogicRegistry.LogicComandFactory.CreateDeleteLinkComand(_deletedLink.LogicLink);
                 ComandResult result = deleteCommand.Validate();
 
                 if (result.Result == ComandResult.ResultEnum.Ok)
                 {
+                // The graphical link is removed only when validation passes.
+                _controller.RemoveWithoutCommand(_deletedLink);
                 deleteCommand.Do();
                 _alreadyExecuted = true;
 

@@ -158,7 +158,7 @@ namespace DownloadComponent.Diagnostics
 			return true;
 		}
 		/// <summary>
-		/// A slot counts as used when its element type is anything other than FB.
+		/// A slot counts as used when its element type is anything other than GatterTypeUnused.
 		/// </summary>
 		private int CountLogicalElementsInImage(byte[] image)
 		{
@@ -166,9 +166,9 @@ namespace DownloadComponent.Diagnostics
 			for(int i = 0; i < (int)DownloadDefinitions.MaxLogicalElements; i++)
 			{
 				byte[] logicalElementImage = LogicalElementParameter.ExtractFromImage(image, i);
-				LogicTimeDefinitions.TemplateDefinitions.ElementTypes elementType = LogicalElementParameter.GetElementType(logicalElementImage);
-				// Define the number of logical elements by their type, FB means Funktionsbaustein(means Logicelement not defined)
-				if((int)elementType != (int)LogicTimeDefinitions.TemplateDefinitions.ElementTypes.FB)
+				LogicTimeDefinitions.TemplateDefinitions.GatterTypes elementType = LogicalElementParameter.GetElementType(logicalElementImage);
+				// Define the number of logical elements by their type, GatterTypeUnused means Logicelement not defined
+				if((int)elementType != (int)LogicTimeDefinitions.TemplateDefinitions.GatterTypes.GatterTypeUnused)
 				{
 					logicalElementCount++;
 				}
@@ -178,7 +178,7 @@ namespace DownloadComponent.Diagnostics
 
 		/// <summary>
 		/// A differing element type ends the check for this slot. Output and inputs are only
-		/// compared when both sides hold the same type and that type is not FB.
+		/// compared when both sides hold the same type and that type is not GatterTypeUnused.
 		/// </summary>
 		private bool CompareLogicalElement(int elementIndex, byte[] image, byte[] checkImage, System.Text.StringBuilder builder)
 		{
@@ -195,8 +195,8 @@ namespace DownloadComponent.Diagnostics
 			}
 			else
 			{
-				// FB slots hold no element, so their output and inputs are not examined.
-				if((int)LogicalElementParameter.GetElementType(target) != (int)LogicTimeDefinitions.TemplateDefinitions.ElementTypes.FB)
+				// GatterTypeUnused slots hold no element, so their output and inputs are not examined.
+				if((int)LogicalElementParameter.GetElementType(target) != (int)LogicTimeDefinitions.TemplateDefinitions.GatterTypes.GatterTypeUnused)
 				{
 					
 					byte[] targetOutput = LogicalElementParameter.GetOutput(source);
@@ -747,7 +747,7 @@ namespace DownloadComponent.Diagnostics
 			{
 				byte[] element = ExternalInOutParameter.ExtractFromImage(image, i);
 				// Define the number of extern inputs/outputs by their type, Undefined means not defined
-				if((byte)ExternalInOutParameter.GetObjectType(element) != (byte)DownloadDefinitions.ExternalInOutElementTypes.Undefined)
+				if((byte)ExternalInOutParameter.GetObjectType(element) != (byte)DownloadDefinitions.ObjectTypes.Undefined)
 				{
 					externalInOutCount++;
 				}
@@ -876,9 +876,9 @@ namespace DownloadComponent.Diagnostics
 						// the element that drives the marker, and the found type and element index
 						// are compared instead.
 						int foundElementNumber = -1;
-						TemplateDefinitions.ElementTypes elementTypeSource = TemplateDefinitions.ElementTypes.Undefined;
+						TemplateDefinitions.ElementTypes elementTypeSource = (TemplateDefinitions.ElementTypes)byte.MaxValue;
 						int foundElementNumberSource = -1;
-						TemplateDefinitions.ElementTypes elementType = TemplateDefinitions.ElementTypes.Undefined;
+						TemplateDefinitions.ElementTypes elementType = (TemplateDefinitions.ElementTypes)byte.MaxValue;
 
 						GetElementTypeAndNumberByMarkerIndexFromImage(
 							StandardIoParameter.GetElementNumber(target), ref elementType, ref foundElementNumber);
@@ -1064,7 +1064,7 @@ namespace DownloadComponent.Diagnostics
 				if(StandardIoWithNegationParameter.GetLinkType(standardIo) == DownloadDefinitions.LinkTypes.Marker &&
 					StandardIoWithNegationParameter.GetElementNumber(standardIo) == marker)
 				{
-					elementType = LogicTimeDefinitions.TemplateDefinitions.ElementTypes.LogicalElement;
+					elementType = LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeGatter;
 					return i;
 				}
 			}
@@ -1086,13 +1086,13 @@ namespace DownloadComponent.Diagnostics
 				if(StandardIoWithNegationParameter.GetLinkType(standardIo) == DownloadDefinitions.LinkTypes.Marker &&
 					StandardIoWithNegationParameter.GetElementNumber(standardIo) == marker)
 				{
-					if(currentGate[9] == (byte)DownloadDefinitions.GateDirections.BiDirection)
+					if(currentGate[9] == (byte)LogicTimeDefinitions.ParameterDefinitions.GateAdditionalFunction.bidirectional)
 					{
-						elementType = LogicTimeDefinitions.TemplateDefinitions.ElementTypes.BiDirectionalGate;
+						elementType = LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeBidirectionalGate;
 					}
 					else
 					{
-						elementType = LogicTimeDefinitions.TemplateDefinitions.ElementTypes.Gate;
+						elementType = LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeGate;
 					}
 					return i;
 				}
@@ -1119,11 +1119,11 @@ namespace DownloadComponent.Diagnostics
 						StandardIoWithNegationParameter.GetLinkType(standardIo) == DownloadDefinitions.LinkTypes.Object &&
 							StandardIoParameter.GetElementNumber(timerInput) == StandardIoWithNegationParameter.GetElementNumber(standardIo))
 					{
-						elementType = LogicTimeDefinitions.TemplateDefinitions.ElementTypes.StaircaseLight;
+						elementType = LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeStaircaseLight;
 					}
 					else
 					{
-						elementType = LogicTimeDefinitions.TemplateDefinitions.ElementTypes.Timer;
+						elementType = LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeTimer;
 					}
 					return i;
 				}
@@ -1151,7 +1151,7 @@ namespace DownloadComponent.Diagnostics
 				if(StandardIoParameter.GetLinkType(standardIo) == DownloadDefinitions.LinkTypes.Marker &&
 					StandardIoParameter.GetElementNumber(standardIo) == marker)
 				{
-					elementType = LogicTimeDefinitions.TemplateDefinitions.ElementTypes.SmallerGreaterComparator;
+					elementType = LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeValueComparer;
 					return i;
 				}
 			}

@@ -266,10 +266,10 @@ namespace DownloadComponent.Parameter
 				CommunicationObjectController.IsInOutLinkedToBidirectionalGate(element)) {
 				return DownloadDefinitions.ObjectTypes.InOut;
 			} else if (TemplateDefinitions.GetElementTypeFromTemplateId(element.TemplateId) ==
-				TemplateDefinitions.ElementTypes.ExternIn) {
+				TemplateDefinitions.ElementTypes.ElementTypeInput) {
 				return DownloadDefinitions.ObjectTypes.Input;
 			} else if (TemplateDefinitions.GetElementTypeFromTemplateId(element.TemplateId) ==
-				TemplateDefinitions.ElementTypes.ExternOut) {
+				TemplateDefinitions.ElementTypes.ElementTypeOutput) {
 				return DownloadDefinitions.ObjectTypes.Output;
 			}
 			// Any element that is not an in, an out or a linked InOut stops image creation instead
@@ -318,7 +318,7 @@ namespace DownloadComponent.Parameter
 				string theValue = _theElement.GetParameter(ParameterDefinitions.ColdBootInitialValueParameterName).Value;
 				// Floatable values are two bytes only; InitializeColdBootValue then rewrites just
 				// bytes 6 and 7, leaving 8 and 9 zero.
-				if (CommunicationObjectController.GetSubtype(_theElement) == CommunicationObjectController.Subtype.Floatable) {
+				if (CommunicationObjectController.GetSubtype(_theElement) == CommunicationObjectController.Subtype.EIS5) {
 					return LittleEndian.FloatableValueToByteArray(FloatableValue.FromString(theValue));
 				}
 				// Negative text is encoded as an Int32 two's complement: -1 gives FF FF FF FF.
@@ -346,7 +346,7 @@ namespace DownloadComponent.Parameter
 				}
 				string theValue = _theElement.GetParameter(ParameterDefinitions.HotBootInitialValueParameterName).Value;
 
-				if (CommunicationObjectController.GetSubtype(_theElement) == CommunicationObjectController.Subtype.Floatable) {
+				if (CommunicationObjectController.GetSubtype(_theElement) == CommunicationObjectController.Subtype.EIS5) {
 					// Floatable values fill only bytes 2 and 3; bytes 4 and 5 stay zero.
 					return LittleEndian.FloatableValueToByteArray(FloatableValue.FromString(theValue));
 				}
@@ -382,7 +382,7 @@ namespace DownloadComponent.Parameter
 			get {
 				DownloadDefinitions.ObjectTypes theObjectType = GetObjectType(_theElement);
 				// Only inputs read the configured mode; staircase InOuts use 0 and all others
-				// start with InitWithValue.
+				// start with UseInitialValueWithUpdate.
 				if (theObjectType == DownloadDefinitions.ObjectTypes.Input) {
 					return System.Xml.XmlConvert.ToByte(
 						_theElement.GetParameter(ParameterDefinitions.HotBootModeParameterName).Value);
@@ -390,7 +390,7 @@ namespace DownloadComponent.Parameter
 					CommunicationObjectController.IsInLinkedToStaircaselight(_theElement)) {
 					return (byte) 0;
 				} else {
-					return (byte) HotBootMode.InitWithValue;
+					return (byte) HotBootMode.UseInitialValueWithUpdate;
 				} 
 			}
 		}
@@ -408,7 +408,7 @@ namespace DownloadComponent.Parameter
 					CommunicationObjectController.IsInLinkedToStaircaselight(_theElement)) {
 					return (byte) 0;
 				} else  {
-					return (byte) ColdBootMode.InitWithValue;
+					return (byte) ColdBootMode.UseInitialValueWithUpdate;
 				} 
 			}
 		} 

@@ -138,8 +138,8 @@ namespace DownloadComponent.Parameter
 			InitializeControlIn(new StandardIoWithNegationParameter());
 			InitializeLeftSide(new StandardIoParameter());
 			InitializeRightSide(new StandardIoWithNegationParameter());
-			InitializeFilterType(GateFilterTypes.NoFiltering);
-			InitializeAdditionalFunction(GateAdditionalFunction.Unbidirected);
+			InitializeFilterType(GateFilterTypes.FilterTypeNoFilter);
+			InitializeAdditionalFunction(GateAdditionalFunction.none);
 		}
 
 		/// <summary>
@@ -181,8 +181,8 @@ namespace DownloadComponent.Parameter
 			get {
 				// Bidirectional gates have no filter parameter, so the fixed value is used before
 				// the parameter lookup.
-				if (TemplateDefinitions.GetElementTypeFromTemplateId(_theElement.TemplateId) == TemplateDefinitions.ElementTypes.BidirectionalGate) {
-					return GateFilterTypes.NoFiltering;
+				if (TemplateDefinitions.GetElementTypeFromTemplateId(_theElement.TemplateId) == TemplateDefinitions.ElementTypes.ElementTypeBidirectionalGate) {
+					return GateFilterTypes.FilterTypeNoFilter;
 				}
 				// The parameter text must parse as a byte, or Convert.ToByte throws.
 				return (GateFilterTypes) Convert.ToByte(_theElement.GetParameter(ParameterDefinitions.GateParameterNameFilterType()).Value);
@@ -193,10 +193,10 @@ namespace DownloadComponent.Parameter
 		/// </summary>
 		protected GateAdditionalFunction FunctionType {
 			get {
-				// Bidirected is also what IsBidirectionalGate reads back from byte 9 to tell the
+				// bidirectional is also what IsBidirectionalGate reads back from byte 9 to tell the
 				// two gate kinds apart.
-				if (TemplateDefinitions.GetElementTypeFromTemplateId(_theElement.TemplateId) == TemplateDefinitions.ElementTypes.BidirectionalGate) {
-					return GateAdditionalFunction.Bidirected;
+				if (TemplateDefinitions.GetElementTypeFromTemplateId(_theElement.TemplateId) == TemplateDefinitions.ElementTypes.ElementTypeBidirectionalGate) {
+					return GateAdditionalFunction.bidirectional;
 				}
 				return (GateAdditionalFunction) Convert.ToByte(_theElement.GetParameter(ParameterDefinitions.GateParameterNameAdditionalFunction).Value);
 			}
@@ -416,7 +416,7 @@ namespace DownloadComponent.Parameter
 		/// <param name="image">File to check against</param>
 		/// <returns>true, if it is a bidirectional gate</returns>
 		public static bool IsBidirectionalGate(byte[] image) {
-			return GetAdditionalFunction(image) == GateAdditionalFunction.Bidirected;
+			return GetAdditionalFunction(image) == GateAdditionalFunction.bidirectional;
 		}
 		/// <summary>
 		/// Determines the additional function of the gate from the image.

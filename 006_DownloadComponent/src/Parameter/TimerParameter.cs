@@ -52,7 +52,7 @@ namespace DownloadComponent.Parameter
 			_index = DownloadImage.GetElementIndex(_theElement);
 			// Assigned before CreateFromElement so the staircase branches of the getters already
 			// apply while the image is built.
-			_isStaircaseLight = (TemplateDefinitions.GetElementTypeFromTemplateId(_theElement.TemplateId) == TemplateDefinitions.ElementTypes.StaircaseLight);
+			_isStaircaseLight = (TemplateDefinitions.GetElementTypeFromTemplateId(_theElement.TemplateId) == TemplateDefinitions.ElementTypes.ElementTypeStaircaseLight);
 			CreateFromElement();
 		}
 
@@ -75,7 +75,7 @@ namespace DownloadComponent.Parameter
 			if (input.IsDefined && output.IsDefined &&
 				input.LinkIndex == output.LinkIndex &&
 				input.LinkType == output.LinkType &&
-				Filter == LogicTimeDefinitions.ParameterDefinitions.FilterTypes.No 
+				Filter == LogicTimeDefinitions.ParameterDefinitions.FilterTypes.FilterTypeNoFilter 
 				&& 
 				Delay0 == 0 && 
 				PulseDuration == 0)
@@ -154,12 +154,12 @@ namespace DownloadComponent.Parameter
 			// return true if input's and output's type is logical element and input's element number and
 			// output's element number match
 			if (
-				(StandardIoParameter.GetLinkType(input) == DownloadDefinitions.LinkTypes.LogicalElement) &&
-				(StandardIoWithNegationParameter.GetLinkType(output) == DownloadDefinitions.LinkTypes.LogicalElement) &&
+				(StandardIoParameter.GetLinkType(input) == DownloadDefinitions.LinkTypes.Object) &&
+				(StandardIoWithNegationParameter.GetLinkType(output) == DownloadDefinitions.LinkTypes.Object) &&
 				(StandardIoParameter.GetElementNumber(input) == StandardIoWithNegationParameter.GetElementNumber(output))
 				)
 			{
-				// This test checks only the LogicalElement link type and matching numbers; it
+				// This test checks only the Object link type and matching numbers; it
 				// ignores the filter and delay bytes that the read-back constructor also checks.
 				return true;
 			}
@@ -460,7 +460,7 @@ namespace DownloadComponent.Parameter
 			{
 				if (IsStaircaseLight)
 				{
-					return (byte) ParameterDefinitions.FilterTypes.No;
+					return (byte) ParameterDefinitions.FilterTypes.FilterTypeNoFilter;
 				}
 
 				// Convert.ToByte throws OverflowException if the stored value is outside 0..255.

@@ -1,6 +1,5 @@
 using System;
 using pelrivik.DownloadImageHelper;
-using pelrivik.Library.Logging;
 using DeviceCreateImage;
 using static LogicTimeDefinitions.ParameterDefinitions;
 using static LogicTimeDefinitions.TemplateDefinitions;
@@ -164,7 +163,7 @@ namespace DownloadComponent.Parameter
 			// Array.Initialize does nothing for byte arrays; every field is set explicitly below
 			// instead.
 			_image.Initialize();
-			InitializeComparatorType(ValueComparerOperator.Undefined);
+			InitializeComparatorType(ValueComparerOperator.undefinied);
 			InitializeObjectType(DownloadDefinitions.ValueComparatorObjectTypes.Undefined);
 			InitializeInputE1(new StandardIoParameter());
 			InitializeInputE2(new StandardIoParameter());
@@ -340,8 +339,8 @@ namespace DownloadComponent.Parameter
 				// Reassembles the four offset bytes little-endian; e.g. bytes 10..13 =
 				// 0x34,0x12,0,0 give 0x1234.
 				UInt32 offset = (UInt32)(((UInt32)AsImage[13] << 24) | (UInt32)((UInt32)AsImage[12] << 16) | (UInt32)((UInt32)AsImage[11] << 8) | (UInt32)AsImage[10]);
-				if (ObjectType == CommunicationObjectController.Type.CO16BITEisBits &&
-					ObjectSubType == CommunicationObjectController.Subtype.B16CO_FLOAT)
+				if (ObjectType == CommunicationObjectController.Type._16Bit &&
+					ObjectSubType == CommunicationObjectController.Subtype.EIS5)
 				{
 					FloatableValue flv = FloatableValue.Create(0.0M);
 					flv.Eis5 = (UInt16)offset;

@@ -1,5 +1,4 @@
 using System.Collections;
-using pelrivik.Library.Logging;
 using System;
 
 namespace DownloadComponent.Reconstruction

@@ -84,9 +84,8 @@ namespace DownloadComponent.Reconstruction
 			_coTable = new CoTable(ExtractImageData(helper, DownloadDefinitions.BaseAddressDeviceCommunicationObjectTable, (DownloadDefinitions.MaxCommunicationObjects * 4) + 3));
 			// 511 bytes allow the 3-byte header plus up to 254 two-byte addresses.
 			_addressTable = new GaTable(ExtractImageData(helper, DownloadDefinitions.BaseAddressDeviceAddressTable, 511));
-			// 1021 bytes leave room for a count byte plus up to 510 two-byte associations, more
-			// than a single count byte can reference.
-			_assocTable = new AssocTable(ExtractImageData(helper, DownloadDefinitions.BaseAddressDeviceAssociationTable, 1021));
+			// 511 bytes, as the table is read: a count byte plus up to 255 two-byte associations.
+			_assocTable = new AssocTable(ExtractImageData(helper, DownloadDefinitions.BaseAddressDeviceAssociationTable, 511));
 			_ecuTicks = new Parameter.CommonParameters(ExtractImageData(helper, DownloadDefinitions.BaseAddressCommonParameter, (uint)Parameter.CommonParameters.ImageSize));
 			LoadExternalInOuts(helper);
 			LoadGates(helper);
@@ -174,7 +173,7 @@ namespace DownloadComponent.Reconstruction
 		{
 			byte[] result = new byte[byteCount];
 
-			ResourceLocation resultLoc = new ResourceLocation(ADDRESS_SPACE.ADDRESS_SPACE_CODE, baseAddress, 0, 0);
+			ResourceLocation resultLoc = new ResourceLocation(DownloadDefinitions.AddressSpaceUserMemory, baseAddress, 0, 0);
 
 			ImageSegment segment = helper.FindImageSegment(resultLoc);
 

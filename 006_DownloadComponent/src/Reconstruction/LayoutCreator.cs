@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using MelriVel;
 using DownloadComponent.Parameter;
-using DownloadDefinitions;
+using static DownloadComponent.DownloadDefinitions;
 using LoggingFramework;
 using LogicTimeDefinitions;
 using LSGLLogicInterfaces;
@@ -54,18 +54,18 @@ namespace DownloadComponent.Reconstruction
                     IElement element = _parameterToElementMapping[externalInOutParameter] as IElement;
                     // Object-type entries always get send flag 0 and both boot modes. The initial
                     // values are then encoded according to the subtype of the link.
-                    if (externalInOutParameter.ObjectType == ObjectTypes.Object)
+                    if (externalInOutParameter.ObjectType == ObjectTypes.Input)
                     {
                         SetParameter(element, ParameterDefinitions.SendFlagParameterName, 0);
                         SetParameter(element, ParameterDefinitions.HotBootModeParameterName, Convert.ToInt32(externalInOutParameter.HotBootMode));
                         SetParameter(element, ParameterDefinitions.ColdBootModeParameterName, Convert.ToInt32(externalInOutParameter.ColdBootMode));
 
                         LinkInfo externalInOutLinkInfo = _imageInfos.LinkInfos.GetLinkInfoForExternalInOut(Convert.ToInt32(externalInOutParameter.ElementIndex));
-                        // For a DPT 9.001 float, the stored initial value is the raw 16-bit EIS5
+                        // For an EIS5 float, the stored initial value is the raw 16-bit EIS5
                         // encoding. It is loaded through the Eis5 setter, not as a decimal. The
                         // 0.0m passed to Create is overwritten straight away, and a stored value
                         // outside 0..65535 makes Convert.ToUInt16 throw an OverflowException.
-                        if (externalInOutLinkInfo.IsTypeWithSubtype && externalInOutLinkInfo.Subtype == MelriVel.CommunicationObjectController.Subtype.FLOAT_DPT9_001)
+                        if (externalInOutLinkInfo.IsTypeWithSubtype && externalInOutLinkInfo.Subtype == MelriVel.CommunicationObjectController.Subtype.EIS5)
                         {
                             FloatableValue initialValueHotBoot = FloatableValue.Create(0.0m);
                             initialValueHotBoot.Eis5 = Convert.ToUInt16(externalInOutParameter.InitialValueHotBoot);
@@ -75,7 +75,7 @@ namespace DownloadComponent.Reconstruction
                             SetParameter(element, ParameterDefinitions.HotBootInitialValueParameterName, initialValueHotBoot);
                             SetParameter(element, ParameterDefinitions.ColdBootInitialValueParameterName, initialValueColdBoot);
                         }
-                        else if (externalInOutLinkInfo.IsTypeWithSubtype && externalInOutLinkInfo.Subtype == MelriVel.CommunicationObjectController.Subtype.U8)
+                        else if (externalInOutLinkInfo.IsTypeWithSubtype && externalInOutLinkInfo.Subtype == MelriVel.CommunicationObjectController.Subtype.unsigned)
                         {
                             SetParameter(element, ParameterDefinitions.HotBootInitialValueParameterName, Convert.ToInt32(externalInOutParameter.InitialValueHotBoot));
                             SetParameter(element, ParameterDefinitions.ColdBootInitialValueParameterName, Convert.ToInt32(externalInOutParameter.InitialValueColdBoot));
@@ -251,7 +251,7 @@ namespace DownloadComponent.Reconstruction
                     // Only elements created from the ExternalOut template have an in-point to
                     // drive. This includes InOuts placed as outputs because a gate's right side
                     // drives them. Their source is found by object link type and element index.
-                    if (TemplateDefinitions.GetElementTypeFromTemplateId(element.TemplateId) == TemplateDefinitions.ElementTypes.ExternalOut)
+                    if (TemplateDefinitions.GetElementTypeFromTemplateId(element.TemplateId) == TemplateDefinitions.ElementTypes.ElementTypeOutput)
                     {
                         IInPoint externalOutInPoint = element.GetInPoint(TemplateDefinitions.ExternalOutputInPointName);
                         CreateLink(externalOutInPoint, _outPointFinder.FindFor(LinkTypes.Object, Convert.ToInt32(externalInOutParameter.ElementIndex)));
@@ -294,7 +294,7 @@ namespace DownloadComponent.Reconstruction
 
                 IComand comand = LogicRegistry.LogicComandFactory.CreateAddLinkComand(outPoint, inPoint);
                 ComandResult result = comand.Validate();
-                if (result.Result != ComandResult.ResultEnum.C_RESULT_SUCCESS)
+                if (result.Result != ComandResult.ResultEnum.Ok)
                 {
                     return;
                 }
@@ -369,7 +369,7 @@ namespace DownloadComponent.Reconstruction
         {
             IAddElementComand comand = LogicRegistry.LogicComandFactory.CreateAddElementComand(layout, LogicRegistry.BuildingBlocks.GetTemplate(templateID));
             ComandResult result = comand.Validate();
-            if (result.Result != ComandResult.ResultEnum.C_RESULT_SUCCESS)
+            if (result.Result != ComandResult.ResultEnum.Ok)
             {
                 throw new ComandResultException(result);
             }
@@ -389,7 +389,7 @@ namespace DownloadComponent.Reconstruction
             }
             IComand comand = LogicRegistry.LogicComandFactory.CreateSetPointInversionComand(pointToInvert, invert);
             ComandResult result = comand.Validate();
-            if (result.Result == ComandResult.ResultEnum.C_RESULT_SUCCESS)
+            if (result.Result == ComandResult.ResultEnum.Ok)
             {
                 comand.Do();
             }
@@ -410,7 +410,7 @@ namespace DownloadComponent.Reconstruction
             IParameter parameter = element.GetParameter(parameterName);
             IComand comand = LogicRegistry.LogicComandFactory.CreateSetParameterComand(parameter, theValue.ToString());
             ComandResult result = comand.Validate();
-            if (result.Result != ComandResult.ResultEnum.C_RESULT_SUCCESS)
+            if (result.Result != ComandResult.ResultEnum.Ok)
             {
                 throw new ComandResultException(result);
             }
@@ -558,7 +558,7 @@ namespace DownloadComponent.Reconstruction
                     LinkInfo linkInfo = _imageInfos.LinkInfos.GetLinkInfoForExternalInOut(Convert.ToInt32(externalInOutParameter.ElementIndex));
                     CommunicationObjectController.ChangeType(element, CommunicationObjectController.MakeRepresentationalName(linkInfo.Type));
                     // A type that has subtypes but is not fully typed in the image gets the
-                    // Adaptable subtype rather than a concrete one.
+                    // default (unsigned) subtype rather than a concrete one.
                     if (linkInfo.IsTypeWithSubtype)
                     {
                         if (linkInfo.IsFullyTyped)
@@ -567,7 +567,7 @@ namespace DownloadComponent.Reconstruction
                         }
                         else
                         {
-                            CommunicationObjectController.ChangeSubtype(element, CommunicationObjectController.MakeRepresentationalName(CommunicationObjectController.Subtype.Adaptable));
+                            CommunicationObjectController.ChangeSubtype(element, CommunicationObjectController.MakeRepresentationalName(CommunicationObjectController.Subtype.unsigned));
                         }
                     }
 

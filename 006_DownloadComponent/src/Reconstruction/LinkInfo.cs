@@ -10,7 +10,7 @@ namespace DownloadComponent.Reconstruction
         private readonly DownloadDefinitions.LinkTypes _linkType;
         private readonly int _linkIndex;
 
-        private Type _type = Type.NA;
+        private Type _type = Type._none;
         private Subtype _subtype;
 
         public LinkInfo(DownloadDefinitions.LinkTypes linkType, int linkIndex)
@@ -40,12 +40,12 @@ namespace DownloadComponent.Reconstruction
         }
 
         /// <summary>
-        /// Setting the same type again is allowed. Any different value, NA included, throws once a
+        /// Setting the same type again is allowed. Any different value, _none included, throws once a
         /// type is set.
         /// </summary>
         internal void SetType(Type type)
         {
-            if (_type != Type.NA && _type != type) {
+            if (_type != Type._none && _type != type) {
                 throw new ArgumentException(string.Format("Type of link {0} already set to {1}. Tried to set to new type {2}", _linkIndex, _type, type));
             }
             _type = type;
@@ -57,11 +57,11 @@ namespace DownloadComponent.Reconstruction
         public bool IsFullyTyped
         {
             get {
-                if (Type == Type.NA) {
+                if (Type == Type._none) {
                     return false;
                     
                 }   
-                if ((Type == Type.Module | Type == Type.Output | Type == Type.AutomaticOutput) && Subtype == Subtype.NA) {
+                if ((Type == Type._8Bit | Type == Type._16Bit | Type == Type._32Bit) && Subtype == Subtype.none) {
                     return false;
                 }
 
@@ -71,27 +71,27 @@ namespace DownloadComponent.Reconstruction
 
         public bool TypeAlreadySet
         {
-            get { return _type != Type.NA; }
+            get { return _type != Type._none; }
         }
 
         public bool SubTypeAlreadySet
         {
-            get { return _subtype != Subtype.NA; }
+            get { return _subtype != Subtype.none; }
         }
 
         public bool IsTypeWithSubtype {
             get {
-                return (_type == Type.Module || _type == Type.Output || _type == Type.AutomaticOutput); 
+                return (_type == Type._8Bit || _type == Type._16Bit || _type == Type._32Bit); 
             }
         }
 
         /// <summary>
-        /// NA is rejected, and only Module, Output and AutomaticOutput accept a subtype. A later
+        /// none is rejected, and only the 8, 16 and 32 bit types accept a subtype. A later
         /// valid call replaces an earlier subtype.
         /// </summary>
         internal void SetSubType(Subtype subtype)
         {
-            if (subtype == Subtype.NA) {
+            if (subtype == Subtype.none) {
                 throw new ArgumentException(string.Format("SubType of link {0} already set to {1}. Tried to set to new type {2}", _linkIndex, _subtype, subtype));
             }
 
@@ -99,9 +99,9 @@ namespace DownloadComponent.Reconstruction
                 throw new NotSupportedException(string.Format("SubType of link {0} cannot be set to {1}, because type {2} does not have a subtype subtype", _linkIndex, subtype, _type));
             }
 
-            // Parametric is accepted only for Output.
-            if (Type == Type.Module || Type == Type.AutomaticOutput) {
-                if (subtype == Subtype.Parametric) {
+            // EIS5 is accepted only for 16 bit.
+            if (Type == Type._8Bit || Type == Type._32Bit) {
+                if (subtype == Subtype.EIS5) {
                     throw new NotSupportedException(string.Format("SubType of link {0} with type {1} cannot be set to subtype {2}", _linkIndex, _type, subtype));
                 }
             }

@@ -86,7 +86,7 @@ namespace DownloadComponent.Reconstruction
         }
 
         /// <summary>
-        /// Propagation starts only from defined comparators of the orange, yellow or luminance
+        /// Propagation starts only from defined comparators of the 8, 16 or 32 bit
         /// object types. One visited set is shared across all of them, so an element reached from
         /// one comparator is not walked again from another.
         /// </summary>
@@ -98,9 +98,9 @@ namespace DownloadComponent.Reconstruction
             {
                 if (valueComparatorParameter.IsDefined)
                 {
-                    if (valueComparatorParameter.ObjectType == Type.ObjectOrange ||
-                        valueComparatorParameter.ObjectType == Type.ObjectYellow ||
-                        valueComparatorParameter.ObjectType == Type.ObjectLum)
+                    if (valueComparatorParameter.ObjectType == Type._8Bit ||
+                        valueComparatorParameter.ObjectType == Type._16Bit ||
+                        valueComparatorParameter.ObjectType == Type._32Bit)
                     {
                         LinkInfo input1LinkInfo = GetLinkInfoFor(valueComparatorParameter.Input1);
                         // A null LinkInfo from an undefined pin is harmless here, because
@@ -163,15 +163,15 @@ namespace DownloadComponent.Reconstruction
                     if (linkInfo.IsFullyTyped == false)
                     {
                         // A timer pin carries a boolean, so an incompletely typed link reaching a
-                        // timer defaults to Bool.
-                        linkInfo.SetType(Type.Bool);
+                        // timer defaults to 1 bit.
+                        linkInfo.SetType(Type._1Bit);
                     }
                 }
                 else if (element is LogicalElementInputParameter)
                 {
                     if (linkInfo.IsFullyTyped == false)
                     {
-                        linkInfo.SetType(Type.Bool);
+                        linkInfo.SetType(Type._1Bit);
                     }
                 }
                 else if (element is ValueComparatorParameter)
@@ -190,12 +190,12 @@ namespace DownloadComponent.Reconstruction
             LinkInfo overflowLinkInfo = GetLinkInfoFor(valueComparer.Overflow);
 
             // The overflow pin is always boolean and does not share the comparator's value type.
-            // It gets Bool and does not propagate further.
+            // It gets 1 bit and does not propagate further.
             if (linkInfo == overflowLinkInfo)
             {
                 if (linkInfo.IsFullyTyped == false)
                 {
-                    linkInfo.SetType(Type.Bool);
+                    linkInfo.SetType(Type._1Bit);
                 }
             }
             else
@@ -236,7 +236,7 @@ namespace DownloadComponent.Reconstruction
             {
                 if (linkInfo.IsFullyTyped == false)
                 {
-                    linkInfo.SetType(Type.Bool);
+                    linkInfo.SetType(Type._1Bit);
                 }
             }
             else
@@ -439,17 +439,17 @@ namespace DownloadComponent.Reconstruction
         {
             if (sourceLink != null && targetLink != null)
             {
-                // Nothing is copied from an Undefiniert source, and a fully typed target is left
+                // Nothing is copied from a _none source, and a fully typed target is left
                 // alone. Type and subtype are filled separately, so a target that has its type but
                 // no subtype can still receive the subtype.
-                if (targetLink.IsFullyTyped == false && sourceLink.Type != Type.Undefiniert)
+                if (targetLink.IsFullyTyped == false && sourceLink.Type != Type._none)
                 {
                     if (targetLink.TypeAlreadySet == false)
                     {
                         targetLink.SetType(sourceLink.Type);
                     }
 
-                    if (sourceLink.IsTypeWithSubtype && (sourceLink.Subtype != Subtype.Undefiniert) &&
+                    if (sourceLink.IsTypeWithSubtype && (sourceLink.Subtype != Subtype.none) &&
                         targetLink.SubTypeAlreadySet == false)
                     {
                         targetLink.SetSubType(sourceLink.Subtype);
@@ -493,7 +493,7 @@ namespace DownloadComponent.Reconstruction
                     StandardIoParameter overflowLinkInfo = valueComparatorParameter.Overflow;
                     if (overflowLinkInfo.IsDefined)
                     {
-                        OnDemandAddLinkInfoAndSetType(overflowLinkInfo, Type.Bool);
+                        OnDemandAddLinkInfoAndSetType(overflowLinkInfo, Type._1Bit);
                     }
                 }
             }
@@ -514,7 +514,7 @@ namespace DownloadComponent.Reconstruction
                     if (parameter.IsDefined)
                     {
                         StandardIoParameter input = logicElementInput.Input;
-                        OnDemandAddLinkInfoAndSetType(input, Type.Bool);
+                        OnDemandAddLinkInfoAndSetType(input, Type._1Bit);
                     }
                 }
             }
@@ -529,7 +529,7 @@ namespace DownloadComponent.Reconstruction
                     StandardIoWithNegationParameter output = logicElementParameter.Output;
                     if (output.IsDefined)
                     {
-                        OnDemandAddLinkInfoAndSetType(output, Type.Bool);
+                        OnDemandAddLinkInfoAndSetType(output, Type._1Bit);
                     }
                 }
             }
@@ -544,13 +544,13 @@ namespace DownloadComponent.Reconstruction
                     StandardIoParameter inputIO = timer.Input;
                     if (inputIO.IsDefined)
                     {
-                        OnDemandAddLinkInfoAndSetType(inputIO, Type.Bool);
+                        OnDemandAddLinkInfoAndSetType(inputIO, Type._1Bit);
                     }
 
                     StandardIoWithNegationParameter outputIO = timer.Output;
                     if (outputIO.IsDefined)
                     {
-                        OnDemandAddLinkInfoAndSetType(outputIO, Type.Bool);
+                        OnDemandAddLinkInfoAndSetType(outputIO, Type._1Bit);
                     }
                 }
             }
@@ -565,7 +565,7 @@ namespace DownloadComponent.Reconstruction
                     StandardIoWithNegationParameter controlIO = gate.ControlIn;
                     if (controlIO.IsDefined)
                     {
-                        OnDemandAddLinkInfoAndSetType(controlIO, Type.Bool);
+                        OnDemandAddLinkInfoAndSetType(controlIO, Type._1Bit);
                     }
 
                     StandardIoParameter leftIO = gate.LeftSide;
@@ -632,7 +632,7 @@ namespace DownloadComponent.Reconstruction
             LinkInfo result = OnDemandAddLinkInfoAndSetType(linkType, linkIndex);
             if (result.TypeAlreadySet == false)
             {
-                if (wellKnownType != Type.Undefiniert)
+                if (wellKnownType != Type._none)
                 {
                     result.SetType(wellKnownType);
                 }
@@ -646,7 +646,7 @@ namespace DownloadComponent.Reconstruction
             LinkInfo result = OnDemandAddLinkInfoAndSetType(linkType, linkIndex, wellKnownType);
             if (result.SubTypeAlreadySet == false)
             {
-                if (wellKnownSubType != Subtype.Undefiniert)
+                if (wellKnownSubType != Subtype.none)
                 {
                     result.SetSubType(wellKnownSubType);
                 }

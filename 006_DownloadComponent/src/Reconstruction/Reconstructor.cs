@@ -6,7 +6,6 @@ using pelrivik.DownloadImageHelper;
 using InteropDalralioDom;
 using LSGLLogic.LSGLLoader;
 using LSGLLogicInterfaces;
-using LSGLLoggingFramework;
 using MelriVel;
 
 namespace DownloadComponent.Reconstruction
@@ -186,7 +185,7 @@ namespace DownloadComponent.Reconstruction
             foreach (IElement element in layout.GetElements())
             {
                 global::LogicTimeDefinitions.TemplateDefinitions.ElementTypes type = global::LogicTimeDefinitions.TemplateDefinitions.GetElementTypeFromTemplateId(element.TemplateId);
-                if (type == global::LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ExternalIn || type == global::LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ExternalExport)
+                if (type == global::LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeInput || type == global::LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeOutput)
                 {
                     // Keyed by unique object number; a second element with the same number makes
                     // Add throw.

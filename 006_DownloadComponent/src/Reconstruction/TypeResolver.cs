@@ -45,7 +45,7 @@ namespace DownloadComponent.Reconstruction
         }
 
         /// <summary>
-        /// Sets every remaining unresolved end to one-bit, so the next rescan comes back empty and
+        /// Sets every remaining unresolved end to unsigned, so the next rescan comes back empty and
         /// the loop ends.
         /// </summary>
         private void AssignDefaultsToAllUnresolved()
@@ -53,7 +53,7 @@ namespace DownloadComponent.Reconstruction
             ArrayList notResolved = _linkInfos.CollectNotFullyTypedInAndOuts();
             foreach (LinkInfo info in notResolved)
             {
-                info.SetSubType(CommunicationObjectController.Subtype.OneBit);
+                info.SetSubType(CommunicationObjectController.Subtype.unsigned);
                 ResolveTypesInChain(info);
             }
         }

@@ -59,19 +59,19 @@ namespace DownloadComponent.Reconstruction
         }
 
         /// <summary>
-        /// Always Redundant, whatever the type; it is a valid choice for every type that has
+        /// Always unsigned, whatever the type; it is a valid choice for every type that has
         /// choices.
         /// </summary>
         public Subtype Default
         {
             get
             {
-                return Subtype.Redundant;
+                return Subtype.unsigned;
             }
         }
 
         /// <summary>
-        /// Choices depend on the signal kind: DigitalIn allows three subtypes, Reals and Integers
+        /// Choices depend on the signal kind: 16 bit allows three subtypes, 8 and 32 bit
         /// two.
         /// </summary>
         public Subtype[] ValidSubtypes
@@ -82,11 +82,11 @@ namespace DownloadComponent.Reconstruction
 
                 switch (type)
                 {
-                    case Type.DigitalIn:
-                        return new[] { Subtype.Single, Subtype.Redundant, Subtype.SingleFaulty };
-                    case Type.Reals:
-                    case Type.Integers:
-                        return new[] { Subtype.Single, Subtype.Redundant };
+                    case Type._16Bit:
+                        return new[] { Subtype.signed, Subtype.unsigned, Subtype.EIS5 };
+                    case Type._8Bit:
+                    case Type._32Bit:
+                        return new[] { Subtype.signed, Subtype.unsigned };
                     default:
                         // Null, not an empty array, for any other type; callers must check before
                         // use.

@@ -47,7 +47,7 @@ namespace DownloadComponent.Reconstruction.Positioning
         /// </summary>
         public ElementPositionManager(ILayout layout)
         {
-            string fileName = Path.GetTempFileName();
+            string fileName = System.IO.Path.GetTempFileName();
             try
             {
                 XmlDocument doc = new XmlDocument();
@@ -84,7 +84,7 @@ namespace DownloadComponent.Reconstruction.Positioning
             {
                 // Defensive type check; the sorted list already holds only external inputs.
                 if (global::LogicTimeDefinitions.TemplateDefinitions.GetElementTypeFromTemplateId(ext.TemplateId) ==
-                    global::LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ExternalIn)
+                    global::LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeInput)
                 {
                     FollowLinks(ext, null, elements);
                 }
@@ -108,7 +108,7 @@ namespace DownloadComponent.Reconstruction.Positioning
             foreach (IElement element in _graphicLayout.LogicLayout.GetElements())
             {
                 if (global::LogicTimeDefinitions.TemplateDefinitions.GetElementTypeFromTemplateId(element.TemplateId) ==
-                    global::LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ExternalIn)
+                    global::LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeInput)
                 {
                     // Uses object numbers as sort keys; two inputs with the same number make Add
                     // throw.
