@@ -57,9 +57,9 @@ namespace MelriVel
 			_resources = new ResourceManager(typeof(CommunicationObjectController));
 
 			s_DalralioDomPriorities = new Stack();
-			s_DalralioDomPriorities.Push(DalralioTransmissionPriority.DalralioTransmissionPriorityAlarm);
-			s_DalralioDomPriorities.Push(DalralioTransmissionPriority.DalralioTransmissionPriorityNormal);
-			s_DalralioDomPriorities.Push(DalralioTransmissionPriority.DalralioTransmissionPriorityAuto);
+			s_DalralioDomPriorities.Push(DalralioTransmissionPriority.dalralioTPAlarm);
+			s_DalralioDomPriorities.Push(DalralioTransmissionPriority.dalralioTPHigh);
+			s_DalralioDomPriorities.Push(DalralioTransmissionPriority.dalralioTPLow);
 
 			s_types = new Stack();
 			s_types.Push(Type._32Bit);
@@ -700,13 +700,13 @@ namespace MelriVel
 		{
 			switch (prio)
 			{
-				case DalralioTransmissionPriority.DalralioTransmissionPriorityAlarm:
+				case DalralioTransmissionPriority.dalralioTPAlarm:
 					return _resources.GetString("Alarm");
-				case DalralioTransmissionPriority.DalralioTransmissionPriorityNormal:
+				case DalralioTransmissionPriority.dalralioTPHigh:
 					return _resources.GetString("Normal");
-				case DalralioTransmissionPriority.DalralioTransmissionPriorityAuto:
+				case DalralioTransmissionPriority.dalralioTPLow:
 					return _resources.GetString("Auto");
-				case DalralioTransmissionPriority.DalralioTransmissionPrioritySystem:
+				case DalralioTransmissionPriority.dalralioTPSystem:
 					LogService.Log.LogError("DeviceObject has TransmissionPriority 'System', which is not intended to be handled by the Plugin");
 					return _resources.GetString("Auto");
 				default:
@@ -776,9 +776,9 @@ namespace MelriVel
 				TemplateDefinitions.ElementTypes elementType = TemplateDefinitions.GetElementTypeFromTemplateId(element.TemplateId);
 				switch (elementType)
 				{
-					case TemplateDefinitions.ElementTypes.InputElement:
+					case TemplateDefinitions.ElementTypes.ElementTypeInput:
 						return _resources.GetString("txtTypeAbbrevI");
-					case TemplateDefinitions.ElementTypes.OutputElement:
+					case TemplateDefinitions.ElementTypes.ElementTypeOutput:
 						return _resources.GetString("txtTypeAbbrevO");
 					default:
 						throw new System.ArgumentException("the element type is not valid: " + elementType.ToString(), "element");
@@ -797,9 +797,9 @@ namespace MelriVel
 				TemplateDefinitions.ElementTypes elementType = TemplateDefinitions.GetElementTypeFromTemplateId(element.TemplateId);
 				switch (elementType)
 				{
-					case TemplateDefinitions.ElementTypes.InputElement:
+					case TemplateDefinitions.ElementTypes.ElementTypeInput:
 						return _resources.GetString("txtTypeI");
-					case TemplateDefinitions.ElementTypes.OutputElement:
+					case TemplateDefinitions.ElementTypes.ElementTypeOutput:
 						return _resources.GetString("txtTypeO");
 					default:
 						throw new System.ArgumentException("the element type is not valid: " + elementType.ToString(), "element");
@@ -818,15 +818,15 @@ namespace MelriVel
 		public static bool IsInLinkedToStaircaselight(IElement element)
 		{
 			TemplateDefinitions.ElementTypes type = TemplateDefinitions.GetElementTypeFromTemplateId(element.TemplateId);
-			if(type != TemplateDefinitions.ElementTypes.InputElement 
-				&& type != TemplateDefinitions.ElementTypes.OutputElement)
+			if(type != TemplateDefinitions.ElementTypes.ElementTypeInput 
+				&& type != TemplateDefinitions.ElementTypes.ElementTypeOutput)
 				return false;
 			
 			// GetLinks on an element can include links where the element is the target. Only the
 			// link's target side is checked for a staircase light here.
 			foreach (ILink link in element.GetLinks())
 			{
-				if (TemplateDefinitions.GetElementTypeFromTemplateId(link.GetInElement().TemplateId) == TemplateDefinitions.ElementTypes.StaircaseLight)
+				if (TemplateDefinitions.GetElementTypeFromTemplateId(link.GetInElement().TemplateId) == TemplateDefinitions.ElementTypes.ElementTypeStaircaseLight)
 					return true;
 			}
 			return false;
@@ -835,18 +835,18 @@ namespace MelriVel
 		public static bool IsInOutLinkedToBidirectionalGate(IElement element)
 		{
 			TemplateDefinitions.ElementTypes type = TemplateDefinitions.GetElementTypeFromTemplateId(element.TemplateId);
-			if(type != TemplateDefinitions.ElementTypes.InputElement 
-				&& type != TemplateDefinitions.ElementTypes.OutputElement)
+			if(type != TemplateDefinitions.ElementTypes.ElementTypeInput 
+				&& type != TemplateDefinitions.ElementTypes.ElementTypeOutput)
 				return false;
 			
 			// A gate as link target counts only when the link does not end at the gate's control
 			// point. A gate as link source always counts.
 			foreach (ILink link in element.GetLinks())
 			{
-				if (TemplateDefinitions.GetElementTypeFromTemplateId(link.GetInElement().TemplateId) == TemplateDefinitions.ElementTypes.BidirectionalGate)
+				if (TemplateDefinitions.GetElementTypeFromTemplateId(link.GetInElement().TemplateId) == TemplateDefinitions.ElementTypes.ElementTypeBidirectionalGate)
 					if(link.GetInPoint().GetName() != TemplateDefinitions.GateControlInPointName)
 						return true;
-				if (TemplateDefinitions.GetElementTypeFromTemplateId(link.GetOutElement().TemplateId) == TemplateDefinitions.ElementTypes.BidirectionalGate)
+				if (TemplateDefinitions.GetElementTypeFromTemplateId(link.GetOutElement().TemplateId) == TemplateDefinitions.ElementTypes.ElementTypeBidirectionalGate)
 					return true;
 			}
 			return false;		
@@ -909,7 +909,7 @@ namespace MelriVel
 				IDeviceCommunicationObject newObject = GetObjectByUniqueNumber(uniqueNumber);
 				SetUniqueObjectNumber(element, newObject.CommunicationObject.UniqueNumber);
 				MakeVisible(newObject);
-				newObject.TransmissionPriority = DalralioTransmissionPriority.DalralioTransmissionPriorityAuto;
+				newObject.TransmissionPriority = DalralioTransmissionPriority.dalralioTPLow;
 
 				SetInitialFlags(element, newObject);
 
@@ -1061,7 +1061,7 @@ namespace MelriVel
 
 			SetUniqueObjectNumber(newElement, deviceObject.CommunicationObject.UniqueNumber);
 			MakeVisible(deviceObject);
-			deviceObject.TransmissionPriority = DalralioTransmissionPriority.DalralioTransmissionPriorityAuto;
+			deviceObject.TransmissionPriority = DalralioTransmissionPriority.dalralioTPLow;
 
 			SetInitialFlags(newElement, deviceObject);
 		}
@@ -1311,7 +1311,7 @@ namespace MelriVel
 			LSGLLogicInterfaces.IComand comand = LSGLLogicInterfaces.LogicRegistry.LogicComandFactory.CreateSetParameterComand(parameter, value);
 			ComandResult result = comand.Validate();
 			
-			if (result.Result != ComandResult.ResultEnum.Accepted)
+			if (result.Result != ComandResult.ResultEnum.Ok)
 				return true;
 			CommunicationObjectController.IEditObjectContext context = EditObjectContext.Create(element);
 			if (context.Associations.Count > 0) 

@@ -3,7 +3,6 @@ using System.Xml;
 using System.Collections;
 
 using LSGLLogicInterfaces;
-using LSGLLoggingFramework;
 using InteropDalralioFwk;
 using InteropDalralioDom;
 

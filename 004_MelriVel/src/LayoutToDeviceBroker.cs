@@ -62,7 +62,7 @@ namespace MelriVel
 					DeviceId = Device.BelveRixId.ToString ();
 			}
 
-			return Path.GetTempPath() 
+			return System.IO.Path.GetTempPath() 
 				+ s_deviceExtDataCreatorName+DeviceId
 				+ _privateAppendixToFileName
 				+ ".xml" ;
@@ -74,7 +74,7 @@ namespace MelriVel
 		public string SaveCopyOfFileInTempFolder( string prefixForCopiedFileName  )
 		{
 			if ( prefixForCopiedFileName == null || prefixForCopiedFileName.Length == 0 ) prefixForCopiedFileName = "Copy of ";
-			string result = Path.GetTempPath() 
+			string result = System.IO.Path.GetTempPath() 
 				+ prefixForCopiedFileName 
 				+ _privateAppendixToFileName
 				+ s_deviceExtDataCreatorName

@@ -20,31 +20,31 @@ namespace MelriVel
 			TemplateDefinitions.ElementTypes elementType = TemplateDefinitions.GetElementTypeFromTemplateId( element.TemplateId );
 			switch ( elementType )
 			{
-				case TemplateDefinitions.ElementTypes.InputAddress :
-				case TemplateDefinitions.ElementTypes.OutputAddress :
+				case TemplateDefinitions.ElementTypes.ElementTypeInput :
+				case TemplateDefinitions.ElementTypes.ElementTypeOutput :
 					// Addresses have no element number and use the communication object name
 					// instead.
 					return CommunicationObjectController.MakeRepresentationalName( element );
 
-				case TemplateDefinitions.ElementTypes.Pin :
+				case TemplateDefinitions.ElementTypes.ElementTypeValueComparer :
 				{
 					string elementNumber = element.GetParameter( ParameterDefinitions.AllElementsNumberParameterName ).Value;
 					string name = element.GetName();
 					string COName = CommunicationObjectController.MakeRepresentationalName( new ObjectType( element ).Type );
 					return string.Format( "{0}, {1} [{2}]", elementNumber, name, COName );
 				}
-				case TemplateDefinitions.ElementTypes.BaseGatter :
+				case TemplateDefinitions.ElementTypes.ElementTypeGatter :
                     {
                         string elementNumber = element.GetParameter(ParameterDefinitions.AllElementsNumberParameterName).Value;
                         string name = element.GetName();
                         String gatterType =  TemplateDefinitions.GetLocalizedNameOfGatterType(TemplateDefinitions.GetGatterTypeFromTemplateId(element.TemplateId));
                         return string.Format("{0}, {1} [{2}]", elementNumber, name, gatterType);
                     }
-				case TemplateDefinitions.ElementTypes.BaseTimer :
-				case TemplateDefinitions.ElementTypes.BaseTriangle :
-				case TemplateDefinitions.ElementTypes.BaseMemory :
-				case TemplateDefinitions.ElementTypes.BaseCounter :
-				case TemplateDefinitions.ElementTypes.ValueGatter :
+				case TemplateDefinitions.ElementTypes.ElementTypeTimer :
+				case TemplateDefinitions.ElementTypes.ElementTypeBidirectionalGate :
+				case TemplateDefinitions.ElementTypes.ElementTypeStaircaseLight :
+				case TemplateDefinitions.ElementTypes.ElementTypeWorksheet :
+				case TemplateDefinitions.ElementTypes.ElementTypeGate :
 					{
 						string elementNumber = element.GetParameter( ParameterDefinitions.AllElementsNumberParameterName ).Value;
 						string name = element.GetName();
@@ -64,13 +64,13 @@ namespace MelriVel
 			TemplateDefinitions.ElementTypes elementType = TemplateDefinitions.GetElementTypeFromTemplateId( element.TemplateId );
 			switch ( elementType )
 			{
-				case TemplateDefinitions.ElementTypes.BaseGatter :
-				case TemplateDefinitions.ElementTypes.BaseTimer :
-				case TemplateDefinitions.ElementTypes.BaseTriangle :
-				case TemplateDefinitions.ElementTypes.BaseMemory :
-				case TemplateDefinitions.ElementTypes.BaseCounter :
-				case TemplateDefinitions.ElementTypes.Pin:
-				case TemplateDefinitions.ElementTypes.ValueGatter :
+				case TemplateDefinitions.ElementTypes.ElementTypeGatter :
+				case TemplateDefinitions.ElementTypes.ElementTypeTimer :
+				case TemplateDefinitions.ElementTypes.ElementTypeBidirectionalGate :
+				case TemplateDefinitions.ElementTypes.ElementTypeStaircaseLight :
+				case TemplateDefinitions.ElementTypes.ElementTypeWorksheet :
+				case TemplateDefinitions.ElementTypes.ElementTypeValueComparer:
+				case TemplateDefinitions.ElementTypes.ElementTypeGate :
 					{
 						string elementNumber = element.GetParameter( ParameterDefinitions.AllElementsNumberParameterName ).Value;
 						string name = element.GetName();

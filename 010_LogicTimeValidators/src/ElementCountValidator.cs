@@ -46,43 +46,43 @@ namespace LogicTimeValidators
             string reason = null;
             switch (TemplateDefinitions.GetElementTypeFromTemplateId(template.GetId()))
             {
-                case TemplateDefinitions.ElementTypes.COMPARATOR:
-                // Comparators and bidirectional gates share one limit of 50, counted together.
-                case TemplateDefinitions.ElementTypes.BIDIRECTIONAL_GATE:
+                case TemplateDefinitions.ElementTypes.ElementTypeGate:
+                // Gates and bidirectional gates share one limit of 50, counted together.
+                case TemplateDefinitions.ElementTypes.ElementTypeBidirectionalGate:
                     if (GetCurrentGateCount(layout) < 50u)
                         return new ValidationResult(ValidationResult.ResultEnum.OK, null);
                     reason = String.Format(_resources.GetString("MaximumGatesReached"), 50u.ToString());
                     break;
 
-                case TemplateDefinitions.ElementTypes.GATTER:
+                case TemplateDefinitions.ElementTypes.ElementTypeGatter:
                     if (GetCurrentGatterCount(layout) < 50u)
                         return new ValidationResult(ValidationResult.ResultEnum.OK, null);
                     reason = String.Format(_resources.GetString("MaximumGatterReached"), 50u.ToString());
                     break;
 
                 // External inputs and outputs share one limit of 254.
-                case TemplateDefinitions.ElementTypes.EXTERNAL_IN:
-                case TemplateDefinitions.ElementTypes.EXTERNAL_OUT:
+                case TemplateDefinitions.ElementTypes.ElementTypeInput:
+                case TemplateDefinitions.ElementTypes.ElementTypeOutput:
                     if (GetCurrentExternalObjectCount(layout) < 254u)
                         return new ValidationResult(ValidationResult.ResultEnum.OK, null);
                     reason = String.Format(_resources.GetString("MaximumExternalInOutReached"), 254u.ToString());
                     break;
 
-                case TemplateDefinitions.ElementTypes.TIMER:
+                case TemplateDefinitions.ElementTypes.ElementTypeTimer:
                 // Both timer kinds share one limit of 30.
-                case TemplateDefinitions.ElementTypes.PT_TIMER:
+                case TemplateDefinitions.ElementTypes.ElementTypeStaircaseLight:
                     if (GetCurrentTimerCount(layout) < 30u)
                         return new ValidationResult(ValidationResult.ResultEnum.OK, null);
                     reason = String.Format(_resources.GetString("MaximumTimersReached"), 30u.ToString());
                     break;
 
-                case TemplateDefinitions.ElementTypes.WORKSHEET:
+                case TemplateDefinitions.ElementTypes.ElementTypeWorksheet:
                     if (GetCurrentWorksheetCount(layout) < 200u)
                         return new ValidationResult(ValidationResult.ResultEnum.OK, null);
                     reason = String.Format(_resources.GetString("MaximumWorksheetsReached"), 200u.ToString());
                     break;
 
-                case TemplateDefinitions.ElementTypes.VALUECOMPARER:
+                case TemplateDefinitions.ElementTypes.ElementTypeValueComparer:
                     if (GetCurrentValueComparerCount(layout) < MAX_NUMBER_OF_COUNTCOMPARERS)
                         return new ValidationResult(ValidationResult.ResultEnum.OK, null);
                     reason = String.Format(_resources.GetString("MaximumValueComparersReached"), MAX_NUMBER_OF_COUNTCOMPARERS.ToString());
@@ -96,46 +96,46 @@ namespace LogicTimeValidators
 
         private uint GetCurrentWorksheetCount(ILayout layout)
         {
-            return GetCurrentCountByType(layout, TemplateDefinitions.ElementTypes.WORKSHEET);
+            return GetCurrentCountByType(layout, TemplateDefinitions.ElementTypes.ElementTypeWorksheet);
         }
 
         private uint GetCurrentValueComparerCount(ILayout layout)
         {
-            return GetCurrentCountByType(layout, TemplateDefinitions.ElementTypes.VALUECOMPARER);
+            return GetCurrentCountByType(layout, TemplateDefinitions.ElementTypes.ElementTypeValueComparer);
         }
 
         private uint GetCurrentBidirectionalGateCount(ILayout layout)
         {
-            return GetCurrentCountByType(layout, TemplateDefinitions.ElementTypes.BIDIRECTIONAL_GATE);
+            return GetCurrentCountByType(layout, TemplateDefinitions.ElementTypes.ElementTypeBidirectionalGate);
         }
 
         private uint GetCurrentGateCount(ILayout layout)
         {
             uint count = 0;
-            count += GetCurrentCountByType(layout, TemplateDefinitions.ElementTypes.COMPARATOR);
-            count += GetCurrentCountByType(layout, TemplateDefinitions.ElementTypes.BIDIRECTIONAL_GATE);
+            count += GetCurrentCountByType(layout, TemplateDefinitions.ElementTypes.ElementTypeGate);
+            count += GetCurrentCountByType(layout, TemplateDefinitions.ElementTypes.ElementTypeBidirectionalGate);
             return count;
         }
 
         private uint GetCurrentTimerCount(ILayout layout)
         {
             uint count = 0;
-            count += GetCurrentCountByType(layout, TemplateDefinitions.ElementTypes.TIMER);
-            count += GetCurrentCountByType(layout, TemplateDefinitions.ElementTypes.PT_TIMER);
+            count += GetCurrentCountByType(layout, TemplateDefinitions.ElementTypes.ElementTypeTimer);
+            count += GetCurrentCountByType(layout, TemplateDefinitions.ElementTypes.ElementTypeStaircaseLight);
             return count;
         }
 
         private uint GetCurrentExternalObjectCount(ILayout layout)
         {
             uint count = 0;
-            count += GetCurrentCountByType(layout, TemplateDefinitions.ElementTypes.EXTERNAL_IN);
-            count += GetCurrentCountByType(layout, TemplateDefinitions.ElementTypes.EXTERNAL_OUT);
+            count += GetCurrentCountByType(layout, TemplateDefinitions.ElementTypes.ElementTypeInput);
+            count += GetCurrentCountByType(layout, TemplateDefinitions.ElementTypes.ElementTypeOutput);
             return count;
         }
 
         private uint GetCurrentGatterCount(ILayout layout)
         {
-            return GetCurrentCountByType(layout, TemplateDefinitions.ElementTypes.GATTER);
+            return GetCurrentCountByType(layout, TemplateDefinitions.ElementTypes.ElementTypeGatter);
         }
 
         /// <summary>

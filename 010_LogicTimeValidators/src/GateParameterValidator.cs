@@ -25,9 +25,9 @@ namespace LogicTimeValidators
             // object whose type is above 0.
             if (IsGateParameterFilterType(parameter) && !IsGateInputLinkedTo1BitComplientOutPointOrUnlinked(parameter.Element))
                  if (IsGateLinkedInChainToExternalObjectWithBitwidthGreater1Bit(parameter.Element))
-                    if (Convert.ToInt32(theValue) != (int)ParameterDefinitions.FilterTypes.NOFILTER)
+                    if (Convert.ToInt32(theValue) != (int)ParameterDefinitions.FilterTypes.FilterTypeNoFilter)
                     {
-                        string reason = String.Format(_resources.GetString("FilterNotOfTypeNoFilter"), ParameterDefinitions.GetLocalizedNameOfFilterType(ParameterDefinitions.FilterTypes.NOFILTER));
+                        string reason = String.Format(_resources.GetString("FilterNotOfTypeNoFilter"), ParameterDefinitions.GetLocalizedNameOfFilterType(ParameterDefinitions.FilterTypes.FilterTypeNoFilter));
                         return new ValidationResult(ValidationResult.ResultEnum.ERROR, reason);
                     }
             return new ValidationResult(ValidationResult.ResultEnum.OK, null);

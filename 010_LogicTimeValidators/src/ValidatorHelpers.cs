@@ -62,37 +62,37 @@ namespace LogicTimeValidators
 
         public static bool IsValueComparer(Guid templateID)
         {
-            return TemplateDefinitions.ElementTypes.ValueComparer == TemplateDefinitions.GetElementTypeFromTemplateId(templateID);
+            return TemplateDefinitions.ElementTypes.ElementTypeValueComparer == TemplateDefinitions.GetElementTypeFromTemplateId(templateID);
         }
 
         public static bool IsGate(Guid templateID)
         {
-            return TemplateDefinitions.ElementTypes.Gate == TemplateDefinitions.GetElementTypeFromTemplateId(templateID);
+            return TemplateDefinitions.ElementTypes.ElementTypeGate == TemplateDefinitions.GetElementTypeFromTemplateId(templateID);
         }
 
         public static bool IsBidirectionalGate(Guid templateID)
         {
-            return TemplateDefinitions.ElementTypes.BidirectionalGate == TemplateDefinitions.GetElementTypeFromTemplateId(templateID);
+            return TemplateDefinitions.ElementTypes.ElementTypeBidirectionalGate == TemplateDefinitions.GetElementTypeFromTemplateId(templateID);
         }
 
         public static bool IsStaircaseLight(Guid templateID)
         {
-            return TemplateDefinitions.ElementTypes.StaircaseLight == TemplateDefinitions.GetElementTypeFromTemplateId(templateID);
+            return TemplateDefinitions.ElementTypes.ElementTypeStaircaseLight == TemplateDefinitions.GetElementTypeFromTemplateId(templateID);
         }
 
         public static bool IsExternalIn(Guid templateID)
         {
-            return TemplateDefinitions.ElementTypes.ExternalIn == TemplateDefinitions.GetElementTypeFromTemplateId(templateID);
+            return TemplateDefinitions.ElementTypes.ElementTypeInput == TemplateDefinitions.GetElementTypeFromTemplateId(templateID);
         }
 
         public static bool IsExternalOut(Guid templateID)
         {
-            return TemplateDefinitions.ElementTypes.ExternalOut == TemplateDefinitions.GetElementTypeFromTemplateId(templateID);
+            return TemplateDefinitions.ElementTypes.ElementTypeOutput == TemplateDefinitions.GetElementTypeFromTemplateId(templateID);
         }
 
         public static bool IsTimer(Guid templateID)
         {
-            return TemplateDefinitions.ElementTypes.Timer == TemplateDefinitions.GetElementTypeFromTemplateId(templateID);
+            return TemplateDefinitions.ElementTypes.ElementTypeTimer == TemplateDefinitions.GetElementTypeFromTemplateId(templateID);
         }
 
 
@@ -110,7 +110,7 @@ namespace LogicTimeValidators
             }
             collectAlreadyHandledToAvoidInfiniteRecursion.Add(startingElement);
 
-            if (TemplateDefinitions.GetElementTypeFromTemplateId(startingElement.TemplateId) == TemplateDefinitions.ElementTypes.ExternalOut)
+            if (TemplateDefinitions.GetElementTypeFromTemplateId(startingElement.TemplateId) == TemplateDefinitions.ElementTypes.ElementTypeOutput)
             {
                 return startingElement;
             }
@@ -151,7 +151,7 @@ namespace LogicTimeValidators
             }
             collectAlreadyHandledToAvoidInfiniteRecursion.Add(startingElement);
 
-            if (TemplateDefinitions.GetElementTypeFromTemplateId(startingElement.TemplateId) == TemplateDefinitions.ElementTypes.ExternalIn)
+            if (TemplateDefinitions.GetElementTypeFromTemplateId(startingElement.TemplateId) == TemplateDefinitions.ElementTypes.ElementTypeInput)
             {
                 return startingElement;
             }
@@ -348,9 +348,9 @@ namespace LogicTimeValidators
 
         public static bool IsTypeComplientToValueComparator(ObjectType type)
         {
-            if (type.Type == CommunicationObjectController.Type.Float
-             || type.Type == CommunicationObjectController.Type.SignedInt
-             || type.Type == CommunicationObjectController.Type.UnsignedInt
+            if (type.Subtype == CommunicationObjectController.Subtype.EIS5
+             || type.Subtype == CommunicationObjectController.Subtype.signed
+             || type.Subtype == CommunicationObjectController.Subtype.unsigned
              || type.IsNone)
             {
                 return true;
@@ -394,13 +394,13 @@ namespace LogicTimeValidators
         {
             switch (TemplateDefinitions.GetElementTypeFromTemplateId(element.TemplateId))
             {
-                case LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ExternalIn:
-                case LogicTimeDefinitions.TemplateDefinitions.ElementTypes.Gate:
-                case LogicTimeDefinitions.TemplateDefinitions.ElementTypes.BidirectionalGate:
+                case LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeInput:
+                case LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeGate:
+                case LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeBidirectionalGate:
                     return false;
 
-                case LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ExternalOut:
-                case LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ValueComparer:
+                case LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeOutput:
+                case LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeValueComparer:
                     return false;
 
                 default:
@@ -415,9 +415,9 @@ namespace LogicTimeValidators
         public static bool IsElementWithObjectType(IElement element)
         {
             TemplateDefinitions.ElementTypes elemType = TemplateDefinitions.GetElementTypeFromTemplateId(element.TemplateId);
-            if (elemType == TemplateDefinitions.ElementTypes.ExternalIn
-             || elemType == TemplateDefinitions.ElementTypes.ExternalOut
-             || elemType == TemplateDefinitions.ElementTypes.ValueComparer)
+            if (elemType == TemplateDefinitions.ElementTypes.ElementTypeInput
+             || elemType == TemplateDefinitions.ElementTypes.ElementTypeOutput
+             || elemType == TemplateDefinitions.ElementTypes.ElementTypeValueComparer)
             {
                 return true;
             }
@@ -533,7 +533,7 @@ namespace LogicTimeValidators
 
             if (HasRecursionToRight(outToBeLinked, inToBeLinked, new ElementCollection()))
             {
-                return new ValidationResult(ValidationResult.ResultEnum.Error, s_resources.GetString("LinkingInRingsNotAllowed"));
+                return new ValidationResult(ValidationResult.ResultEnum.ERROR, s_resources.GetString("LinkingInRingsNotAllowed"));
             }
 
             return new ValidationResult(ValidationResult.ResultEnum.OK, null);
@@ -642,7 +642,7 @@ namespace LogicTimeValidators
             if (IsValueComparer(inToBeLinked.GetElement().TemplateId) && !IsTypeComplientToValueComparator(testToLeftType))
             {
                 string s = _resources.GetString("PointCanNotBeLinkedOnBitWidthMismatch");
-                return new ValidationResult(ValidationResult.ResultEnum.Error, s);
+                return new ValidationResult(ValidationResult.ResultEnum.ERROR, s);
             }
 
             bool valueComparerInSecondChain = false;
@@ -656,7 +656,7 @@ namespace LogicTimeValidators
             if (!ValidateObjectTypes(testToLeftType, testToRightType, recursionDetectedFirstChain || recursionDetectedSecondChain))
             {
                 string s = _resources.GetString("PointCanNotBeLinkedOnBitWidthMismatch");
-                return new ValidationResult(ValidationResult.ResultEnum.Error, s);
+                return new ValidationResult(ValidationResult.ResultEnum.ERROR, s);
             }
             return new ValidationResult(ValidationResult.ResultEnum.OK, null);
         }

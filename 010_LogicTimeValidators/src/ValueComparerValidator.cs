@@ -1,5 +1,4 @@
 using System.Resources;
-using LogicTimeValidators.Properties;
 using LSGLLogicInterfaces;
 using LSGLLogicInterfaces.LSGLValidatorInterfaces;
 
@@ -41,7 +40,7 @@ namespace LogicTimeValidators
                 if (ValidatorHelpers.IsOnly1BitCompliant(outPoint.GetElement()))
                 {
                     string message = _resources.GetString("PointCanNotBeLinkedOnBitWidthMismatch");
-                    return new ValidationResult(ValidationResult.ResultEnum.Failure, message);
+                    return new ValidationResult(ValidationResult.ResultEnum.ERROR, message);
                 }
 
                 // A typed source that passes the bit-width check must also carry an object type
@@ -51,7 +50,7 @@ namespace LogicTimeValidators
                     if (ValidatorHelpers.IsTypeComplientToValueComparator(new MelriVel.ObjectType(outPoint.GetElement())) == false)
                     {
                         string message = _resources.GetString("PointCanNotBeLinkedOnBitWidthMismatch");
-                        return new ValidationResult(ValidationResult.ResultEnum.Failure, message);
+                        return new ValidationResult(ValidationResult.ResultEnum.ERROR, message);
                     }
                 }
 
