@@ -65,6 +65,8 @@ namespace LSGLEditor
 
         private DragImage _dragImage = new DragImage();
 
+        private SimpleToolTip.ToolTip _toolTip;
+
         #region EventArgs
         /// <summary>
         /// Definition des Events, das gefeuert wird wenn die Mindestgröße angepasst werden muss (Größenzug)
@@ -906,7 +908,7 @@ namespace LSGLEditor
 
                 LSGLLogicInterfaces.IAddLinkComand command = LSGLLogicInterfaces.LogicRegistry.LogicComandFactory.CreateAddLinkComand(outPoint, inPoint);
                 LSGLLogicInterfaces.ComandResult result = command.Validate();
-                if (result.Result == LSGLLogicInterfaces.ComandResult.ResultEnum.COMAND_RESULT_OK)
+                if (result.Result == LSGLLogicInterfaces.ComandResult.ResultEnum.Ok)
                 {
                     return true;
                 }
@@ -930,7 +932,7 @@ namespace LSGLEditor
 
                 LSGLLogicInterfaces.IAddLinkComand command = LSGLLogicInterfaces.LogicRegistry.LogicComandFactory.CreateAddLinkComand(outPoint, inPoint);
                 LSGLLogicInterfaces.ComandResult result = command.Validate();
-                if (result.Result == LSGLLogicInterfaces.ComandResult.ResultEnum.COMAND_RESULT_OK)
+                if (result.Result == LSGLLogicInterfaces.ComandResult.ResultEnum.Ok)
                 {
                     return true;
                 }
@@ -997,7 +999,7 @@ namespace LSGLEditor
 
             // Worksheet templates use their own preview renderer; every other template uses the
             // generic element preview.
-            if (LogicTimeDefinitions.TemplateDefinitions.GetElementTypeFromTemplateId(template.GetId()) == LogicTimeDefinitions.TemplateDefinitions.s_templateTypeWorksheetElement)
+            if (LogicTimeDefinitions.TemplateDefinitions.GetElementTypeFromTemplateId(template.GetId()) == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeWorksheet)
             {
                 previewImage = ApplicationController.GraphicalElementWorksheet.CreateDragImageForElementTemplate(template, _controller.Font, Point.Empty);
             }
@@ -1112,6 +1114,10 @@ namespace LSGLEditor
                             }
                             _dragImage.DragMove();
                         }
+                    }
+                    else
+                    {
+                        ShowTooltipIfRequiered(new System.Drawing.Point(e.X, e.Y));
                     }
                 }
             }
@@ -1296,43 +1302,43 @@ namespace LSGLEditor
                     // open nothing.
                     switch (LogicTimeDefinitions.TemplateDefinitions.GetElementTypeFromTemplateId(element.TemplateId))
                     {
-                        case LogicTimeDefinitions.TemplateDefinitions.s_templateTypeBasicElement:
+                        case LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeGatter:
                             {
                                 parameterEditor = QueryForParameterEditorByToString(element.TemplateId, "LogicElementParameterEditor");
                                 break;
                             }
-                        case LogicTimeDefinitions.TemplateDefinitions.s_templateTypeGateElement:
+                        case LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeGate:
                             {
                                 parameterEditor = QueryForParameterEditorByToString(element.TemplateId, "GateParameterEditor");
                                 break;
                             }
-                        case LogicTimeDefinitions.TemplateDefinitions.s_templateTypeExternalInOutput:
-                        case LogicTimeDefinitions.TemplateDefinitions.s_templateTypeExternalOutput:
+                        case LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeInput:
+                        case LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeOutput:
                             {
                                 parameterEditor = QueryForParameterEditorByToString(element.TemplateId, "CommunicationObjectEditor");
                                 break;
                             }
-                        case LogicTimeDefinitions.TemplateDefinitions.s_templateTypeStaircasetLightElement:
+                        case LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeStaircaseLight:
                             {
                                 parameterEditor = QueryForParameterEditorByToString(element.TemplateId, "StaircaseLightParameterEditor");
                                 break;
                             }
-                        case LogicTimeDefinitions.TemplateDefinitions.s_templateTypeTimerElement:
+                        case LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeTimer:
                             {
                                 parameterEditor = QueryForParameterEditorByToString(element.TemplateId, "TimerParameterEditor");
                                 break;
                             }
-                        case LogicTimeDefinitions.TemplateDefinitions.s_templateTypeWorksheetElement:
+                        case LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeWorksheet:
                             {
                                 parameterEditor = QueryForParameterEditorByToString(element.TemplateId, "WorksheetParameterEditor");
                                 break;
                             }
-                        case LogicTimeDefinitions.TemplateDefinitions.s_templateTypeValueComparerElement:
+                        case LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeValueComparer:
                             {
                                 parameterEditor = QueryForParameterEditorByToString(element.TemplateId, "ValueComparerEditor");
                                 break;
                             }
-                        case LogicTimeDefinitions.TemplateDefinitions.s_templateTypeBidirectionalElement:
+                        case LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeBidirectionalGate:
                             {
                                 parameterEditor = QueryForParameterEditorByToString(element.TemplateId, "BidirectionalGateEditor");
                                 break;
@@ -1373,6 +1379,7 @@ namespace LSGLEditor
             System.Drawing.Size inOutPointSize = ApplicationController.GraphicalElement.PointSize;
             pos.Offset(-inOutPointSize.Width / 2, -ApplicationController.GraphicalElement.PointSize.Height / 2);
             Rectangle toolTipArea = new Rectangle(pos, ApplicationController.GraphicalElement.PointSize);
+            ShowToolTip(TemplateToTooltipMapper.GetMapper().GetTextForPoint(elementPoint), toolTipArea);
         }
 
         private void ShowToolTipFor(System.Drawing.Point mouseLocationInClientCordinates, ApplicationController.GraphicalElement element)
@@ -1380,6 +1387,18 @@ namespace LSGLEditor
             string data = element.LogicElement.GetName();
             System.Drawing.Point pos = this.PointToScreen(element.SensitivityRect.Location);
             Rectangle toolTipArea = new Rectangle(pos, element.SensitivityRect.Size);
+            ShowToolTip(data, toolTipArea);
+        }
+
+        /// <summary>
+        /// Shows one tooltip at a time; it closes itself once the pointer leaves its area.
+        /// </summary>
+        private void ShowToolTip(string text, Rectangle toolTipAreaInScreenCoordinates)
+        {
+            if (_toolTip == null || _toolTip.Disposed)
+            {
+                _toolTip = new SimpleToolTip.ToolTip(text, this, toolTipAreaInScreenCoordinates);
+            }
         }
 
         private void AddParameterEditorsToContextMenu(LSGLLogicInterfaces.IElement element)

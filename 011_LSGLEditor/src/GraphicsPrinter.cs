@@ -223,8 +223,8 @@ namespace LSGLEditor
         {
             Rectangle marginBounds;
             #region Get margin and page bounds
-            //Check this if bounds are set
-            if ( e.Graphics.VisibleClipBounds.Location == System.Drawing.Point.Empty )
+            //Check this if bounds are set (Mono's printer graphics reports empty bounds: then the margin bounds are used)
+            if ( e.Graphics.VisibleClipBounds.Location == System.Drawing.Point.Empty && !e.Graphics.VisibleClipBounds.IsEmpty )
             {
                 marginBounds = System.Drawing.Rectangle.Round ( e.Graphics.VisibleClipBounds );
                 marginBounds.Offset ( e.PageSettings.Margins.Left , e.PageSettings.Margins.Top );

@@ -41,22 +41,20 @@ namespace LSGLEditor {
 		public string GetTextForElement ( IElement element ) {
 
 			switch ( TemplateDefinitions.GetElementTypeFromTemplateId( element.TemplateId ) ) {
-				case TemplateDefinitions.ElementTypes.AND:
+				// AND and OR gates share one element type in this version.
+				case TemplateDefinitions.ElementTypes.ElementTypeGatter:
 					break;
 
-				case TemplateDefinitions.ElementTypes.OR:
+				case TemplateDefinitions.ElementTypes.ElementTypeGate:
 					break;
 
-				case TemplateDefinitions.ElementTypes.GATER:
+				case TemplateDefinitions.ElementTypes.ElementTypeInput:
 					break;
 
-				case TemplateDefinitions.ElementTypes.INPUT:
+				case TemplateDefinitions.ElementTypes.ElementTypeTimer:
 					break;
 
-				case TemplateDefinitions.ElementTypes.TIMEFILTER:
-					break;
-
-				case TemplateDefinitions.ElementTypes.STAIRCASELIGHT:
+				case TemplateDefinitions.ElementTypes.ElementTypeStaircaseLight:
 					break;
 			}
 

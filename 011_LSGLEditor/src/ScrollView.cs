@@ -82,13 +82,14 @@ namespace LSGLEditor
 		}
 
 		/// <summary>
-		/// This always returns null, and set does nothing.
+		/// This always returns the edit panel (its only child), and set does nothing. Mono's
+		/// Control.Focus only focuses a control that its container reports as active.
 		/// </summary>
 		public Control ActiveControl
 		{
 			get
 			{
-				return null;
+				return _editPanel;
 			}
 			set
 			{

@@ -165,9 +165,9 @@ namespace LSGLEditor
 					// Kategorie wurde noch nicht erzeugt, deshalb jetzt erzeugen
 					newcategory = new OutlookBarCategory(ttc.CategoryName,null);
 					// !!!!!! jetzt sündigen wir ein bi6chen, da die Klasse die ToolboxCategory nicht vernünftig abbildet ;-(
-					newcategory.CategoryLayoutType = CategoryLayoutTypes.SmallIcon;
+					newcategory.CategoryLayoutType = CategoryLayoutTypes.TextRight;
 					newcategory.BackColor = SystemColors.ControlLight;
-					newcategory.CategoryHighlightType = CategoryHighlightTypes.Shading;
+					newcategory.CategoryHighlightType = CategoryHighlightTypes.ImageAndText;
 					base.AddCategory(newcategory);
 				}
 			}

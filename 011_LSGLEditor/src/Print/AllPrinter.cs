@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using System.Resources;
-using MelriVel.CommunicationObjectController;
+using static MelriVel.CommunicationObjectController;
 using MelriVel;
 using LSGLLogicInterfaces;
 using LSGLLogic;

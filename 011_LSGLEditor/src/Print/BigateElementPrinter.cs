@@ -5,7 +5,7 @@ using System.Drawing.Printing;
 using LSGLLogic;
 using System.Collections;
 using VallaVel;
-using MelriVel.CommunicationObjectController;
+using static MelriVel.CommunicationObjectController;
 
 namespace LSGLEditor.Print
 {
@@ -57,7 +57,7 @@ namespace LSGLEditor.Print
 		/// </summary>
 		protected override Row MakeNextRow( PrintPageEventArgs e, IElement element, PointF pos )
 		{
-			if ( TemplateDefinitions.GetElementTypeFromTemplateId( element.TemplateId ) == TemplateDefinitions.ElementTypes.BIGATE )
+			if ( TemplateDefinitions.GetElementTypeFromTemplateId( element.TemplateId ) == TemplateDefinitions.ElementTypes.ElementTypeBidirectionalGate )
 			{
 				Row row = new Row( this.PrintFont );
 				row.AddCell( this.MakeNameForLinkList( element ), this.ColumnWidth( "logicColumnNameWidth" ) );

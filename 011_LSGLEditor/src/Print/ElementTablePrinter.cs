@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Collections;
-using MelriVel.CommunicationObjectController;
+using static MelriVel.CommunicationObjectController;
 using LSGLLogicInterfaces;
 using InteropDalralioDom;
 using LSGLLogic;
@@ -202,22 +202,22 @@ namespace LSGLEditor.Print
 			IEditObjectContext context ;
 			switch(templateType)
 			{
-			case TemplateDefinitions.ElementTypes.GroupObject :
-			case TemplateDefinitions.ElementTypes.NormalObject :
+			case TemplateDefinitions.ElementTypes.ElementTypeInput :
+			case TemplateDefinitions.ElementTypes.ElementTypeOutput :
 				context = EditObjectContext.Create(element) ;
 				return context.ObjectType;
-			case TemplateDefinitions.ElementTypes.LogicModule :
+			case TemplateDefinitions.ElementTypes.ElementTypeValueComparer :
 
 				return MelriVel.CommunicationObjectController.MakeRepresentationalName(
 								new MelriVel.ObjectType(element).Type) ;
-			case TemplateDefinitions.ElementTypes.Gatter :
+			case TemplateDefinitions.ElementTypes.ElementTypeGatter :
 				return   TemplateDefinitions.GetLocalizedNameOfGatterType(
 								TemplateDefinitions.GetGatterTypeFromTemplateId(element.TemplateId));
-			case TemplateDefinitions.ElementTypes.Gate :
+			case TemplateDefinitions.ElementTypes.ElementTypeGate :
 				return TemplateDefinitions.LocalizedGateTemplateType;
-			case TemplateDefinitions.ElementTypes.StairCaseLight :
+			case TemplateDefinitions.ElementTypes.ElementTypeStaircaseLight :
 				return TemplateDefinitions.LocalizedStaircaseLightTemplateType ;
-			case TemplateDefinitions.ElementTypes.Timer :
+			case TemplateDefinitions.ElementTypes.ElementTypeTimer :
 				return TemplateDefinitions.LocalizedTimerTemplateType;
 			}
 			// An empty string is returned for element types that are not listed.
@@ -235,7 +235,7 @@ namespace LSGLEditor.Print
 		protected static string ListOfAssociations(IEditObjectContext context)
 		{
 			string listOfAssociations = "" ;
-			foreach(Association associat in context.Associations)
+			foreach(MelriVel.CommunicationObjectController.Association associat in context.Associations)
 			{
 				listOfAssociations+= associat.Address ;
 				listOfAssociations+= " " ;

@@ -240,7 +240,7 @@ namespace LSGLEditor.Print
         /// </summary>
         protected override Row MakeNextRow(System.Drawing.Printing.PrintPageEventArgs e, IElement element, PointF pos)
         {
-            if (TemplateDefinitions.GetElementTypeFromTemplateId(element.TemplateId) == TemplateDefinitions.ElementTypes.NothingToDo)
+            if (TemplateDefinitions.GetElementTypeFromTemplateId(element.TemplateId) == TemplateDefinitions.ElementTypes.ElementTypeGatter)
             {
                 Row returnRow = new Row(PrintFont);
 
@@ -310,7 +310,7 @@ namespace LSGLEditor.Print
 
         protected override Row MakeNextRow(System.Drawing.Printing.PrintPageEventArgs e, IElement element, PointF pos)
         {
-            if (TemplateDefinitions.GetElementTypeFromTemplateId(element.TemplateId) == TemplateDefinitions.ElementTypes.Gate)
+            if (TemplateDefinitions.GetElementTypeFromTemplateId(element.TemplateId) == TemplateDefinitions.ElementTypes.ElementTypeGate)
             {
                 Row returnRow = new Row(PrintFont);
 

@@ -3,8 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Text;
 using System.Drawing;
-using LSGLEditor.AppLogic;
-using LSGLEditor.Debug;
 using InteropDalralioDom;
 using LSGLLogicInterfaces;
 using System.Drawing.Printing;
@@ -12,8 +10,6 @@ using System.Xml;
 using LogicTimeDefinitions;
 using ApplicationController;
 using MelriVel;
-using LogicTimeApplicationController;
-using LogicTimeApplicationController.NumberRangeController;
 
 namespace LSGLEditor.Print
 {

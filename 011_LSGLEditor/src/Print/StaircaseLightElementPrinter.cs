@@ -43,7 +43,7 @@ namespace LSGLEditor.Print
 		/// </summary>
 		protected override Row MakeNextRow( PrintPageEventArgs e, IElement element, PointF pos )
 		{
-			if ( TemplateDefinitions.GetElementTypeFromTemplateId( element.TemplateId ) == TemplateDefinitions.ElementTypes.STAIRCASELIGHT )
+			if ( TemplateDefinitions.GetElementTypeFromTemplateId( element.TemplateId ) == TemplateDefinitions.ElementTypes.ElementTypeStaircaseLight )
 			{
 				Row row = new Row( this.PrintFont );
 				row.AddCell( this.MakeNameForLinkList( element ), this.ColumnWidth( "logicColumnNameWidth" ) );

@@ -47,7 +47,7 @@ namespace LSGLEditor.Print
 		/// </summary>
 		protected override Row MakeNextRow( PrintPageEventArgs e, IElement element, PointF pos )
 		{
-			if ( TemplateDefinitions.GetElementTypeFromTemplateId( element.TemplateId ) == TemplateDefinitions.ElementTypes.TIMEFILTER )
+			if ( TemplateDefinitions.GetElementTypeFromTemplateId( element.TemplateId ) == TemplateDefinitions.ElementTypes.ElementTypeTimer )
 			{
 				Row row = new Row( this.PrintFont );
 				row.AddCell( this.MakeNameForLinkList( element ), this.ColumnWidth( "logicColumnNameWidth" ) );

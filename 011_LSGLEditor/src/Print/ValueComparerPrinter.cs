@@ -51,7 +51,7 @@ namespace LSGLEditor.Print
 		/// </summary>
 		protected override Row MakeNextRow( PrintPageEventArgs e, IElement element, PointF pos )
 		{
-			if ( TemplateDefinitions.GetElementTypeFromTemplateId( element.TemplateId ) == TemplateDefinitions.ElementTypes.VALUECOMPARER )
+			if ( TemplateDefinitions.GetElementTypeFromTemplateId( element.TemplateId ) == TemplateDefinitions.ElementTypes.ElementTypeValueComparer )
 			{
 				Row row = new Row( this.PrintFont );
 				// The name comes from Naming.MakeNameWithNumber rather than MakeNameForLinkList,
