@@ -37,7 +37,7 @@ namespace VallaVel
 			IComand controlInputNegatedComand = LogicRegistry.LogicComandFactory.CreateSetPointInversionComand((IElementPoint)controlInput, true);
 			// The command is only validated, never executed, so asking this leaves the point
 			// unchanged; it always tests inversion to true.
-			return controlInputNegatedComand.Validate().Result == ComandResult.ResultEnum.Success;
+			return controlInputNegatedComand.Validate().Result == ComandResult.ResultEnum.Ok;
 		}
 
 		protected override void SpecializedCommit()

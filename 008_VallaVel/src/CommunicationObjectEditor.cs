@@ -10,7 +10,7 @@ using ApplicationController;
 using InteropDalralioDom;
 using LogicTimeDefinitions;
 using LSGLLogic;
-using LSGLLoggingFramework;
+using LoggingFramework;
 using LSGLLogicInterfaces;
 
 namespace VallaVel
@@ -73,7 +73,7 @@ namespace VallaVel
 		/// </summary>
 		class Comparer : IComparer
 		{
-			IComparer _addressComparer = GroupAddress.CreateAddressComparer();
+			IComparer _addressComparer = MelriVel.GroupAddress.CreateAddressComparer();
 
 			public Comparer()
 			{
@@ -1100,7 +1100,7 @@ namespace VallaVel
             communicationCheckBox.Checked = true;
             transmitCheckBox.Checked = true;
             updateCheckBox.Checked = false;
-            priorityBox.Text = GetPriorityAsString(DalralioTransmissionPriority.low);            
+            priorityBox.Text = GetPriorityAsString(DalralioTransmissionPriority.dalralioTPLow);            
         }
 
         /// <summary>

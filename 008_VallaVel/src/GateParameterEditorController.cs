@@ -7,7 +7,7 @@ using System.Resources;
 using LSGLLogicInterfaces;
 
 using VallaVel;
-using VallaVel.ApplicationController;
+using ApplicationController;
 
 using ParameterDefs = LogicTimeDefinitions.ParameterDefinitions;
 
@@ -26,10 +26,10 @@ namespace VallaVel
         private bool _outputNegated;
 
         /// <summary>
-        /// Holds the pending value. Stays Undefined when the element stores a value outside the
+        /// Holds the pending value. Stays FilterTypeNoFilter when the element stores a value outside the
         /// known range.
         /// </summary>
-        private ParameterDefs.GateFilterTypes _filterType = ParameterDefs.GateFilterTypes.Undefined;
+        private ParameterDefs.GateFilterTypes _filterType = ParameterDefs.GateFilterTypes.FilterTypeNoFilter;
         ParameterDefs.GateAdditionalFunction _additionalFunction;
 
         private IElement _gate;
@@ -51,11 +51,11 @@ namespace VallaVel
             _name = gate.GetName();
 
             // Casting to uint lets one upper-bound check also catch negative values. For example,
-            // -1 becomes 4294967295, which is above the limit and falls back to Undefined.
+            // -1 becomes 4294967295, which is above the limit and falls back to FilterTypeNoFilter.
             uint filterType = (uint)(System.Convert.ToInt32(gate.GetParameter(ParameterDefs.GateParameterNameFilterType()).Value));
-            if (filterType > (uint)ParameterDefs.GateFilterTypes.DisableOutOnOutNegation)
+            if (filterType > (uint)ParameterDefs.GateFilterTypes.FilterTypeNoFilter)
             {
-                filterType = (uint)ParameterDefs.GateFilterTypes.Undefined;
+                filterType = (uint)ParameterDefs.GateFilterTypes.FilterTypeNoFilter;
             }
 
             _filterType = (ParameterDefs.GateFilterTypes)filterType;
@@ -155,13 +155,13 @@ namespace VallaVel
             IParameter filterParam = _gate.GetParameter(ParameterDefs.GateParameterNameFilterType());
 
             IComand cmd = LSGLLogicInterfaces.LogicRegistry.LogicComandFactory.CreateSetParameterComand(filterParam, ((Int32)(255)).ToString());
-            if (ComandResult.ResultEnum.Valid == cmd.Validate().Result)
+            if (ComandResult.ResultEnum.Ok == cmd.Validate().Result)
             {
                 cmd = LSGLLogicInterfaces.LogicRegistry.LogicComandFactory.CreateSetParameterComand(filterParam, ((Int32)(0)).ToString());
-                if (ComandResult.ResultEnum.Valid == cmd.Validate().Result)
+                if (ComandResult.ResultEnum.Ok == cmd.Validate().Result)
                 {
                     cmd = LSGLLogicInterfaces.LogicRegistry.LogicComandFactory.CreateSetParameterComand(filterParam, ((Int32)(1)).ToString());
-                    if (ComandResult.ResultEnum.Valid == cmd.Validate().Result)
+                    if (ComandResult.ResultEnum.Ok == cmd.Validate().Result)
                     {
                         return true;
                     }
@@ -177,14 +177,14 @@ namespace VallaVel
             // The probe uses inversion true only. It does not check whether setting false would
             // validate.
             IComand cmd = LSGLLogicInterfaces.LogicRegistry.LogicComandFactory.CreateSetPointInversionComand((IElementPoint)point, true);
-            return ComandResult.ResultEnum.Valid == cmd.Validate().Result;
+            return ComandResult.ResultEnum.Ok == cmd.Validate().Result;
         }
 
         public bool CanNegateOutPoint()
         {
             IOutPoint point = _gate.GetOutPoint("Out");
             IComand cmd = LSGLLogicInterfaces.LogicRegistry.LogicComandFactory.CreateSetPointInversionComand((IElementPoint)point, true);
-            return ComandResult.ResultEnum.Valid == cmd.Validate().Result;
+            return ComandResult.ResultEnum.Ok == cmd.Validate().Result;
         }
 
         public ParameterDefs.GateFilterTypes GetFilterType()

@@ -1012,7 +1012,9 @@ namespace VallaVel
 
 		private void comboBoxExponentHot_Validating(object sender, System.ComponentModel.CancelEventArgs e)
 		{
-			if ( ! ValueComparerController.IsValidExponent( (ValueComparerController.ExponentComboBoxItem) comboBoxExponentHot.SelectedItem))
+			// Only a shown exponent combo is checked: Mono validates hidden controls too when the
+			// form closes, and a hidden combo has no items.
+			if ( comboBoxExponentHot.Visible && ! ValueComparerController.IsValidExponent( (ValueComparerController.ExponentComboBoxItem) comboBoxExponentHot.SelectedItem))
 				e.Cancel = true;
 		}
 
@@ -1020,7 +1022,7 @@ namespace VallaVel
 		{
 			// Cancelling validation keeps focus on the exponent combo while its selection is not
 			// accepted.
-			if ( ! ValueComparerController.IsValidExponent( (ValueComparerController.ExponentComboBoxItem) comboBoxExponentCold.SelectedItem))
+			if ( comboBoxExponentCold.Visible && ! ValueComparerController.IsValidExponent( (ValueComparerController.ExponentComboBoxItem) comboBoxExponentCold.SelectedItem))
 				e.Cancel = true;
 		}
 

@@ -121,11 +121,11 @@ namespace VallaVel
 		/// The format, overflow and argument errors from parsing all become one ValidationException
 		/// that carries the typed text.
 		/// </summary>
-		public void UnformatAddress(string formattedAddress, out long outMainaddress, out long outMiddleaddress, out long outGroupaddress)
+		public void UnformatAddress(string formattedAddress, ref long outMainaddress, ref long outMiddleaddress, ref long outGroupaddress)
 		{
 			try
 			{
-				GroupAddress.UnformatAddress(formattedAddress, out outMainaddress, out outMiddleaddress, out outGroupaddress);
+				GroupAddress.UnformatAddress(formattedAddress, ref outMainaddress, ref outMiddleaddress, ref outGroupaddress);
 			}
 			catch (FormatException)
 			{

@@ -226,20 +226,20 @@ namespace VallaVel
             LogicTimeDefinitions.TemplateDefinitions.ElementTypes elementType = LogicTimeDefinitions.TemplateDefinitions.GetElementTypeFromTemplateId(point.GetElement().TemplateId);
             switch (elementType)
             {
-                case LogicTimeDefinitions.TemplateDefinitions.ElementTypes.CyclePlugIn:
-                case LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ChannelPlugIn:
-                    // Plug-in points carry only the element name, so every point of one plug-in
-                    // element gets the same text.
+                case LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeInput:
+                case LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeOutput:
+                    // In and out points carry only the element name, so every point of one in or
+                    // out element gets the same text.
                     break;
-                case LogicTimeDefinitions.TemplateDefinitions.ElementTypes.Gatter:
+                case LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeGatter:
                     str = string.Format("{0} - {1}", str, LogicTimeDefinitions.ParameterDefinitions.GetLocalizedPointName(point));
                     break;
-                case LogicTimeDefinitions.TemplateDefinitions.ElementTypes.LogicItem:
-                case LogicTimeDefinitions.TemplateDefinitions.ElementTypes.LogicItemWithDefinableInput:
-                case LogicTimeDefinitions.TemplateDefinitions.ElementTypes.LogicItemWithAdditionalParameters:
-                case LogicTimeDefinitions.TemplateDefinitions.ElementTypes.TimeConstraintValues:
-                case LogicTimeDefinitions.TemplateDefinitions.ElementTypes.Flicker:
-                case LogicTimeDefinitions.TemplateDefinitions.ElementTypes.Rs:
+                case LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeGate:
+                case LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeValueComparer:
+                case LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeTimer:
+                case LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeStaircaseLight:
+                case LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeBidirectionalGate:
+                case LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeWorksheet:
                     str = string.Format("{0} - {1}", str, LogicTimeDefinitions.ParameterDefinitions.GetLocalizedPointName(point));
                     break;
                 default:
@@ -262,10 +262,10 @@ namespace VallaVel
 
             switch (type)
             {
-                case LogicTimeDefinitions.TemplateDefinitions.ElementTypes.CyclePlugIn:
-                case LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ChannelPlugIn:
+                case LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeInput:
+                case LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeOutput:
                     {
-                        // Plug-in names are the unabbreviated type, a space, the number found from
+                        // In and out element names are the unabbreviated type, a space, the number found from
                         // the unique object number, a dash and the representational name of the
                         // communication type, e.g. "Type 12-Name".
                         string ret = MelriVel.CommunicationObjectController.GetTypeNotAbbreviated(element);
@@ -280,7 +280,7 @@ namespace VallaVel
                         ret += MelriVel.CommunicationObjectController.MakeRepresentationalName(comType);
                         return ret;
                     }
-                case LogicTimeDefinitions.TemplateDefinitions.ElementTypes.Gatter:
+                case LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeGatter:
                     {
                         string number = element.GetParameter(LogicTimeDefinitions.ParameterDefinitions.AllElementsNumberParameterName).Value;
                         string elementName = element.GetName();
@@ -289,12 +289,12 @@ namespace VallaVel
                         // [And]"; other logic items use only number and name, e.g. "3, Timer".
                         return string.Format("{0}, {1} [{2}]", number, elementName, type2);
                     }
-                case LogicTimeDefinitions.TemplateDefinitions.ElementTypes.LogicItem:
-                case LogicTimeDefinitions.TemplateDefinitions.ElementTypes.LogicItemWithAdditionalParameters:
-                case LogicTimeDefinitions.TemplateDefinitions.ElementTypes.LogicItemWithDefinableInput:
-                case LogicTimeDefinitions.TemplateDefinitions.ElementTypes.TimeConstraintValues:
-                case LogicTimeDefinitions.TemplateDefinitions.ElementTypes.Flicker:
-                case LogicTimeDefinitions.TemplateDefinitions.ElementTypes.Rs:
+                case LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeGate:
+                case LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeTimer:
+                case LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeValueComparer:
+                case LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeStaircaseLight:
+                case LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeBidirectionalGate:
+                case LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeWorksheet:
                     {
                         string number = element.GetParameter(LogicTimeDefinitions.ParameterDefinitions.AllElementsNumberParameterName).Value;
                         string elementName = element.GetName();
@@ -339,7 +339,7 @@ namespace VallaVel
                         LogicTimeDefinitions.TemplateDefinitions.ElementTypes xType = LogicTimeDefinitions.TemplateDefinitions.GetElementTypeFromTemplateId(((LSGLLogicInterfaces.IElementPoint)x).GetElement().TemplateId);
                         LogicTimeDefinitions.TemplateDefinitions.ElementTypes yType = LogicTimeDefinitions.TemplateDefinitions.GetElementTypeFromTemplateId(((LSGLLogicInterfaces.IElementPoint)y).GetElement().TemplateId);
 
-                        if (xType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.Gatter && yType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.Gatter)
+                        if (xType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeGatter && yType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeGatter)
                         {
                             LogicTimeDefinitions.TemplateDefinitions.GatterTypes xGatter = LogicTimeDefinitions.TemplateDefinitions.GetGatterTypeFromTemplateId(((LSGLLogicInterfaces.IElementPoint)x).GetElement().TemplateId);
                             LogicTimeDefinitions.TemplateDefinitions.GatterTypes yGatter = LogicTimeDefinitions.TemplateDefinitions.GetGatterTypeFromTemplateId(((LSGLLogicInterfaces.IElementPoint)y).GetElement().TemplateId);
@@ -348,77 +348,77 @@ namespace VallaVel
                             if (xGatter == yGatter)
                             { return -1; }
 
-                            // Among gates, And comes first, Nand follows And, Or1 goes after the
+                            // Among logic elements, AND comes first, OR follows AND, XOR goes after the
                             // others; gate types not named here fall through to the kind rules
                             // below.
-                            if (xGatter == LogicTimeDefinitions.TemplateDefinitions.GatterTypes.And)
+                            if (xGatter == LogicTimeDefinitions.TemplateDefinitions.GatterTypes.GatterTypeAND)
                             { return -1; }
-                            else if (xGatter == LogicTimeDefinitions.TemplateDefinitions.GatterTypes.Nand)
+                            else if (xGatter == LogicTimeDefinitions.TemplateDefinitions.GatterTypes.GatterTypeOR)
                             {
-                                if (yGatter == LogicTimeDefinitions.TemplateDefinitions.GatterTypes.And)
+                                if (yGatter == LogicTimeDefinitions.TemplateDefinitions.GatterTypes.GatterTypeAND)
                                 { return 1; }
                                 return -1;
                             }
-                            else if (xGatter == LogicTimeDefinitions.TemplateDefinitions.GatterTypes.Or1)
+                            else if (xGatter == LogicTimeDefinitions.TemplateDefinitions.GatterTypes.GatterTypeXOR)
                             { return 1; }
                         }
                         // Different points of the same element kind also return -1, so they stay
                         // separate entries.
                         if (xType == yType)
                         { return -1; }
-                        // Across kinds the order is gate, cycle plug-in, channel plug-in, logic
-                        // item, Rs, logic item with definable input, then the remaining kinds.
-                        if (xType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.Gatter)
+                        // Across kinds the order is logic element, input, output, gate, worksheet,
+                        // value comparer, then the remaining kinds.
+                        if (xType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeGatter)
                         { return -1; }
-                        if (xType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.CyclePlugIn)
+                        if (xType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeInput)
                         {
-                            if (yType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.Gatter)
+                            if (yType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeGatter)
                             { return 1; }
                             return -1;
                         }
-                        if (xType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ChannelPlugIn)
+                        if (xType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeOutput)
                         {
-                            if (yType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.Gatter || yType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.CyclePlugIn)
+                            if (yType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeGatter || yType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeInput)
                             { return 1; }
                             return -1;
                         }
-                        if (xType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.LogicItem)
+                        if (xType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeGate)
                         {
-                            if (yType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.Gatter || yType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.CyclePlugIn
-                                || yType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ChannelPlugIn)
+                            if (yType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeGatter || yType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeInput
+                                || yType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeOutput)
                             { return 1; }
                             return -1;
                         }
-                        if (xType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.Rs)
+                        if (xType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeWorksheet)
                         {
-                            if (yType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.Gatter || yType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.CyclePlugIn
-                                || yType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ChannelPlugIn || yType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.LogicItem)
+                            if (yType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeGatter || yType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeInput
+                                || yType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeOutput || yType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeGate)
                             { return 1; }
                             return -1;
                         }
-                        if (xType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.LogicItemWithDefinableInput)
+                        if (xType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeValueComparer)
                         {
-                            if (yType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.Gatter || yType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.CyclePlugIn
-                                || yType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ChannelPlugIn || yType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.LogicItem
-                                || yType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.Rs)
+                            if (yType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeGatter || yType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeInput
+                                || yType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeOutput || yType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeGate
+                                || yType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeWorksheet)
                             { return 1; }
                             return -1;
                         }
-                        if (xType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.Flicker)
+                        if (xType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeBidirectionalGate)
                         {
-                            if (yType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.Gatter || yType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.CyclePlugIn
-                                || yType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ChannelPlugIn || yType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.LogicItem
-                                || yType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.Rs || yType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.LogicItemWithDefinableInput
-                                || yType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.LogicItemWithAdditionalParameters)
+                            if (yType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeGatter || yType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeInput
+                                || yType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeOutput || yType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeGate
+                                || yType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeWorksheet || yType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeValueComparer
+                                || yType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeTimer)
                             { return 1; }
                             return -1;
                         }
-                        if (xType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.LogicItemWithAdditionalParameters)
+                        if (xType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeTimer)
                         {
-                            if (yType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.Gatter || yType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.CyclePlugIn
-                                || yType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ChannelPlugIn || yType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.LogicItem
-                                || yType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.LogicItemWithDefinableInput || yType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.Rs
-                                || yType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.Flicker)
+                            if (yType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeGatter || yType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeInput
+                                || yType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeOutput || yType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeGate
+                                || yType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeValueComparer || yType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeWorksheet
+                                || yType == LogicTimeDefinitions.TemplateDefinitions.ElementTypes.ElementTypeBidirectionalGate)
                             { return 1; }
                             return -1;
                         }

@@ -719,9 +719,9 @@ namespace VallaVel
 		{
             // The order of these calls is the order in the drop-down. Selection is by type, not by
             // index.
-            comboBoxType.Items.Add(new GatterTypeComboBoxItem(LogicTimeDefinitions.TemplateDefinitions.GetLocalizedNameOfGatterType(LogicTimeDefinitions.TemplateDefinitions.GatterTypes.AND), LogicTimeDefinitions.TemplateDefinitions.GatterTypes.AND));
-            comboBoxType.Items.Add(new GatterTypeComboBoxItem(LogicTimeDefinitions.TemplateDefinitions.GetLocalizedNameOfGatterType(LogicTimeDefinitions.TemplateDefinitions.GatterTypes.OR), LogicTimeDefinitions.TemplateDefinitions.GatterTypes.OR));
-            comboBoxType.Items.Add(new GatterTypeComboBoxItem(LogicTimeDefinitions.TemplateDefinitions.GetLocalizedNameOfGatterType(LogicTimeDefinitions.TemplateDefinitions.GatterTypes.XOR), LogicTimeDefinitions.TemplateDefinitions.GatterTypes.XOR));
+            comboBoxType.Items.Add(new GatterTypeComboBoxItem(LogicTimeDefinitions.TemplateDefinitions.GetLocalizedNameOfGatterType(LogicTimeDefinitions.TemplateDefinitions.GatterTypes.GatterTypeAND), LogicTimeDefinitions.TemplateDefinitions.GatterTypes.GatterTypeAND));
+            comboBoxType.Items.Add(new GatterTypeComboBoxItem(LogicTimeDefinitions.TemplateDefinitions.GetLocalizedNameOfGatterType(LogicTimeDefinitions.TemplateDefinitions.GatterTypes.GatterTypeOR), LogicTimeDefinitions.TemplateDefinitions.GatterTypes.GatterTypeOR));
+            comboBoxType.Items.Add(new GatterTypeComboBoxItem(LogicTimeDefinitions.TemplateDefinitions.GetLocalizedNameOfGatterType(LogicTimeDefinitions.TemplateDefinitions.GatterTypes.GatterTypeXOR), LogicTimeDefinitions.TemplateDefinitions.GatterTypes.GatterTypeXOR));
         }
 
 		// ===================

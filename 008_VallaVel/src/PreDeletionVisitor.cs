@@ -1,5 +1,4 @@
 using LSGLLogicInterfaces;
-using LSGLLogic.SolverPackage;
 using LoggingFramework;
 
 namespace VallaVel
@@ -40,7 +39,7 @@ namespace VallaVel
       {
         IComand comand = LogicRegistry.LogicComandFactory.CreateSetPointInversionComand(point, false);
         ComandResult comandResult = comand.Validate();
-        if (comandResult.Result == ComandResult.ResultEnum.Success)
+        if (comandResult.Result == ComandResult.ResultEnum.Ok)
         {
           comand.Do();
         }

@@ -67,11 +67,11 @@ namespace VallaVel
 			InitializeComponent();
 
 			//insert the available FilterTypes into the ComboBox for them and don't forget to add it to selection below!)
-			comboBoxFilter.Items.Add( new FilterTypeComboBoxItem( ParameterDefinitions.GetLocalizedNameOfFilterType( ParameterDefinitions.FilterTypes.null_type ), ParameterDefinitions.FilterTypes.null_type ) ); 
-			// Items appear in the order added, starting with null_type. SelectFilterTypeInComboBox
+			comboBoxFilter.Items.Add( new FilterTypeComboBoxItem( ParameterDefinitions.GetLocalizedNameOfFilterType( ParameterDefinitions.FilterTypes.FilterTypeTelegramsWithObjectValue0 ), ParameterDefinitions.FilterTypes.FilterTypeTelegramsWithObjectValue0 ) ); 
+			// Items appear in the order added, starting with FilterTypeTelegramsWithObjectValue0. SelectFilterTypeInComboBox
 			// can only select a type listed here; any other type leaves the selection as it was.
-			comboBoxFilter.Items.Add( new FilterTypeComboBoxItem( ParameterDefinitions.GetLocalizedNameOfFilterType( ParameterDefinitions.FilterTypes.no_filter ), ParameterDefinitions.FilterTypes.no_filter ) ); 
-			comboBoxFilter.Items.Add( new FilterTypeComboBoxItem( ParameterDefinitions.GetLocalizedNameOfFilterType( ParameterDefinitions.FilterTypes.filter_1 ), ParameterDefinitions.FilterTypes.filter_1 ) ); 
+			comboBoxFilter.Items.Add( new FilterTypeComboBoxItem( ParameterDefinitions.GetLocalizedNameOfFilterType( ParameterDefinitions.FilterTypes.FilterTypeNoFilter ), ParameterDefinitions.FilterTypes.FilterTypeNoFilter ) ); 
+			comboBoxFilter.Items.Add( new FilterTypeComboBoxItem( ParameterDefinitions.GetLocalizedNameOfFilterType( ParameterDefinitions.FilterTypes.FilterTypeTelegramsWithObjectValue1 ), ParameterDefinitions.FilterTypes.FilterTypeTelegramsWithObjectValue1 ) ); 
 
 			this.helpProvider1.HelpNamespace = MelriVel.Path.CompletePathToHelpFile;
 

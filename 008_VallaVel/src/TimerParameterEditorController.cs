@@ -2,7 +2,7 @@ using System;
 using LSGLLogicInterfaces;
 using System.Windows.Forms;
 using LogicTimeDefinitions;
-using LogicTimeApplicationController;
+using ApplicationController;
 using System.Resources;
 
 namespace VallaVel
