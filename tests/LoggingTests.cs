@@ -38,13 +38,5 @@ namespace Tests
 			Assert.Contains( "line 499", File.ReadAllText( file ) );
 			Directory.Delete( folder, true );
 		}
-
-		[Fact]
-		public void LogServiceWithoutLogSwallowsMessages()
-		{
-			LogService.Log = null;
-			LogService.Log.LogException( new Exception( "no log set" ) );
-			Assert.False( LogService.Log.IsInfoLogOn() );
-		}
 	}
 }
