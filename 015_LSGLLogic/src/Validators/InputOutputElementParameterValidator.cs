@@ -29,18 +29,17 @@ namespace LSGLLogic.LSGLValidators
 			string name = parameter.Name;
 			if( name == ParameterDefinitions.CommunicationObjectUniqueNumberParameterName )
 			{
-				return CheckWholeNumber( value, int.MinValue, int.MaxValue );
+				return ParameterValueCheck.WholeNumber( _resources, value, int.MinValue, int.MaxValue );
 			}
 			if( name == ParameterDefinitions.SendFlagParameterName
 				|| name == ParameterDefinitions.HotBootModeParameterName
 				|| name == ParameterDefinitions.ColdBootModeParameterName )
 			{
-				return CheckWholeNumber( value, 0, byte.MaxValue );
+				return ParameterValueCheck.WholeNumber( _resources, value, 0, byte.MaxValue );
 			}
-			if( ( name == ParameterDefinitions.HotBootInitialValueParameterName || name == ParameterDefinitions.ColdBootInitialValueParameterName )
-				&& !ParameterValueCheck.IsFloatableNumber( value ) )
+			if( name == ParameterDefinitions.HotBootInitialValueParameterName || name == ParameterDefinitions.ColdBootInitialValueParameterName )
 			{
-				return new ValidationResult( ValidationResult.ResultEnum.ERROR, string.Format( _resources.GetString( "NotANumber" ), value ) );
+				return ParameterValueCheck.FloatableNumber( _resources, value );
 			}
 			return new ValidationResult();
 		}
@@ -57,15 +56,6 @@ namespace LSGLLogic.LSGLValidators
 
 		public ValidationResult CanAddElement( ILayout layout, IElementTemplate template )
 		{
-			return new ValidationResult();
-		}
-
-		private static ValidationResult CheckWholeNumber( string value, long min, long max )
-		{
-			if( !ParameterValueCheck.IsWholeNumber( value, min, max ) )
-			{
-				return new ValidationResult( ValidationResult.ResultEnum.ERROR, string.Format( _resources.GetString( "NotAWholeNumberInRange" ), value, min, max ) );
-			}
 			return new ValidationResult();
 		}
 	}

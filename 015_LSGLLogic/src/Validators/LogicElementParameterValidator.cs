@@ -31,14 +31,14 @@ namespace LSGLLogic.LSGLValidators
 			string name = parameter.Name;
 			if( name == ParameterDefinitions.AllElementsNumberParameterName )
 			{
-				return CheckWholeNumber( value, 0, int.MaxValue );
+				return ParameterValueCheck.WholeNumber( _resources, value, 0, int.MaxValue );
 			}
 			if( name == ParameterDefinitions.TimerParameterNameDelayOn()
 				|| name == ParameterDefinitions.TimerParameterNameDelayOff()
 				|| name == ParameterDefinitions.TimerParameterNamePulseDuration
 				|| name == ParameterDefinitions.StaircaseParameterNameAutoreset() )
 			{
-				return CheckWholeNumber( value, 0, ushort.MaxValue );
+				return ParameterValueCheck.WholeNumber( _resources, value, 0, ushort.MaxValue );
 			}
 			if( name == ParameterDefinitions.TimerParameterNameFilterType()
 				|| name == ParameterDefinitions.GateParameterNameFilterType()
@@ -47,11 +47,11 @@ namespace LSGLLogic.LSGLValidators
 				|| name == ParameterDefinitions.ValueComparerTypeParameterName
 				|| name == ParameterDefinitions.ValueComparerSubtypeParameterName )
 			{
-				return CheckWholeNumber( value, 0, byte.MaxValue );
+				return ParameterValueCheck.WholeNumber( _resources, value, 0, byte.MaxValue );
 			}
-			if( name == ParameterDefinitions.ValueComparerOffsetParameterName && !ParameterValueCheck.IsFloatableNumber( value ) )
+			if( name == ParameterDefinitions.ValueComparerOffsetParameterName )
 			{
-				return new ValidationResult( ValidationResult.ResultEnum.ERROR, string.Format( _resources.GetString( "NotANumber" ), value ) );
+				return ParameterValueCheck.FloatableNumber( _resources, value );
 			}
 			return new ValidationResult();
 		}
@@ -68,15 +68,6 @@ namespace LSGLLogic.LSGLValidators
 
 		public ValidationResult CanAddElement( ILayout layout, IElementTemplate template )
 		{
-			return new ValidationResult();
-		}
-
-		private static ValidationResult CheckWholeNumber( string value, long min, long max )
-		{
-			if( !ParameterValueCheck.IsWholeNumber( value, min, max ) )
-			{
-				return new ValidationResult( ValidationResult.ResultEnum.ERROR, string.Format( _resources.GetString( "NotAWholeNumberInRange" ), value, min, max ) );
-			}
 			return new ValidationResult();
 		}
 	}

@@ -1,4 +1,6 @@
 using System.Globalization;
+using System.Resources;
+using LSGLLogicInterfaces.LSGLValidatorInterfaces;
 
 namespace LSGLLogic.LSGLValidators
 {
@@ -38,6 +40,30 @@ namespace LSGLLogic.LSGLValidators
 				return false;
 			}
 			return parts.Length == 1 || int.TryParse( parts[1], out exponent );
+		}
+
+		/// <summary>
+		/// Refuses, with the validator's message "NotAWholeNumberInRange", what is no whole number from min to max.
+		/// </summary>
+		public static ValidationResult WholeNumber( ResourceManager resources, string value, long min, long max )
+		{
+			if( !IsWholeNumber( value, min, max ) )
+			{
+				return new ValidationResult( ValidationResult.ResultEnum.ERROR, string.Format( resources.GetString( "NotAWholeNumberInRange" ), value, min, max ) );
+			}
+			return new ValidationResult();
+		}
+
+		/// <summary>
+		/// Refuses, with the validator's message "NotANumber", what is no floatable number.
+		/// </summary>
+		public static ValidationResult FloatableNumber( ResourceManager resources, string value )
+		{
+			if( !IsFloatableNumber( value ) )
+			{
+				return new ValidationResult( ValidationResult.ResultEnum.ERROR, string.Format( resources.GetString( "NotANumber" ), value ) );
+			}
+			return new ValidationResult();
 		}
 	}
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Collections;
 using LSGLLogicInterfaces;
 using LSGLLogicInterfaces.LSGLValidatorInterfaces;
@@ -34,75 +35,39 @@ namespace LSGLLogic.LSGLValidators
 
 		public ValidationResult CanSetElementName( IElement element, string name )
 		{
-			if( _suspended == 0 )
-			{
-				foreach( IValidator validator in _validators )
-				{
-					ValidationResult result = validator.CanSetElementName( element, name );
-					if( result.Result != ValidationResult.ResultEnum.OK )
-					{
-						return result;
-					}
-				}
-			}
-			return new ValidationResult();
+			return FirstRefusal( delegate( IValidator validator ) { return validator.CanSetElementName( element, name ); } );
 		}
 
 		public ValidationResult CanSetParameterValue( IParameter parameter, string value )
 		{
-			if( _suspended == 0 )
-			{
-				foreach( IValidator validator in _validators )
-				{
-					ValidationResult result = validator.CanSetParameterValue( parameter, value );
-					if( result.Result != ValidationResult.ResultEnum.OK )
-					{
-						return result;
-					}
-				}
-			}
-			return new ValidationResult();
+			return FirstRefusal( delegate( IValidator validator ) { return validator.CanSetParameterValue( parameter, value ); } );
 		}
 
 		public ValidationResult CanBeLinked( IOutPoint outPoint, IInPoint inPoint )
 		{
-			if( _suspended == 0 )
-			{
-				foreach( IValidator validator in _validators )
-				{
-					ValidationResult result = validator.CanBeLinked( outPoint, inPoint );
-					if( result.Result != ValidationResult.ResultEnum.OK )
-					{
-						return result;
-					}
-				}
-			}
-			return new ValidationResult();
+			return FirstRefusal( delegate( IValidator validator ) { return validator.CanBeLinked( outPoint, inPoint ); } );
 		}
 
 		public ValidationResult CanSetPointInversion( IElementPoint point, bool inverted )
 		{
-			if( _suspended == 0 )
-			{
-				foreach( IValidator validator in _validators )
-				{
-					ValidationResult result = validator.CanSetPointInversion( point, inverted );
-					if( result.Result != ValidationResult.ResultEnum.OK )
-					{
-						return result;
-					}
-				}
-			}
-			return new ValidationResult();
+			return FirstRefusal( delegate( IValidator validator ) { return validator.CanSetPointInversion( point, inverted ); } );
 		}
 
 		public ValidationResult CanAddElement( ILayout layout, IElementTemplate template )
+		{
+			return FirstRefusal( delegate( IValidator validator ) { return validator.CanAddElement( layout, template ); } );
+		}
+
+		/// <summary>
+		/// Asks each validator in turn; the first refusal wins. While suspended everything passes.
+		/// </summary>
+		private ValidationResult FirstRefusal( Func<IValidator, ValidationResult> ask )
 		{
 			if( _suspended == 0 )
 			{
 				foreach( IValidator validator in _validators )
 				{
-					ValidationResult result = validator.CanAddElement( layout, template );
+					ValidationResult result = ask( validator );
 					if( result.Result != ValidationResult.ResultEnum.OK )
 					{
 						return result;
