@@ -32,31 +32,6 @@ namespace Tests
 	[Collection( "LogicRegistry" )]
 	public class DownloadTests
 	{
-		private static class Ui
-		{
-			private static readonly BlockingCollection<Action> s_queue = new BlockingCollection<Action>();
-
-			static Ui()
-			{
-				Thread thread = new Thread( () => { foreach( Action action in s_queue.GetConsumingEnumerable() ) action(); } );
-				thread.IsBackground = true;
-				thread.SetApartmentState( ApartmentState.STA );
-				thread.Start();
-			}
-
-			public static void Run( Action action )
-			{
-				Exception error = null;
-				using( ManualResetEvent done = new ManualResetEvent( false ) )
-				{
-					s_queue.Add( () => { try { action(); } catch( Exception e ) { error = e; } finally { done.Set(); } } );
-					done.WaitOne();
-				}
-				if( error != null )
-					throw new Exception( "on the UI thread: " + error, error );
-			}
-		}
-
 		private class DeviceData : IDeviceData
 		{
 			private readonly IDevice _device;

@@ -11,6 +11,7 @@ using LSGLLogic.LSGLValidators;
 using LSGLLogicInterfaces;
 using LSGLLogicInterfaces.LSGLUndoInterfaces;
 using LSGLLogicInterfaces.LSGLValidatorInterfaces;
+using VallaVel;
 using Xunit;
 
 namespace Tests
@@ -35,21 +36,7 @@ namespace Tests
 			LogicRegistry.LogicFactory = new LogicFactory();
 			ValidatorRegistry.Validator = new ValidatorChain();
 			LogicRegistry.BuildingBlocks = new XmlTemplateLoader( s_templatesFile ).Load();
-			ValidatorRegistry.Validator.Add( new GateParameterValidator() );
-			ValidatorRegistry.Validator.Add( new GateLinkValidator() );
-			ValidatorRegistry.Validator.Add( new DirectLinkingExternalInOutValidator() );
-			ValidatorRegistry.Validator.Add( new StaircaseLightLinkingValidator() );
-			ValidatorRegistry.Validator.Add( new ElementCountValidator() );
-			ValidatorRegistry.Validator.Add( new LogicElementParameterValidator() );
-			ValidatorRegistry.Validator.Add( new SetElementNameValidator() );
-			ValidatorRegistry.Validator.Add( new InputOutputElementParameterValidator() );
-			ValidatorRegistry.Validator.Add( new InputOutputElementLinkValidator() );
-			ValidatorRegistry.Validator.Add( new PointInversionValidator() );
-			ValidatorRegistry.Validator.Add( new Validator() );
-			ValidatorRegistry.Validator.Add( new LinkToSameElementValidator() );
-			ValidatorRegistry.Validator.Add( new BidirectionalGateValidator() );
-			ValidatorRegistry.Validator.Add( new ValueComparerValidator() );
-			ValidatorRegistry.Validator.Add( new CircleLinksValidator() );
+			Framework.Get().RegisterValidators();
 			_commands = LogicRegistry.LogicComandFactory;
 			_layout = LogicRegistry.LogicFactory.CreateLayout();
 		}

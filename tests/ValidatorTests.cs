@@ -10,6 +10,7 @@ using LSGLLogic.LSGLValidators;
 using LSGLLogicInterfaces;
 using LSGLLogicInterfaces.LSGLValidatorInterfaces;
 using MelriVel;
+using VallaVel;
 using Xunit;
 
 namespace Tests
@@ -33,21 +34,7 @@ namespace Tests
 			LogicRegistry.BuildingBlocks = new XmlTemplateLoader( System.IO.Path.Combine( AppDomain.CurrentDomain.BaseDirectory, "LT02_Templates.xml" ) ).Load();
 			CommunicationObjectController.RegisterForPreDeletionAndPostCreationEvents();
 			ValidatorRegistry.Validator = new ValidatorChain();
-			ValidatorRegistry.Validator.Add( new GateParameterValidator() );
-			ValidatorRegistry.Validator.Add( new GateLinkValidator() );
-			ValidatorRegistry.Validator.Add( new DirectLinkingExternalInOutValidator() );
-			ValidatorRegistry.Validator.Add( new StaircaseLightLinkingValidator() );
-			ValidatorRegistry.Validator.Add( new ElementCountValidator() );
-			ValidatorRegistry.Validator.Add( new LogicElementParameterValidator() );
-			ValidatorRegistry.Validator.Add( new SetElementNameValidator() );
-			ValidatorRegistry.Validator.Add( new InputOutputElementParameterValidator() );
-			ValidatorRegistry.Validator.Add( new InputOutputElementLinkValidator() );
-			ValidatorRegistry.Validator.Add( new PointInversionValidator() );
-			ValidatorRegistry.Validator.Add( new Validator() );
-			ValidatorRegistry.Validator.Add( new LinkToSameElementValidator() );
-			ValidatorRegistry.Validator.Add( new BidirectionalGateValidator() );
-			ValidatorRegistry.Validator.Add( new ValueComparerValidator() );
-			ValidatorRegistry.Validator.Add( new CircleLinksValidator() );
+			Framework.Get().RegisterValidators();
 
 			HostModel.ExtDataFolder = null;
 			IProject project = HostModel.CreateProject( "Project" );
