@@ -19,6 +19,7 @@ using MelriVel;
 using pelrivik.DownloadImageHelper;
 using VallaVel;
 using Xunit;
+using static Tests.Editing;
 using IStream = DeviceCreateImage.IStream;
 using ResourceLocation = pelrivik.DownloadImageHelper.ResourceLocation;
 
@@ -61,21 +62,6 @@ namespace Tests
 			File.Copy( System.IO.Path.Combine( AppDomain.CurrentDomain.BaseDirectory, "LT02_Templates.xml" ), baggage + "LT02_Templates.xml", true );
 			File.WriteAllText( baggage + "DRAVEVIO_LT02_1.chm", "" );
 			return device;
-		}
-
-		private static IElement Add( GraphicLayoutController controller, Guid templateId, int x )
-		{
-			controller.OpenUndoMarker( "add" );
-			IElement element = controller.AddElementFromTemplate( LogicRegistry.BuildingBlocks.GetTemplate( templateId ), new Point( x, 40 ) ).LogicElement;
-			controller.CommitUndoMarker();
-			return element;
-		}
-
-		private static void Link( GraphicLayoutController controller, IOutPoint from, IInPoint to )
-		{
-			controller.OpenUndoMarker( "link" );
-			controller.AddGraphicalLink( to, from );
-			controller.CommitUndoMarker();
 		}
 
 		/// <summary>

@@ -17,6 +17,7 @@ using LSGLLogicInterfaces.LSGLValidatorInterfaces;
 using MelriVel;
 using VallaVel;
 using Xunit;
+using static Tests.Editing;
 
 // GDI+ (libgdiplus) and the X11 driver of Mono's Windows Forms crash when two test collections
 // measure text or make windows at the same time, so the tests of this assembly run one at a time.
@@ -64,21 +65,6 @@ namespace Tests
 			framework.Startup();
 			framework.RegisterValidators();
 			return device;
-		}
-
-		private static IElement Add( GraphicLayoutController controller, Guid templateId, int x )
-		{
-			controller.OpenUndoMarker( "add" );
-			IElement element = controller.AddElementFromTemplate( LogicRegistry.BuildingBlocks.GetTemplate( templateId ), new Point( x, 40 ) ).LogicElement;
-			controller.CommitUndoMarker();
-			return element;
-		}
-
-		private static void Link( GraphicLayoutController controller, IOutPoint from, IInPoint to )
-		{
-			controller.OpenUndoMarker( "link" );
-			controller.AddGraphicalLink( to, from );
-			controller.CommitUndoMarker();
 		}
 
 		private static T Field<T>( object form, string name )
