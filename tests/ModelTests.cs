@@ -158,7 +158,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void RedoOfALinkWhoseInPointWasLinkedSinceIsDropped()
+		public void RedoOfALinkWhoseInPointWasLinkedSinceIsDroppedAndRedoAfterLaterDeletesComesBack()
 		{
 			IElement a = Add( s_and2 );
 			IElement b = Add( s_and2 );
@@ -178,6 +178,21 @@ namespace Tests
 			Assert.Same( link, Assert.Single( b.GetInPoint( "In1" ).Links ) );
 			Assert.False( a.GetOutPoint( "Out" ).IsLinked() );
 			Assert.Same( link, Assert.Single( _layout.GetLinks() ) );
+
+			// No conflict, but the element and link lists have shrunk since the undo.
+			IUndoMarker third = undo.OpenUndoMarker( "add d" );
+			IElement d = Add( s_and2 );
+			ILink linkD = Link( d.GetOutPoint( "Out" ), a.GetInPoint( "In1" ) );
+			undo.ApproveUndoMarker( third );
+			undo.UndoTo( third );
+			Do( _commands.CreateDeleteElementComand( c ) );
+			Do( _commands.CreateDeleteElementComand( b ) );
+
+			undo.RedoTo( (IRedoMarker)third );
+
+			Assert.Equal( new object[] { a, d }, new ArrayList( _layout.GetElements() ).ToArray() );
+			Assert.Same( linkD, Assert.Single( _layout.GetLinks() ) );
+			Assert.Same( linkD, Assert.Single( a.GetInPoint( "In1" ).Links ) );
 		}
 
 		[Fact]

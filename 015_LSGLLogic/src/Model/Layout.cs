@@ -1,3 +1,4 @@
+using System;
 using System.Collections;
 using LSGLLogicInterfaces;
 using LSGLLogicInterfaces.LSGLUndoInterfaces;
@@ -61,11 +62,12 @@ namespace LSGLLogic
 		}
 
 		/// <summary>
-		/// Adds an element at a position of the element list (undo of a delete puts it back where it was).
+		/// Adds an element at a position of the element list (undo of a delete puts it back where it was),
+		/// at the end when the list has shrunk since (redo after later deletes).
 		/// </summary>
 		internal void InsertElement( Element element, int index )
 		{
-			_elements.Insert( index, element );
+			_elements.Insert( Math.Min( index, _elements.Count ), element );
 			TakeId( element.GetId() );
 		}
 
@@ -83,11 +85,12 @@ namespace LSGLLogic
 		}
 
 		/// <summary>
-		/// Adds a link at a position of the link list and attaches it to both its points.
+		/// Adds a link at a position of the link list (at the end when the list has shrunk since) and
+		/// attaches it to both its points.
 		/// </summary>
 		internal void InsertLink( Link link, int index )
 		{
-			_links.Insert( index, link );
+			_links.Insert( Math.Min( index, _links.Count ), link );
 			link.Attach();
 			TakeId( link.GetId() );
 		}
