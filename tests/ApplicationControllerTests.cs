@@ -199,6 +199,17 @@ namespace Tests
 		}
 
 		[Fact]
+		public void DrawingALinkConnectorLeavesTheSharedDefaultTextFormatAsItWas()
+		{
+			using( Bitmap bitmap = new Bitmap( 60, 30 ) )
+			using( Graphics graphics = Graphics.FromImage( bitmap ) )
+				new LinkConnector( 3 ).Draw( graphics, new Point( 10, 10 ), false );
+
+			Assert.Equal( StringAlignment.Near, StringFormat.GenericDefault.Alignment );
+			Assert.Equal( StringAlignment.Near, StringFormat.GenericDefault.LineAlignment );
+		}
+
+		[Fact]
 		public void ConverterImportsALayoutOfTheFormerPlugInVersion()
 		{
 			HostModel.ExtDataFolder = null;

@@ -38,7 +38,7 @@ namespace ApplicationController
 
 			// The text rectangle is 5 pixels wider than the box on each side, so centred text may
 			// spill slightly past the drawn frame.
-			StringFormat format=StringFormat.GenericDefault;
+			StringFormat format=new StringFormat(StringFormat.GenericDefault);
 			format.Alignment=StringAlignment.Center;
 			format.LineAlignment=StringAlignment.Center;
 			RectangleF layoutRect=new RectangleF(position.X-5,position.Y,_size.Width+10,_size.Height);

@@ -325,7 +325,7 @@ namespace LSGLEditor
                                                     rectToPrintHeaderIn.Width, 
                                                     rectToPrintHeaderIn.Height);
             
-            StringFormat format  = StringFormat.GenericDefault;
+            StringFormat format  = new StringFormat(StringFormat.GenericDefault);
 			format.Alignment = StringAlignment.Far;
 			format.FormatFlags |= StringFormatFlags.FitBlackBox | StringFormatFlags.NoFontFallback | StringFormatFlags.NoClip;
             gr.DrawString(_pageinfo.PageCountText, PageInfo.HeaderTextFont, Brushes.Black, pageNumberRect , format);
