@@ -20,7 +20,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void CategoriesExpandOnClickAndItemsAreSelectedByClick()
+		public void CategoriesExpandOnClickAndItemsAreSelectedByClickTellingTheirHandlers()
 		{
 			using( Form form = new Form() )
 			{
@@ -74,11 +74,17 @@ namespace Tests
 					if( itemAt.Invoke( firstControl, new object[] { new Point( items.Width / 2, y ) } ) == and )
 						where = new Point( items.Width / 2, y );
 				Assert.NotEqual( Point.Empty, where );
+				ItemSelectionChangingEventArgs itemChanging = null, itemChanged = null;
+				first.ItemSelectionChanging += ( s, e ) => itemChanging = e;
+				first.ItemSelectionChanged += ( s, e ) => { Assert.NotNull( itemChanging ); itemChanged = e; };
 				Cursor.Position = items.PointToScreen( where );
 				Pump( () => items.PointToClient( Cursor.Position ) == where );
 				typeof( Control ).GetMethod( "OnClick", BindingFlags.NonPublic | BindingFlags.Instance ).Invoke( items, new object[] { EventArgs.Empty } );
 				object state = typeof( OutlookBarCategoryItem ).GetProperty( "ItemState", BindingFlags.NonPublic | BindingFlags.Instance ).GetValue( and, null );
 				Assert.Contains( "Selected", state.ToString() );
+				Assert.Same( and, itemChanging.NewItem );
+				Assert.Same( and, itemChanged.NewItem );
+				Assert.Null( itemChanged.CurrentItem );
 
 				bar.RemoveCategory( first );
 				Assert.True( second.Active );

@@ -949,6 +949,16 @@ namespace OutlookBar
 			/// </summary>
 			private void SelectItem ( OutlookBarCategoryItem itemToSelect )
 			{
+				// The category tells of a selection that really changes, before and after it
+				OutlookBarCategoryItem oldItem = null;
+				foreach ( OutlookBarCategoryItem item in _category.Items )
+				{
+					if ( IsItemSelected(item) )
+						oldItem = item;
+				}
+				if ( oldItem != itemToSelect )
+					_category.FireItemSelectionChanging ( itemToSelect, oldItem );
+
 				// Remove the selected state from all other items
 				foreach ( OutlookBarCategoryItem item in _category.Items )
 				{
@@ -983,6 +993,8 @@ namespace OutlookBar
 						_control.Invalidate(invalidateRect);
 					}
 				}
+				if ( oldItem != itemToSelect )
+					_category.FireItemSelectionChanged ( itemToSelect, oldItem );
 			} // CategoryControl.SelectItem
 
 			/// <summary>
