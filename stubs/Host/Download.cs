@@ -2,7 +2,8 @@
 // (DownloadComponent.DownloadPlugIn) pass after pass as the host does, and carries out the
 // procedures each pass returns against a stand-in device whose memory is kept in the device's
 // ext data (creator "HostDeviceMemory", so the next run sees what this one wrote).
-//   download  MultiPassCreateImage until it ends; prints each pass's segments and procedures.
+//   download  MultiPassCreateImage until it ends; prints each pass's segments and procedures, then
+//             the group address, association and communication object tables the device holds.
 //   read      SpecifyNextImageRead until it ends, then AnalyzeImage on the read image: the rebuilt
 //             layout goes into the device's ext data (the next `edit` shows it).
 // The device reports the program version of its project, or HOST_DEVICE_PROGRAM_VERSION (e.g.
@@ -11,6 +12,7 @@ using System;
 using System.Collections;
 using System.Globalization;
 using System.IO;
+using System.Text;
 using DeviceCreateImage;
 using DeviceExtData;
 using InteropDalralioDom;
@@ -53,6 +55,7 @@ namespace Host
 				if (hr == S_FALSE || hr == HAWK_S_EXECUTE_FINAL || hr < 0)
 				{
 					memory.Save();
+					memory.PrintTables();
 					return hr < 0 ? 1 : 0;
 				}
 				image = helper.CreateNativeSegments();
@@ -228,6 +231,35 @@ namespace Host
 		public void Save()
 		{
 			((IDeviceExtData)_device).WriteExtData(Creator, _memory);
+		}
+
+		/// <summary>
+		/// The tables the standard image builder writes (InteropHawk.StdDeviceCreateImageClass): group
+		/// addresses (0x4000), associations (0x4200) and the objects in use (0x4400, flags and length).
+		/// </summary>
+		public void PrintTables()
+		{
+			int count = _memory[0x4000];
+			StringBuilder text = new StringBuilder();
+			for (int i = 1; i < count; i++)
+			{
+				int address = _memory[0x4001 + 2 * i] << 8 | _memory[0x4002 + 2 * i];
+				text.AppendFormat(" {0}:{1}/{2}/{3}", i, address >> 11, (address >> 8) & 7, address & 0xFF);
+			}
+			Console.WriteLine("address table: {0} entries, device {1}.{2}.{3},{4}", count, _memory[0x4001] >> 4, _memory[0x4001] & 0xF, _memory[0x4002], text);
+			text.Length = 0;
+			for (int i = 0; i < _memory[0x4200]; i++)
+			{
+				text.AppendFormat(" address {0} -> object {1};", _memory[0x4201 + 2 * i], _memory[0x4202 + 2 * i]);
+			}
+			Console.WriteLine("association table: {0} entries{1}", _memory[0x4200], text);
+			Console.WriteLine("object table: {0} entries", _memory[0x4400]);
+			for (int i = 0; i < _memory[0x4400]; i++)
+			{
+				int entry = 0x4403 + 4 * i;
+				if (_memory[entry + 2] != 0 || _memory[entry + 3] != 0)
+					Console.WriteLine("  object {0}: flags 0x{1:X2}, length code {2} ({3})", i, _memory[entry + 2], _memory[entry + 3], HostDevice.SizeName(_memory[entry + 3]));
+			}
 		}
 
 		/// <summary>Carries out the procedures of a pass on its segments (those of the plug-in's native image).</summary>

@@ -1,5 +1,6 @@
 // Stand-in for the host program: the project and the logic device the host stand-in works on, made
-// in the stand-in object model (stubs/HostObjects), and the baggage the plug-ins read.
+// in the stand-in object model (stubs/HostObjects), and the baggage the plug-ins read. What the
+// project keeps of its logic devices is read when a device is made and written by Save (ProjectStore).
 using System;
 using System.IO;
 using DeviceExtData;
@@ -27,9 +28,17 @@ namespace Host
 		private static readonly int[] s_objectSizes = { 0, 1, 3, 7, 8, 10 };
 		private static readonly string[] s_sizeNames = { "1 bit", "2 bit", "4 bit", "1 byte", "2 bytes", "4 bytes" };
 
+		/// <summary>The name of a length code of the object table.</summary>
+		public static string SizeName(int objectSize)
+		{
+			int i = Array.IndexOf(s_objectSizes, objectSize);
+			return i < 0 ? "?" : s_sizeNames[i];
+		}
+
 		private IProject _project;
 		private IDevice _device;
 		private bool _programMade;
+		private static HostDevice s_opened;
 
 		public IProject Project
 		{
@@ -43,21 +52,26 @@ namespace Host
 		}
 
 		/// <summary>
-		/// The project with group addresses and the logic device; the devices' ext data live in the
-		/// data folder. Puts the baggage in place.
+		/// The project with group addresses and the logic device, as the project kept them; the
+		/// devices' ext data live in the data folder. Puts the baggage in place.
 		/// </summary>
 		public static HostDevice Open(string dataFolder)
 		{
 			HostModel.ExtDataFolder = dataFolder;
 			HostDevice host = new HostDevice();
+			s_opened = host;
 			host._project = HostModel.CreateProject("Project");
-			AddGroupAddresses(host._project);
 			host._device = host.AddDevice(DeviceName);
+			// A new project starts with the stand-in's group addresses.
+			if (!host._project.GroupAddresses.GetEnumerator().MoveNext())
+			{
+				AddGroupAddresses(host._project);
+			}
 			InstallBaggage(host._device);
 			return host;
 		}
 
-		/// <summary>Another device of the logic program in the project.</summary>
+		/// <summary>Another device of the logic program in the project, as the project kept it.</summary>
 		public IDevice AddDevice(string name)
 		{
 			IDevice device = HostModel.CreateDevice(_project, MelriVel.Device.DRAVEVIOId, DeviceType, ProgramVersion, ProgramPath, name);
@@ -67,7 +81,20 @@ namespace Host
 				AddProgramObjects(device);
 				_programMade = true;
 			}
+			ProjectStore.Load(device);
 			return device;
+		}
+
+		/// <summary>At the end of a command: the project keeps what was set on its logic devices.</summary>
+		public static void Save()
+		{
+			if (s_opened == null)
+				return;
+			foreach (IDevice device in s_opened._project.Devices)
+			{
+				if (device.ProgramName == s_opened._device.ProgramName)
+					ProjectStore.Save(device);
+			}
 		}
 
 		/// <summary>The layout the plug-in keeps in the device's ext data, null when there is none.</summary>

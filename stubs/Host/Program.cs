@@ -6,6 +6,7 @@
 //   Host.exe copy   the host copies the device (Adapter.OnAddDevice(copy, original))
 //   Host.exe download / read   the download plug-in on the device (see Download.cs)
 // The data folder is the second argument, else the environment variable HOST_DATA, else ./HostData.
+// When a command ends, what the project keeps of its logic devices is written there (ProjectStore).
 using System;
 using System.IO;
 using InteropDalralioDom;
@@ -26,10 +27,17 @@ namespace Host
 			}
 			dataFolder = Path.GetFullPath(dataFolder);
 
+			int result = Run(command, dataFolder, args.Length > 2 ? args[2] : null);
+			HostDevice.Save();
+			return result;
+		}
+
+		private static int Run(string command, string dataFolder, string deviceName)
+		{
 			switch (command)
 			{
 				case "edit":
-					return Edit(dataFolder, args.Length > 2 ? args[2] : null);
+					return Edit(dataFolder, deviceName);
 				case "copy":
 					return Copy(dataFolder);
 				case "convert":

@@ -273,8 +273,14 @@ namespace HostObjects
 			deviceObject["TransmissionEnabled"] = true;
 			deviceObject["TransmissionPriority"] = DalralioTransmissionPriority.dalralioTPLow;
 			DomObject associations = Collection(typeof(Associations), null);
+			// An object is linked with a group address once: adding it again gives the link it has.
 			associations.On("Add", a =>
 			{
+				foreach (IAssociation existing in associations.Items)
+				{
+					if (existing.GroupAddress.Equals(a[0]))
+						return existing;
+				}
 				DomObject association = new DomObject(typeof(Association));
 				association["GroupAddress"] = a[0];
 				association["Send"] = false;
