@@ -46,11 +46,12 @@ namespace Host
 					Add(element, "Association", "GroupAddress", association.GroupAddress.GroupAddress, "Send", association.Send);
 				}
 			}
-			StringWriter text = new StringWriter(CultureInfo.InvariantCulture);
-			XmlTextWriter writer = new XmlTextWriter(text);
+			MemoryStream text = new MemoryStream();
+			XmlTextWriter writer = new XmlTextWriter(text, new UTF8Encoding(false));
 			writer.Formatting = Formatting.Indented;
 			document.Save(writer);
-			((IDeviceExtData)device).WriteExtData(Creator, Encoding.UTF8.GetBytes(text.ToString()));
+			writer.Flush();
+			((IDeviceExtData)device).WriteExtData(Creator, text.ToArray());
 		}
 
 		/// <summary>Sets on the device what the project kept of it, if anything.</summary>
