@@ -16,6 +16,7 @@ using System.Text;
 using DeviceCreateImage;
 using DeviceExtData;
 using InteropDalralioDom;
+using InteropHawk;
 using LogicTimeDefinitions;
 using LSGLLogicInterfaces;
 using pelrivik.DownloadImageHelper;
@@ -239,24 +240,27 @@ namespace Host
 		/// </summary>
 		public void PrintTables()
 		{
-			int count = _memory[0x4000];
+			const uint addresses = StdDeviceCreateImageClass.AddressTable;
+			const uint associations = StdDeviceCreateImageClass.AssociationTable;
+			const uint objects = StdDeviceCreateImageClass.ObjectTable;
+			int count = _memory[addresses];
 			StringBuilder text = new StringBuilder();
 			for (int i = 1; i < count; i++)
 			{
-				int address = _memory[0x4001 + 2 * i] << 8 | _memory[0x4002 + 2 * i];
+				int address = _memory[addresses + 1 + 2 * i] << 8 | _memory[addresses + 2 + 2 * i];
 				text.AppendFormat(" {0}:{1}/{2}/{3}", i, address >> 11, (address >> 8) & 7, address & 0xFF);
 			}
-			Console.WriteLine("address table: {0} entries, device {1}.{2}.{3},{4}", count, _memory[0x4001] >> 4, _memory[0x4001] & 0xF, _memory[0x4002], text);
+			Console.WriteLine("address table: {0} entries, device {1}.{2}.{3},{4}", count, _memory[addresses + 1] >> 4, _memory[addresses + 1] & 0xF, _memory[addresses + 2], text);
 			text.Length = 0;
-			for (int i = 0; i < _memory[0x4200]; i++)
+			for (int i = 0; i < _memory[associations]; i++)
 			{
-				text.AppendFormat(" address {0} -> object {1};", _memory[0x4201 + 2 * i], _memory[0x4202 + 2 * i]);
+				text.AppendFormat(" address {0} -> object {1};", _memory[associations + 1 + 2 * i], _memory[associations + 2 + 2 * i]);
 			}
-			Console.WriteLine("association table: {0} entries{1}", _memory[0x4200], text);
-			Console.WriteLine("object table: {0} entries", _memory[0x4400]);
-			for (int i = 0; i < _memory[0x4400]; i++)
+			Console.WriteLine("association table: {0} entries{1}", _memory[associations], text);
+			Console.WriteLine("object table: {0} entries", _memory[objects]);
+			for (int i = 0; i < _memory[objects]; i++)
 			{
-				int entry = 0x4403 + 4 * i;
+				long entry = objects + 3 + 4 * i;
 				if (_memory[entry + 2] != 0 || _memory[entry + 3] != 0)
 					Console.WriteLine("  object {0}: flags 0x{1:X2}, length code {2} ({3})", i, _memory[entry + 2], _memory[entry + 3], HostDevice.SizeName(_memory[entry + 3]));
 			}

@@ -16,9 +16,9 @@ namespace InteropHawk
 	{
 		const uint StartAddress = 0x4000;
 		const uint EndAddress = 0xAFFF;
-		const uint AddressTable = 0x4000;
-		const uint AssociationTable = 0x4200;
-		const uint ObjectTable = 0x4400;
+		public const uint AddressTable = 0x4000;
+		public const uint AssociationTable = 0x4200;
+		public const uint ObjectTable = 0x4400;
 		const int S_FALSE = 1;
 
 		public virtual void CreateImage(IDeviceData pDeviceData, IDeviceDescriptor pTarget, DEVICE_ACCESS_TYPE eDeviceAccess, IHawkUICallback pCallback, uint dwOptions, out IMAGE_SEGMENTS pImage, out IStream ppProcedureStream)
