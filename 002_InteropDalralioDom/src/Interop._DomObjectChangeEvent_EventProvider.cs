@@ -47,6 +47,10 @@ namespace InteropDalralioDom
 		{
 			lock (this)
 			{
+				if (m_aEventSinkHelpers == null)
+				{
+					return;
+				}
 				int oEventSinkHelpersCount = m_aEventSinkHelpers.Count;
 
 				for (int i = 0; i < oEventSinkHelpersCount; i ++)
@@ -103,6 +107,10 @@ namespace InteropDalralioDom
 		{
 			lock (this)
 			{
+				if (m_aEventSinkHelpers == null)
+				{
+					return;
+				}
 				int oEventSinkHelpersCount = m_aEventSinkHelpers.Count;
 
 				for (int i = 0; i < oEventSinkHelpersCount; i ++)
@@ -147,6 +155,10 @@ namespace InteropDalralioDom
 		{
 			lock (this)
 			{
+				if (m_aEventSinkHelpers == null)
+				{
+					return;
+				}
 				int oEventSinkHelpersCount = m_aEventSinkHelpers.Count;
 
 				for (int i = 0; i < oEventSinkHelpersCount; i ++)
@@ -191,6 +203,10 @@ namespace InteropDalralioDom
 		{
 			lock (this)
 			{
+				if (m_aEventSinkHelpers == null)
+				{
+					return;
+				}
 				int oEventSinkHelpersCount = m_aEventSinkHelpers.Count;
 
 				for (int i = 0; i < oEventSinkHelpersCount; i ++)
@@ -235,6 +251,10 @@ namespace InteropDalralioDom
 		{
 			lock (this)
 			{
+				if (m_aEventSinkHelpers == null)
+				{
+					return;
+				}
 				int oEventSinkHelpersCount = m_aEventSinkHelpers.Count;
 
 				for (int i = 0; i < oEventSinkHelpersCount; i ++)
