@@ -91,6 +91,14 @@ namespace Tests
 				positions[element.LogicElement.GetId()] = element.Position;
 			Assert.Equal( new Point( 20, 30 ), positions[input.LogicElement.GetId()] );
 			Assert.Equal( new Point( 200, 45 ), positions[timer.LogicElement.GetId()] );
+
+			// A file whose logic part does not parse is refused, and link changes still redraw.
+			File.WriteAllText( file, "<bad" );
+			Assert.ThrowsAny<Exception>( () => reloaded.LoadLayout( file ) );
+			bool invalidated = false;
+			reloaded.Invalidated += ( sender, args ) => invalidated = true;
+			reloaded.UpdateLinksConnectorStates();
+			Assert.True( invalidated );
 			File.Delete( file );
 		}
 

@@ -60,9 +60,9 @@ namespace ApplicationController
 
 		public GraphicLayoutController ()
 		{
-			// The router receives copies of the collections, which are still empty at this point.
+			// The router is bound to the live collections.
 			// LoadLayout replaces it with one bound to the live collections.
-			_linkRouter = new LinkRouter (new ArrayList (_graphicElements), new ArrayList (_graphicLinks));
+			_linkRouter = new LinkRouter (_graphicElements, _graphicLinks);
 			// Let us register ourselves at the logic registry for some events
 			LogicRegistry.Register ( this as LSGLLogicInterfaces.IPreDeletionVisitor);		
 			LogicRegistry.Register ( this as LSGLLogicInterfaces.IPostCreationVisitor);		
@@ -374,14 +374,14 @@ namespace ApplicationController
 			// Now let the gui layout save its part of the work. 
 			XMLGraphicObjectsLoader graphicLoader;
 
-			// While this flag is set, UpdateLinksConnectorStates does nothing. Connector states
-			// are computed once in the finally, after every collection is rebuilt.
-			_isWhileLoading = true;
-
-			// A load exception here leaves _isWhileLoading set, because the try starts only below.
+			// A load exception here leaves _isWhileLoading unset, because it is set only below.
 			this._layout = xmlLoader.Load();
 			DeprecatedResolver resolver = new DeprecatedResolver(this._layout);
 			resolver.Resolve();
+
+			// While this flag is set, UpdateLinksConnectorStates does nothing. Connector states
+			// are computed once in the finally, after every collection is rebuilt.
+			_isWhileLoading = true;
 			try
 			{
 				// Fresh collections are created, and the router and connector controller are
