@@ -65,6 +65,7 @@ namespace ApplicationController {
             // until commit. It is applied to the element only in CommitChanges.
             NumberParameterManager.ValidateNumber(this._logicElement, number);
             this._newNumber = number;
+            this.SetToMustBeCommited();
 
         }
 
