@@ -136,8 +136,15 @@ namespace Tests
 			IGroupAddress address = _project.MainGroups.Add( 1, "Main" ).MiddleGroups.Add( 0, "Middle" ).GroupAddresses.Add( 1, "Light" );
 			MelriVel.GroupAddress.Create( address ).LinkTo( input );
 			Assert.Equal( 1, inObject.Associations.Count );
-			LogicRegistry.LogicComandFactory.CreateDeleteElementComand( input ).Do();
+
+			// Moved to slot 3, it takes the address along and the old object keeps none.
+			CommunicationObjectController.AssignToCommunicationObject( input, 3 );
 			Assert.False( IsVisible( 0 ) );
+			Assert.Equal( 0, inObject.Associations.Count );
+			inObject = CommunicationObjectController.GetObject( input );
+			Assert.Equal( 1, inObject.Associations.Count );
+			LogicRegistry.LogicComandFactory.CreateDeleteElementComand( input ).Do();
+			Assert.False( IsVisible( 30 ) );
 			Assert.Equal( 0, inObject.Associations.Count );
 			Assert.Equal( inObject.CommunicationObjectName, inObject.Name );
 			Assert.True( IsVisible( 10 ) );

@@ -922,6 +922,7 @@ namespace MelriVel
 						assocNew.Send = true;
 					}
 				}
+				DeleteAssociations(oldObject.Associations);
 				MakeObjectInvisible(oldObject);
 				SetNameOfDeviceCommObjectForElement(element);
 			}
