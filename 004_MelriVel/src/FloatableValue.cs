@@ -22,15 +22,15 @@ namespace MelriVel
       return new FloatableValue(value);
     }
     /// <summary>
-    /// Largest magnitude the float format can hold: base value × 0.1 × 2^max exponent.
+    /// Largest magnitude the float format can hold: base value × 2^max exponent.
     /// </summary>
     public static decimal MaxFloat
     {
-      get { return ( (decimal)ObjectType.EIS5Ranges.MaxBaseValue * new decimal(1000,0,0,false,1) * Convert.ToDecimal(Math.Pow(2.0,ObjectType.EIS5Ranges.MaxExponent)));}
+      get { return ( (decimal)ObjectType.EIS5Ranges.MaxBaseValue * Convert.ToDecimal(Math.Pow(2.0,ObjectType.EIS5Ranges.MaxExponent)));}
     }
     public static decimal MinFloat
     {
-      get { return ((decimal)ObjectType.EIS5Ranges.MinBaseValue * new decimal(1000,0,0,false,1) * Convert.ToDecimal(Math.Pow(2.0,ObjectType.EIS5Ranges.MaxExponent)));}
+      get { return ((decimal)ObjectType.EIS5Ranges.MinBaseValue * Convert.ToDecimal(Math.Pow(2.0,ObjectType.EIS5Ranges.MaxExponent)));}
     }
     public static FloatableValue CreateFloatForFixedExponent(decimal value,int exponent)
     {
