@@ -218,12 +218,14 @@ public class GroupAddress: IDisposable
     public bool BelongsTo(IAssociation assoc)
     {
         GroupAddress compareAddress = Create(assoc.GroupAddress);
+        GC.SuppressFinalize(compareAddress);
         return (compareAddress.Address == Address);
     }
 
     public bool IsSame(IGroupAddress address)
     {
         GroupAddress compareAddress = Create(address);
+        GC.SuppressFinalize(compareAddress);
         return (compareAddress.Address == Address);
     }
 
@@ -709,6 +711,7 @@ public class GroupAddress: IDisposable
                 groupaddressaddress
             );
         GroupAddress mygroupaddress = Create(groupaddress);
+        GC.SuppressFinalize(mygroupaddress);
         mygroupaddress.LinkTo(element);
 
         return mygroupaddress;
