@@ -90,6 +90,12 @@ namespace Tests
 			broker.ExtractLayoutToTempFile();
 			Assert.Equal( 42u, CoreRepository.Instance.InitializationParameter.Seconds );
 
+			// A parameter that was never read leaves the stored seconds as they are.
+			new InitializationParameter( broker );
+			broker.WriteLayoutToDeviceExtData();
+			broker.ExtractLayoutToTempFile();
+			Assert.Equal( 42u, CoreRepository.Instance.InitializationParameter.Seconds );
+
 			// Another layout file overrides the stored one and comes back on extraction.
 			string other = System.IO.Path.Combine( System.IO.Path.GetTempPath(), "broker" + Guid.NewGuid().ToString( "N" ) + ".xml" );
 			ILayout layout = LogicRegistry.LogicFactory.CreateLayout();

@@ -87,6 +87,7 @@ namespace MelriVel
 
 		private void broker_BeforeSave(string completePathToLayoutFile)
 		{
+			if (_seconds == uint.MaxValue) return;
 			XmlDocument doc = OpenEnsureMyTagExists(completePathToLayoutFile);
 			XmlElement myElem = FindMyElement(doc);
 			myElem.InnerText = _seconds.ToString();
