@@ -203,7 +203,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void ACallAfterTheLastPassAnswersItsError()
+		public void ACallAfterTheLastPassAnswersItsErrorAndAFailedVersionReadEndsInTheUnload()
 		{
 			Ui.Run( () =>
 			{
@@ -218,6 +218,17 @@ namespace Tests
 				short percent;
 				int hr = plugIn.MultiPassCreateImage( new DeviceData( device ), null, default( DEVICE_ACCESS_TYPE ), null, 0xFF, ref image, out imageOut, out stream, out percent );
 				Assert.Equal( Marshal.GetHRForException( new InvalidOperationException() ), hr );
+
+				// No version answer: the read pass fails, the next call unloads, the one after ends.
+				plugIn = new DownloadPlugIn();
+				results.Clear();
+				for( int pass = 1; pass <= 4; pass++ )
+				{
+					image = new IMAGE_SEGMENTS();
+					results.Add( plugIn.MultiPassCreateImage( new DeviceData( device ), null, default( DEVICE_ACCESS_TYPE ), null, 0xFF, ref image, out imageOut, out stream, out percent ) );
+				}
+				Assert.Equal( 0, results[2] );
+				Assert.Equal( S_FALSE, results[3] );
 			} );
 		}
 

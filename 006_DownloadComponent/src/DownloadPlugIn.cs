@@ -313,7 +313,8 @@ namespace DownloadComponent
                     case DownloadPassesManager.DownloadPasses.PostErrorHandling:
                         // add error / status handling here
                         SetBackLoadedFlagsInDatabaseOnError(pDeviceData);
-                        _versionDatabase.IsSameManufacturer(_versionDevice);
+                        if (_versionDatabase != null && _versionDevice != null)
+                            _versionDatabase.IsSameManufacturer(_versionDevice);
                         SetDeviceUnloaded(helper);
                         percent = 100;
                         pImageOut = helper.CreateNativeSegments();
