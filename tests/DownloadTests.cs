@@ -249,6 +249,15 @@ namespace Tests
 					form.ShowDialog();
 					Assert.Equal( DownloadWarningForm.UserDecisions.ChangeToFullDownload, form.UserDecision );
 				}
+
+				// Closed by its close box, the form's countdown stops with it.
+				using( DownloadWarningForm form = new DownloadWarningForm() )
+				{
+					form.InitialzeFromVersionInfos( device, new ApplicationProgramVersionInfo( 2, 0xA034, 0x10 ), new ApplicationProgramVersionInfo( 2, 0xA034, 0x11 ), false );
+					form.Shown += ( sender, e ) => form.Close();
+					form.ShowDialog();
+					Assert.False( ( (System.Windows.Forms.Timer)typeof( DownloadWarningForm ).GetField( "_timer", BindingFlags.Instance | BindingFlags.NonPublic ).GetValue( form ) ).Enabled );
+				}
 			} );
 		}
 	}

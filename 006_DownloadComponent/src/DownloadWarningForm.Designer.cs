@@ -660,7 +660,13 @@ namespace DownloadComponent
 		{
 			_timer.Interval = 1000;
 			_timer.Tick += new EventHandler(_timer_Tick);
+			this.Closed += new EventHandler(DownloadWarningForm_Closed);
 			_timer.Start();
+		}
+
+		private void DownloadWarningForm_Closed(object sender, System.EventArgs e)
+		{
+			StopTimer();
 		}
 
 		private void StopTimer()
