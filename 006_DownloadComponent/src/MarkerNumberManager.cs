@@ -87,9 +87,8 @@ namespace DownloadComponent
 		/// <param name="outPoint">To check for a marker already assigned</param>
 		/// <returns>true, if the outpoint has already a marker assigned</returns>
 		public bool HasAlreadyMarkerFor(IOutPoint outPoint) {
-			// Keyed by GetHashCode, not by the outpoint object, so two outpoints with equal hash
-			// codes are treated as the same and share one marker.
-			return _currentlyInUse.ContainsKey(outPoint.GetHashCode());
+			// Keyed by the outpoint object, so two distinct outpoints get their own markers.
+			return _currentlyInUse.ContainsKey(outPoint);
 		}
 		/// <summary>
 		/// Determines the number of the marker of the OutPoint.
@@ -111,7 +110,7 @@ namespace DownloadComponent
 				UInt16 markerForOutPoint = CurrentMarker;
 				// Hashtable.Add throws on a duplicate key; the HasAlreadyMarkerFor check above
 				// prevents that here.
-				_currentlyInUse.Add(outPoint.GetHashCode(), markerForOutPoint);
+				_currentlyInUse.Add(outPoint, markerForOutPoint);
 				SetOnNext();
 				return markerForOutPoint;
 			}
@@ -153,10 +152,10 @@ namespace DownloadComponent
 		/// <returns>The marker number of the outpoint</returns>
 		private UInt16 GetExistingMarkerFor(IOutPoint outPoint) {
 			// Linear scan over all entries, yielding the same value as a direct key lookup on the
-			// hash code.
+			// outpoint.
 			IDictionaryEnumerator inUseEnumerator = _currentlyInUse.GetEnumerator();
 			while (inUseEnumerator.MoveNext()) {
-				if ((int) inUseEnumerator.Key == outPoint.GetHashCode()) {
+				if (inUseEnumerator.Key.Equals(outPoint)) {
 					return (UInt16) inUseEnumerator.Value;
 				}
 			}
