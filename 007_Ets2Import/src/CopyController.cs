@@ -254,12 +254,6 @@ namespace Ets2Import
                                 association.Send = ets2Association.Send;
 
                                 Marshal.ReleaseComObject(association);
-                                // The association was released once already through the Release of
-                                // its wrapper reference above; this second Release drops the extra
-                                // reference taken when the wrapper was cast from the Add result,
-                                // so removing either call leaves the new association alive in the
-                                // COM runtime.
-                                Marshal.ReleaseComObject(association);
                                 Marshal.ReleaseComObject(ets2Association);
                             }
 
