@@ -74,7 +74,7 @@ namespace Tests
 			foreach( IDeviceCommunicationObject deviceObject in device.DeviceCommunicationObjects )
 				deviceObject.Associations.Add( project.GroupAddresses["$(GroupAddress)=" + (0x800 | ++sub)] ).Send = true;
 
-			Parameters( device, 1000, "0000000000000000" + "0000000000010002" + "0101000000000000", 200, "FFFFFFFFFFFFFFFF" );
+			Parameters( device, 1000, "0000000000000000" + "0000030000010002" + "0101000000000000", 200, "FFFFFFFFFFFFFFFF" );
 			Parameters( device, 2000, "003C FFAF 0028 0014".Replace( " ", "" ) + "003C FEE7 0028 0014".Replace( " ", "" ) + "0834 FF87 0028 0014".Replace( " ", "" ), 200, "0000000000000000" );
 			Parameters( device, 1100, "00" + "C10000" + "C10301" + "000000000000000000000000000000000000" + "0958" + "00", 50, "FF" + new string( '0', 54 ) );
 			Parameters( device, 2100, Ui( "Light logic", 1, 540, 65535 - 160 ), 50, Ui( "", 0, 0, 0 ) );
@@ -148,6 +148,7 @@ namespace Tests
 				Assert.Equal( TemplateDefinitions.s_templateIdExternalIn, in0.TemplateId );
 				Assert.Equal( TemplateDefinitions.s_templateIdExternalIn, in1.TemplateId );
 				Assert.Equal( TemplateDefinitions.s_templateIdExternalOut, out2.TemplateId );
+				Assert.Equal( "3", in1.GetParameter( ParameterDefinitions.HotBootModeParameterName ).Value );
 				Assert.Equal( "1", in1.GetParameter( ParameterDefinitions.HotBootInitialValueParameterName ).Value );
 				Assert.Equal( "2", in1.GetParameter( ParameterDefinitions.ColdBootInitialValueParameterName ).Value );
 				Assert.Equal( "1", out2.GetParameter( ParameterDefinitions.SendFlagParameterName ).Value );

@@ -1121,7 +1121,7 @@ namespace Ets2Import
             #region private constants
             /// <summary>
             /// The 16-character CO record has the send flag at 0, the direction at 2, the hot boot
-            /// mode as a single digit at 4, the cold boot mode at 6, the hot boot value at 8 and
+            /// mode at 4, the cold boot mode at 6, the hot boot value at 8 and
             /// the cold boot value at 12, which ends exactly at 16.
             /// </summary>
             static int s_stringOffsetSendFlagCO = 0;
@@ -1332,8 +1332,8 @@ namespace Ets2Import
 
             ParameterDefinitions.HotBootMode GetHotBootMode(string coInfo)
             {
-                // Only one hex digit is read, so the hot boot mode ranges 0..15.
-                return (ParameterDefinitions.HotBootMode)Convert.ToInt32(coInfo.Substring(s_stringOffsetHotBootMode, 1), 16);
+                // Both hex digits of the two-character field are read.
+                return (ParameterDefinitions.HotBootMode)Convert.ToInt32(coInfo.Substring(s_stringOffsetHotBootMode, 2), 16);
             }
 
             ParameterDefinitions.ColdBootMode GetColdBootMode(string coInfo)
