@@ -296,9 +296,10 @@ namespace VallaVel
             // Checked when the number is entered, so CommitChanges can apply it without validating
             // it again.
             ApplicationController.NumberParameterManager.ValidateNumber(_gate, number);
-            // This does not reset the commit flag, so a number set after a commit is not applied
-            // until another setter marks the changes as pending.
+            // This resets the commit flag, so a number set after a commit is applied by the next
+            // commit.
             _newNumber = number;
+            SetToMustBeCommitted();
         }
 
         private void SetToMustBeCommitted()
