@@ -210,9 +210,12 @@ namespace VallaVel
 				// Undo removes the group created by the last commit as well as the link, then
 				// clears the reference so that HasLinkedElementToAnyAddress stops reporting this
 				// element.
-				_createdAddressRememberForUndo.UnlinkFrom(_element);
-				GroupAddress.DeleteGroupAddress(_createdAddressRememberForUndo);
-				_createdAddressRememberForUndo = null;
+				if (_createdAddressRememberForUndo != null)
+				{
+					_createdAddressRememberForUndo.UnlinkFrom(_element);
+					GroupAddress.DeleteGroupAddress(_createdAddressRememberForUndo);
+					_createdAddressRememberForUndo = null;
+				}
 			}
 		}
 
