@@ -367,6 +367,7 @@ namespace VallaVel
             // Validation runs before the number is stored, so an invalid number never reaches
             // CommitChanges.
             ApplicationController.NumberParameterManager.ValidateNumber(_timer, number);
+            SetToMustBeCommitted();
             _newNumber = number;
         }
         public string MessageTextNameCannotBeSet
