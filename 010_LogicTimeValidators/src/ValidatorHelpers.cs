@@ -541,16 +541,15 @@ namespace LogicTimeValidators
 
 
         /// <summary>
-        /// Returns true when the walk reaches outToBeLinked or comes back to an element it has
-        /// already seen. Both count as a ring, so an element that is reached along two separate
-        /// paths is also reported.
+        /// Returns true when the walk reaches outToBeLinked. An element it has already seen is not
+        /// walked again, so an element that is reached along two separate paths is not reported.
         /// </summary>
         private static bool HasRecursionToRight(IOutPoint outToBeLinked, IInPoint inPointICameFrom, ElementCollection collectToAvoidInfiniteRecursion)
         {
             IElement curr = inPointICameFrom.GetElement();
             if (collectToAvoidInfiniteRecursion.Contains(curr.GetId()))
             {
-                return true;
+                return false;
             }
             collectToAvoidInfiniteRecursion.Add(curr);
 
@@ -574,14 +573,14 @@ namespace LogicTimeValidators
 
         /// <summary>
         /// Like the rightward walk, but it also climbs through the in links of every element it
-        /// reaches and skips the link it arrived by. A revisited element counts as a ring here too.
+        /// reaches and skips the link it arrived by. A revisited element is not walked again here either.
         /// </summary>
         private static bool HasRecursionToLeft(IOutPoint outToBeLinked, ILink linkICameFrom, ElementCollection collectToAvoidInfiniteRecursion)
         {
             IElement curr = linkICameFrom.GetOutElement();
             if (collectToAvoidInfiniteRecursion.Contains(curr.GetId()))
             {
-                return true;
+                return false;
             }
             collectToAvoidInfiniteRecursion.Add(curr);
 
