@@ -68,12 +68,12 @@ namespace LSGLEditor
     }
 
     /// <summary>
-    /// Reports true, and marks the drag as started, only while the point lies inside the box around
-    /// the press point; outside it returns false and starts nothing.
+    /// Reports true, and marks the drag as started, only once the point lies outside the box around
+    /// the press point; inside it returns false and starts nothing.
     /// </summary>
     public bool IsDragStartedAtPoint(Point ptMouse)
     {
-      if (!_rectInsensivity.Contains(ptMouse))
+      if (_rectInsensivity.IsEmpty || _rectInsensivity.Contains(ptMouse))
       {
         return false;
       }
