@@ -174,6 +174,11 @@ namespace Tests
 			{
 				Assert.Equal(2, panel.GraphicLayoutController.GraphicElements.Count);
 				Assert.Equal(1, panel.GraphicLayoutController.GraphicLinks.Count);
+
+				// Text dragged over from another program is not taken, and nothing fails.
+				DragEventArgs text = new DragEventArgs(new DataObject("plain text"), 0, 0, 0, DragDropEffects.All, DragDropEffects.None);
+				typeof(EditPanel).GetMethod("OnDragOver", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, new Type[] { typeof(object), typeof(DragEventArgs) }, null).Invoke(panel, new object[] { panel, text });
+				Assert.Equal(DragDropEffects.None, text.Effect);
 			});
 		}
 
@@ -210,9 +215,11 @@ namespace Tests
 			{
 				ScrollView view = (ScrollView)panel.Parent;
 				Rectangle worksheet = Rectangle.Empty;
+				GraphicalElement worksheetElement = null;
 				foreach (GraphicalElement element in panel.GraphicLayoutController.GraphicElements)
 				{
 					worksheet = new Rectangle(element.Position, element.Size);
+					worksheetElement = element;
 				}
 				Assert.Equal(worksheetPosition, worksheet.Location);
 				Assert.False(VisibleArea(view).Contains(worksheet));
@@ -237,6 +244,13 @@ namespace Tests
 				dialogTimer.Dispose();
 
 				Assert.True(VisibleArea(view).Contains(worksheet), "the worksheet is not in view after going to it");
+
+				// Undoing a move of the worksheet still in view leaves the view where it is.
+				view.AutoScrollPosition = new Point(-view.AutoScrollPosition.X - 100, -view.AutoScrollPosition.Y - 100);
+				Point scrolled = view.AutoScrollPosition;
+				Assert.True(VisibleArea(view).Contains(worksheet));
+				panel.OnUndoMoveElement(worksheetElement);
+				Assert.Equal(scrolled, view.AutoScrollPosition);
 			});
 		}
 

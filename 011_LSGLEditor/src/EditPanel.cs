@@ -985,7 +985,7 @@ namespace LSGLEditor
                 default:
                     {
                         LoggingFramework.LogService.Log.LogError("unknown dragged item type found");
-                        throw new ArgumentException("unknown dragged item type found", type.ToString());
+                        break;
                     }
             }  // end switch
             e.Effect = effect;
@@ -1053,7 +1053,7 @@ namespace LSGLEditor
                 if ((Control.MouseButtons & MouseButtons.Left) != 0)
                 {
                     System.Drawing.Point point = new System.Drawing.Point(e.X, e.Y);
-                    if (DragDetect(Handle, point))
+                    if (DragDetect(Handle, PointToScreen(point)))
                     {
                         // A drag that starts on empty canvas becomes a rubber-band selection
                         // inside the parent ScrollView instead of a drag and drop. The cast means
@@ -1571,7 +1571,7 @@ namespace LSGLEditor
             // The visible area is built from AutoScrollPosition, which Windows Forms reports as
             // negative values once the view is scrolled. Assigning a position takes positive
             // values.
-            Rectangle visibleArea = new Rectangle(scrollView.AutoScrollPosition, scrollView.Size);
+            Rectangle visibleArea = new Rectangle(new Point(-scrollView.AutoScrollPosition.X, -scrollView.AutoScrollPosition.Y), scrollView.Size);
             if (!visibleArea.Contains(elementRect))
             {
                 scrollView.AutoScrollPosition = element.Position;
@@ -1581,7 +1581,7 @@ namespace LSGLEditor
         private void EnsureLinkVisible(ApplicationController.GraphicalLink link)
         {
             Panel scrollView = (Panel)this.Parent;
-            Rectangle visibleArea = new Rectangle(scrollView.AutoScrollPosition, scrollView.Size);
+            Rectangle visibleArea = new Rectangle(new Point(-scrollView.AutoScrollPosition.X, -scrollView.AutoScrollPosition.Y), scrollView.Size);
             // The loop grows a bounding box around all route points. It reads Route[0], so the
             // route must contain at least one point.
             Point start = (Point)link.Route[0];
