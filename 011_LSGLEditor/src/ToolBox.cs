@@ -99,7 +99,7 @@ namespace LSGLEditor
 			Point point = new Point(e.X, e.Y);
 			// This fires only on an unmodified press that Windows treats as a drag, so a plain
 			// click starts nothing.
-			if ( ModifierKeys == Keys.None && DragDetect( this.Handle, point ) )
+			if ( ModifierKeys == Keys.None && DragDetect( this.Handle, this.PointToScreen( point ) ) )
 			{
 				IElementTemplate template = GetElementTemplateFromToolBoxPosition( point );
 				// No event is raised over a separator, off any button, or with no subscriber.
