@@ -86,8 +86,10 @@ namespace Tests
 				Assert.Same( and, itemChanged.NewItem );
 				Assert.Null( itemChanged.CurrentItem );
 
+				int shown = bar.Controls.Count;
 				bar.RemoveCategory( first );
 				Assert.True( second.Active );
+				Assert.Equal( shown - 1, bar.Controls.Count );
 			}
 		}
 	}

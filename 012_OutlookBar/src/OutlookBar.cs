@@ -49,8 +49,11 @@ namespace OutlookBar
 				activeCat.SetInactive();
 			}
 			category.SetActive();
+			category.ButtonClick -= new OutlookBarCategory.ButtonClickHandler( OnButtonClick );
 			category.ButtonClick += new OutlookBarCategory.ButtonClickHandler( OnButtonClick );
+			category.CategoryDrag -= new OutlookBarCategory.CategoryDragHandler( OnCategoryDrag );
 			category.CategoryDrag += new OutlookBarCategory.CategoryDragHandler( OnCategoryDrag );
+			category.ItemDrag -= new OutlookBarCategory.ItemDragHandler( OnCategoryItemDrag );
 			category.ItemDrag += new OutlookBarCategory.ItemDragHandler( OnCategoryItemDrag );
 			// Layout runs after the active flags change, so that the new category gets the open
 			// area.
@@ -67,8 +70,13 @@ namespace OutlookBar
 				int indexOfCategory = _categories.IndexOf( category );
 
 				_categories.Remove( category );
+				category.Parent = null;
+				category.ButtonClick -= new OutlookBarCategory.ButtonClickHandler( OnButtonClick );
+				category.CategoryDrag -= new OutlookBarCategory.CategoryDragHandler( OnCategoryDrag );
+				category.ItemDrag -= new OutlookBarCategory.ItemDragHandler( OnCategoryItemDrag );
 				if( category.Active )
 					ActiveNewCategoryAfterCurrentActiveIsRemoved( indexOfCategory );
+				RepositionCategories();
 				FireItemRemoved( category );
 			}
 		}
@@ -130,7 +138,7 @@ namespace OutlookBar
 			}
 			set
 			{
-				if( value < 0 && value > s_maxAnimationSpeed )
+				if( value < 0 || value > s_maxAnimationSpeed )
 				{
 					throw new ArgumentOutOfRangeException( _animationSpeed.ToString(), value, 
 						string.Format( "Valid value are in the range of 0 to {0}", s_maxAnimationSpeed ) );
@@ -367,6 +375,10 @@ namespace OutlookBar
 		#region EventHandler
 		private void OnButtonClick( object sender, OutlookBarCategory category )
 		{
+			if( _animationController != null )
+			{
+				return;
+			}
 			OutlookBarCategory activeCategory = GetCurrentActiveCategory();
 			// Clicking the already active category does nothing. AnimateSelectionChange rejects
 			// equal categories.
@@ -402,7 +414,7 @@ namespace OutlookBar
 			// The range to animate is the old category's content area, its full height minus its
 			// button. This is the amount that moves from the old category to the new one.
 			int totalOffset = oldCategory.ControlHeight - oldCategory.ButtonHeight;
-			_animationController = new AnimationController( oldCategory, newCategory, AnimationTypes.SlowFast, _animationSpeed, totalOffset, true );
+			_animationController = new AnimationController( oldCategory, newCategory, _animationType, _animationSpeed, totalOffset, true );
 			_animationController.Finished += new AnimationController.FinishedEventHandler( OnAnimationControllerFinished );
 			_animationController.NextStep += new AnimationController.NextStepEventHandler( OnAnimationControllerNextStep );
 			_animationController.Start();
@@ -411,7 +423,7 @@ namespace OutlookBar
 		private void AnimateMoveDown( OutlookBarCategory oldCategory, OutlookBarCategory newCategory )
 		{
 			int totalOffset = oldCategory.ControlHeight - oldCategory.ButtonHeight;
-			_animationController = new AnimationController( oldCategory, newCategory, AnimationTypes.SlowFast, _animationSpeed, totalOffset, false );
+			_animationController = new AnimationController( oldCategory, newCategory, _animationType, _animationSpeed, totalOffset, false );
 			_animationController.Finished += new AnimationController.FinishedEventHandler( OnAnimationControllerFinished );
 			_animationController.NextStep += new AnimationController.NextStepEventHandler( OnAnimationControllerNextStep );
 			_animationController.Start();
@@ -446,6 +458,11 @@ namespace OutlookBar
 		/// </summary>
 		private void OnAnimationControllerFinished( AnimationController sender, AnimationController.AnimationEventArgs e )
 		{
+			if( InvokeRequired )
+			{
+				Invoke( new AnimationController.FinishedEventHandler( OnAnimationControllerFinished ), new object[] { sender, e } );
+				return;
+			}
 			e.OldCategory.SetInactive();
 			e.NewCategory.SetActive();
 			RepositionCategories();
@@ -454,6 +471,11 @@ namespace OutlookBar
 		}
 		private void OnAnimationControllerNextStep( AnimationController sender, AnimationController.AnimationEventArgs e )
 		{
+			if( InvokeRequired )
+			{
+				Invoke( new AnimationController.NextStepEventHandler( OnAnimationControllerNextStep ), new object[] { sender, e } );
+				return;
+			}
 			try
 			{
 				// Moving up, the old category shrinks by Amount. Every category after it, up to

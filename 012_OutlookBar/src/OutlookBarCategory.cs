@@ -246,10 +246,16 @@ namespace OutlookBar
 		/// </summary>
 		internal OutlookBar Parent
 		{
-			// Every assignment builds a new CategoryControl and attaches it to the bar. Handlers
+			// Every assignment of a bar builds a new CategoryControl and attaches it to it. Handlers
 			// are wired to that new control, and the stored back colour is applied to it.
 			set 
 			{
+				// Null takes the control off the bar when the category is removed.
+				if ( value == null )
+				{
+					_control.Parent = null;
+					return;
+				}
 				_parent = value;
 				_control = new CategoryControl ( _parent, this, _text, _image, _font );
 				
