@@ -94,7 +94,7 @@ namespace OutlookBar
 			{	
 				// Set the height of the user control
 				_control.ItemControl.Size = new Size ( _control.ItemControl.Width,itemTop - _itemDistance );
-				_control.ScrollPosition = itemTop - _control.ItemControl.ClientRectangle.Height;
+				_control.ScrollPosition = Math.Min ( 0, _control.ScrollPosition );
 			}
 
 			// The Graphics object was created from the window handle and is only used for
@@ -292,7 +292,8 @@ namespace OutlookBar
 			set 
 			{  
 				_font = value;
-				_control.Button.Font = _font;
+				if ( _control != null )
+					_control.Button.Font = _font;
 			}
 		}
 
@@ -1030,7 +1031,7 @@ namespace OutlookBar
 				if ( ( e.Button & MouseButtons.Left ) != 0 )
 				{
 					// Is there a real drag ?
-					if ( DragDetect(_control.Handle,location) )
+					if ( DragDetect(_control.Handle,_control.PointToScreen(location)) )
 					{
 						// Get the current item from the cursor
 						OutlookBarCategoryItem item = GetItemFromPoint(location);
@@ -1103,9 +1104,9 @@ namespace OutlookBar
 
 			private void OnButtonMouseMove ( object sender, MouseEventArgs e )
 			{
-				Point location = new Point ( e.X, e.Y );
+				Point location = _button.PointToScreen ( new Point ( e.X, e.Y ) );
 				// Title dragging is only offered when the owning bar allows it.
-				if ( _outlookBar.CategoryDragEnabled == true ) // Is draggin enabled ?
+				if ( _outlookBar.CategoryDragEnabled == true && ( e.Button & MouseButtons.Left ) != 0 ) // Is draggin enabled ?
 				{
 					// Is there a real drag ?
 					if ( DragDetect(_button.Handle,location) )
