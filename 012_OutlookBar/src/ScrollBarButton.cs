@@ -31,8 +31,8 @@ namespace OutlookBar
 		#endregion DELEGATES/EVENTS
 
 		/// <summary>
-		/// System.Timers timers raise Elapsed on a thread-pool thread, so Scroll handlers may run
-		/// off the UI thread.
+		/// System.Timers timers are marshalled to this control via SynchronizingObject, so Scroll
+		/// handlers run on the UI thread.
 		/// </summary>
 		private System.Timers.Timer _timerFirstClick = new System.Timers.Timer();
 		private System.Timers.Timer _timerPermanentScroll = new System.Timers.Timer();
@@ -49,10 +49,12 @@ namespace OutlookBar
 			// One-shot timers; each tick restarts the next only if the button is still held, so
 			// releasing stops the chain.
 			_timerFirstClick.AutoReset = false;
+			_timerFirstClick.SynchronizingObject = this;
 			_timerFirstClick.Elapsed += new System.Timers.ElapsedEventHandler(OnTimerFirstClick_Tick);
 			
 			_timerPermanentScroll.Interval = s_timeoutPermanentScroll;
 			_timerPermanentScroll.AutoReset = false;
+			_timerPermanentScroll.SynchronizingObject = this;
 			_timerPermanentScroll.Elapsed += new System.Timers.ElapsedEventHandler(OnTimerPermanentScroll_Tick);
 			
 			if (isUpButton)
