@@ -132,7 +132,6 @@ namespace ApplicationController.Conversion
 								}
 								newAss.Send = current1.Send;
 								Marshal.ReleaseComObject(newAss);
-								Marshal.ReleaseComObject(newAss);
 								Marshal.ReleaseComObject(current1);
 							}
 							Marshal.ReleaseComObject(associations);
