@@ -330,9 +330,9 @@ namespace VallaVel
             {
                 if (x is LSGLLogicInterfaces.IElementPoint && y is LSGLLogicInterfaces.IElementPoint)
                 {
-                    // Equal hash codes are the only case in which two points count as the same
-                    // key, so duplicate checks in the sorted lists rest on GetHashCode.
-                    if (x.GetHashCode() == y.GetHashCode())
+                    // Only the same point counts as the same key, so two points whose hash codes
+                    // happen to be equal stay separate keys.
+                    if (x.Equals(y))
                     { return 0; }
                     else
                     {
