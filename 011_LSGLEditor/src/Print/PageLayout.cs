@@ -73,18 +73,9 @@ namespace LSGLEditor.Print
 		{
 			PageSetupDialog pgsDialog = new PageSetupDialog();
 			pgsDialog.Document = this.PrintDocument ;
-			if (pgsDialog.ShowDialog() == DialogResult.OK ) 
-			{
-				//Multiply by 2.56 (from Cm to 1/100 inch) since the pagesettings offer values in cm.
-				PrintDocument.DefaultPageSettings.Margins.Bottom = 
-					(int)(pgsDialog.PageSettings.Margins.Bottom * 2.56);
-				PrintDocument.DefaultPageSettings.Margins.Left = 
-					(int)(pgsDialog.PageSettings.Margins.Left * 2.56);
-				PrintDocument.DefaultPageSettings.Margins.Right = 
-					(int)(pgsDialog.PageSettings.Margins.Right * 2.56);
-				PrintDocument.DefaultPageSettings.Margins.Top = 
-					(int)(pgsDialog.PageSettings.Margins.Top * 2.56);
-			}
+			// The dialog itself converts margins shown in millimetres back to hundredths of an inch.
+			pgsDialog.EnableMetric = true ;
+			pgsDialog.ShowDialog() ;
 		}
 		/// <summary>
 		/// Copies the page and printer settings into the given document.
