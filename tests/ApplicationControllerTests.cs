@@ -19,7 +19,7 @@ using Xunit;
 namespace Tests
 {
 	/// <summary>
-	/// The jobs of 003 ApplicationController on the real model (015) and the host stand-in objects.
+	/// The jobs of ApplicationController on the real model and the host stand-in objects.
 	/// </summary>
 	[Collection( "LogicRegistry" )]
 	public class ApplicationControllerTests

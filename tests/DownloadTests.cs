@@ -26,7 +26,7 @@ using ResourceLocation = pelrivik.DownloadImageHelper.ResourceLocation;
 namespace Tests
 {
 	/// <summary>
-	/// 006 DownloadComponent with 001: the image built from a small layout (a gatter, a timer, a gate,
+	/// DownloadComponent with pelrivik.DownloadImageHelper: the image built from a small layout (a gatter, a timer, a gate,
 	/// an external input and output), the layout rebuilt from that image, the download warning for a
 	/// newer program version, and a call after the last pass. Needs DISPLAY (Xvfb) and MONO_IOMAP=all.
 	/// </summary>

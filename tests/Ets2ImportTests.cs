@@ -16,7 +16,7 @@ using Xunit;
 namespace Tests
 {
 	/// <summary>
-	/// 007 Ets2Import: a device of the older host version, whose layout is kept in its parameter
+	/// Ets2Import: a device of the older host version, whose layout is kept in its parameter
 	/// strings, is converted into a new logic device while the plug-in runs as for the editor
 	/// (framework started, validators registered). Needs MONO_IOMAP=all (baggage folder path).
 	/// </summary>

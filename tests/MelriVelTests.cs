@@ -15,7 +15,7 @@ using Xunit;
 namespace Tests
 {
 	/// <summary>
-	/// The jobs of 004 MelriVel on the real model (015) and the host stand-in objects: the layout
+	/// The jobs of MelriVel on the real model and the host stand-in objects: the layout
 	/// between ext data and temp file, the device objects of in/out elements, and the resolvers.
 	/// </summary>
 	[Collection( "LogicRegistry" )]
@@ -26,7 +26,7 @@ namespace Tests
 
 		public MelriVelTests()
 		{
-			// What 008 Framework.Startup does for these parts.
+			// What VallaVel Framework.Startup does for these parts.
 			LogicRegistry.ClearVisitors();
 			LogicRegistry.ClearCommandListeners();
 			LogicRegistry.LogicFactory = new LogicFactory();

@@ -17,8 +17,8 @@ using Xunit;
 namespace Tests
 {
 	/// <summary>
-	/// The logic model of 014/015: layouts built by commands from the building blocks, saved and
-	/// loaded, undone and redone, refused; wired as 008 Framework.Startup and RegisterValidators do.
+	/// The logic model of LSGLLogicInterfaces and LSGLLogic: layouts built by commands from the building blocks, saved and
+	/// loaded, undone and redone, refused; wired as VallaVel Framework.Startup and RegisterValidators do.
 	/// </summary>
 	[Collection( "LogicRegistry" )]
 	public class ModelTests

@@ -16,8 +16,8 @@ using Xunit;
 namespace Tests
 {
 	/// <summary>
-	/// The rules of 010 LogicTimeValidators, asked by the model's commands with the validator chain
-	/// 008 Framework.RegisterValidators builds.
+	/// The rules of LogicTimeValidators, asked by the model's commands with the validator chain
+	/// VallaVel Framework.RegisterValidators builds.
 	/// </summary>
 	[Collection( "LogicRegistry" )]
 	public class ValidatorTests

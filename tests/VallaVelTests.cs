@@ -26,7 +26,7 @@ using static Tests.Editing;
 namespace Tests
 {
 	/// <summary>
-	/// 008 VallaVel: the framework starts on a stand-in device (factories, validators, building blocks
+	/// VallaVel: the framework starts on a stand-in device (factories, validators, building blocks
 	/// from the baggage folder, every parameter dialog, visitors), and each parameter dialog opens on an
 	/// element of its kind, takes one change and puts it into the layout on OK. Needs DISPLAY (Xvfb) and
 	/// MONO_IOMAP=all, under which the code's backslash paths start at the file-system root.

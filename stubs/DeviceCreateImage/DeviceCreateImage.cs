@@ -1,6 +1,6 @@
 // Stand-in for the host's download interop (DeviceCreateImage): the interfaces a download plug-in
 // implements and the host calls, and the image types passed between them, declared from the way the
-// plug-in (006) and its image helper (001) use them. Only the members the code uses are declared.
+// plug-in and its image helper use them. Only the members the code uses are declared.
 using System;
 using System.Runtime.InteropServices;
 

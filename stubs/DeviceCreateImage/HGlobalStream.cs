@@ -1,5 +1,5 @@
 // Stand-in for Ole32's stream on global memory (CreateStreamOnHGlobal), which does not exist off
-// Windows: the image helper (001) hands its procedure stream to the host through it. The stream
+// Windows: the image helper hands its procedure stream to the host through it. The stream
 // takes a copy of the block's bytes and, like a stream made to delete on release, frees the block.
 using System;
 using System.Runtime.InteropServices;

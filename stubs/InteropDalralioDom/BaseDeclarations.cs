@@ -1,5 +1,5 @@
 // Stand-in for part of the host's object-model interop (InteropDalralioDom): the declarations the
-// interop in 002 names but does not hold. The base interfaces are the common prefix of the interfaces
+// interop in InteropDalralioDom names but does not hold. The base interfaces are the common prefix of the interfaces
 // derived from them; the I-interfaces below are rebuilt from the members of their classes. The IIDs
 // of the rebuilt interfaces are not known here, so they carry placeholder Guids.
 using System;

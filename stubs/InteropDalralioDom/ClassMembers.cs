@@ -1,5 +1,5 @@
 // Stand-in for part of the host's object-model interop (InteropDalralioDom): members of the coclasses
-// in 002 that the interop lacks. Like every member of a ComImport class they are extern: the runtime
+// in InteropDalralioDom that the interop lacks. Like every member of a ComImport class they are extern: the runtime
 // forwards them to the COM object. Where a class declares its default member as an indexer while its
 // interface declares the method get_Item, the method is mapped here explicitly.
 using System;

@@ -1,6 +1,6 @@
 // Stand-in for part of the host's object-model interop (InteropDalralioDom): the coclass interfaces
 // that the type library import puts beside each class (interface X : IX, with the class as its CoClass).
-// 002 names them in its class declarations and member signatures but does not hold them.
+// InteropDalralioDom names them in its class declarations and member signatures but does not hold them.
 using System.Runtime.InteropServices;
 
 namespace InteropDalralioDom

@@ -1,5 +1,5 @@
 // Stand-in for part of the host's object-model interop (InteropDalralioDom): the properties of the
-// host's interfaces that the plug-ins read and write and that the interop in 002 lacks (it holds only
+// host's interfaces that the plug-ins read and write and that the interop in InteropDalralioDom lacks (it holds only
 // the inherited base members and the typed Add/get_Item). Types follow the callers' use. The default
 // member Item (filter string or position -> element, null when nothing matches) is declared as an
 // indexer beside the get_Item method, under another metadata name because both cannot be "get_Item".
