@@ -412,8 +412,8 @@ namespace ApplicationController
 				// of the layout. Delete these cases now.
 				this.RemoveGraphicalElementsThatHaveNoLogicElementRepresentation();
 
-				// Now we may need to remove unconnected inputs for worksheet elements because of backward compatibility
-				// issues from revision number < 144( see tracker issue 1102)
+				// Now we may need to remove unconnected inputs from logic gate elements because of backward compatibility
+				// issues from revision number < 144
 				this.RemoveUnconnectedInputsFromLogicalElements();
 
 				RefreshAllElements();
