@@ -544,8 +544,8 @@ namespace MelriVel
 				if (element.TemplateId == TemplateDefinitions.s_templateIdExternalOut
 					|| element.TemplateId == TemplateDefinitions.s_templateIdExternalIn)
 				{
-					int elementsUnqn = Convert.ToInt32(element.GetParameter(ParameterDefinitions.CommunicationObjectUniqueNumberParameterName).Value);
-					if(elementsUnqn == uniqueNumber)
+					int elementUniqueNumber = Convert.ToInt32(element.GetParameter(ParameterDefinitions.CommunicationObjectUniqueNumberParameterName).Value);
+					if(elementUniqueNumber == uniqueNumber)
 					{
 						return element;
 					}

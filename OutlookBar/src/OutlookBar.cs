@@ -159,7 +159,7 @@ namespace OutlookBar
 			}
 		}
 		#endregion
-		#region firexx methods
+		#region fire methods
 		private void FireItemAdded( OutlookBarCategory item )
 		{
 			if( CategoryAdded != null )

@@ -222,7 +222,7 @@ namespace DownloadComponent.Diagnostics
 		/// unnoticed. The image arguments are not used here; the inputs are read from the full
 		/// input sections of both dumps.
 		/// </summary>
-		private bool CompareLogicalElementInputs(int elementIndex, byte[] image, byte[] checklImage)
+		private bool CompareLogicalElementInputs(int elementIndex, byte[] image, byte[] checkImage)
 		{
 			bool retVal = true;
 			System.Collections.ArrayList checkInputs = GetInputsForLogicalElement(elementIndex, _compareImage.LogicalElementInputImage);

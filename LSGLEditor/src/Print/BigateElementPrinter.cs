@@ -67,10 +67,10 @@ namespace LSGLEditor.Print
 				{ // it is linked, I expect there is only one link
 					// The type column shows the object type of the input element found behind this
 					// gate, not the gate itself.
-					IElement txyuSendingElement = GateElementPrinter.SearchForAnyInputElementLinkedTo( new Queue(), element );
-					if ( txyuSendingElement != null )
+					IElement sendingElement = GateElementPrinter.SearchForAnyInputElementLinkedTo( new Queue(), element );
+					if ( sendingElement != null )
 					{ //for insurance
-						IEditObjectContext context = EditObjectContext.Create( txyuSendingElement );
+						IEditObjectContext context = EditObjectContext.Create( sendingElement );
 						row.AddCell( context.ObjectType, this.ColumnWidth( "logicColumnTypeWidth" ) );
 					}
 					else
