@@ -441,10 +441,10 @@ namespace ApplicationController
 			// collection while it is being enumerated.
 			Queue elementsToBeApplied = new Queue();
 			// First of all let us apply to all elements so that the element will take
-			// all its peculiarities for being cleaned up if it is a worksheet and its input template is not used
+			// all its peculiarities for being cleaned up if it is a logic gate and its input template is not used
 			foreach( LSGLLogicInterfaces.IElement element in this._layout.GetElements())
 			{
-				// Only elements whose type is the enum default are cleaned up. Each controller
+				// Only logic gates (ElementTypeGatter, the enum default) are cleaned up. Each controller
 				// commits its changes separately.
 				if( LogicTimeDefinitions.TemplateDefinitions.GetElementTypeFromTemplateId( element.TemplateId) == default(LogicTimeDefinitions.TemplateDefinitions.ElementTypes))
 				{

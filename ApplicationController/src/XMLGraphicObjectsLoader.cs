@@ -13,8 +13,8 @@ using LSGLLogic.LSGLUtilities;
 namespace ApplicationController
 {
     /// <summary>
-    /// Stores and reloads the screen positions and sizes of diagram elements as XML, keyed by logic
-    /// element id.
+    /// Stores the screen positions and sizes of diagram elements as XML, keyed by logic element id,
+    /// and reloads the positions; each element computes its size itself.
     /// </summary>
     public class XMLGraphicObjectsLoader : AllLoader
     {
@@ -270,11 +270,11 @@ namespace ApplicationController
 
         protected void AppendSize(XmlNode parentNode, Size size)
         {
-            XmlNode sizeNode = parentNode.AppendChild(parentNode.OwnerDocument.CreateNode(XmlNodeType.Element, s_widthNodeName, null));
-            sizeNode.InnerText = size.Width.ToString();
+            XmlNode widthNode = parentNode.AppendChild(parentNode.OwnerDocument.CreateNode(XmlNodeType.Element, s_widthNodeName, null));
+            widthNode.InnerText = size.Width.ToString();
 
-            XmlNode yPosNode = parentNode.AppendChild(parentNode.OwnerDocument.CreateNode(XmlNodeType.Element, s_heightNodeName, null));
-            yPosNode.InnerText = size.Height.ToString();
+            XmlNode heightNode = parentNode.AppendChild(parentNode.OwnerDocument.CreateNode(XmlNodeType.Element, s_heightNodeName, null));
+            heightNode.InnerText = size.Height.ToString();
         }
 
         protected void AppendIdAndPosition(XmlNode parentNode, ulong id, Point point)

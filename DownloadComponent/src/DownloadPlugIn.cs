@@ -799,7 +799,7 @@ namespace DownloadComponent
             high |= (byte)(low >> 1);
             // Keeps bits 0-2 of the high byte, moves bits 4-7 down one place into bits 3-6, and
             // leaves bit 3 out. The low byte passes through unchanged. Example: 0x1A05 gives high
-            // 0x0A | 0x08 = 0x0A, so the result is 0x0A05.
+            // 0x02 | 0x08 = 0x0A, so the result is 0x0A05.
             return (ushort)((high << 8) | (lsb));
         }
 

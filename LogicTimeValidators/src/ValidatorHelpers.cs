@@ -22,7 +22,7 @@ namespace LogicTimeValidators
         }
 
         /// <summary>
-        /// Returns the last decimal digit of the communication object number. Example: 1234 gives
+        /// Returns the last decimal digit of the communication object's unique number. Example: 1234 gives
         /// 4. A value that is not an integer makes Convert.ToInt32 throw.
         /// </summary>
         public static int GetObjectType(IElement element)

@@ -1245,16 +1245,16 @@ namespace MelriVel
 			if (uniqueNumber == -1)
 				return Type._1Bit;
 
-			return DeriveTypeFromObjectNumber(uniqueNumber);
+			return DeriveTypeFromUniqueNumber(uniqueNumber);
 		}
 
 		/// <summary>
 		/// The type is the last decimal digit. Example: 57 % 10 = 7, which gives 1 Byte. A negative
 		/// number other than -1 gives a negative digit and throws.
 		/// </summary>
-		internal static Type DeriveTypeFromObjectNumber(long communciationObjectNumber)
+		internal static Type DeriveTypeFromUniqueNumber(long uniqueNumber)
 		{
-			long lastDigit = communciationObjectNumber % 10;
+			long lastDigit = uniqueNumber % 10;
 			return GetTypeFromCode(lastDigit);
 		}
 

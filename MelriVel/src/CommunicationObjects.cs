@@ -133,7 +133,7 @@ namespace MelriVel
     }
 
     /// <summary>
-    /// Subtype none clears the data type; otherwise the size comes from the object number, and a
+    /// Subtype none clears the data type; otherwise the size comes from the unique number, and a
     /// type/subtype pair missing from the table also sets null.
     /// </summary>
     public void SetSubtypeByUniqueNumber(int uniqueNumber, CommunicationObjectController.Subtype subtype)
@@ -145,7 +145,7 @@ namespace MelriVel
       }
       else
       {
-        CommunicationObjectController.Type type = CommunicationObjectController.DeriveTypeFromObjectNumber(uniqueNumber);
+        CommunicationObjectController.Type type = CommunicationObjectController.DeriveTypeFromUniqueNumber(uniqueNumber);
         EibDataType dataType = (EibDataType) GetEibDataType(type, subtype);
         deviceObject.EibDataType = dataType;
       }

@@ -52,7 +52,7 @@ namespace DownloadComponent.Reconstruction
                 if (externalInOutParameter.IsDefined)
                 {
                     IElement element = _parameterToElementMapping[externalInOutParameter] as IElement;
-                    // Object-type entries always get send flag 0 and both boot modes. The initial
+                    // Input entries always get send flag 0 and both boot modes. The initial
                     // values are then encoded according to the subtype of the link.
                     if (externalInOutParameter.ObjectType == ObjectTypes.Input)
                     {
