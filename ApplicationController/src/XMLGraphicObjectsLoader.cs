@@ -129,14 +129,14 @@ namespace ApplicationController
             {
                 // Ids are written with ulong.ToString in SaveGraphicalElement and parsed here as
                 // UInt64.
-                ulong id = (ulong) XmlConvert.ToUInt64(idNode.InnerText);
+                ulong id = XmlConvert.ToUInt64(idNode.InnerText);
                 IElement element = layout.GetElement(id);
 
                 if (element != null)
                 {
                     GraphicalElement ge = controller.CreateGraphicalElementForLogicElement(element);
-                    int xPos = (int) XmlConvert.ToInt32(xPosNode.InnerText);
-                    int yPos = (int) XmlConvert.ToInt32(yPosNode.InnerText);
+                    int xPos = XmlConvert.ToInt32(xPosNode.InnerText);
+                    int yPos = XmlConvert.ToInt32(yPosNode.InnerText);
 
                     ge.Position = new Point(xPos, yPos);
                     controller.Populate(ge);

@@ -82,9 +82,7 @@ namespace DownloadComponent
         {
             // das hochwertige Nibble entspricht der größeren Zahl an der 
             // Stelle
-            byte hornerAllowed = (byte)(Version >> 4);
-    
-            return hornerAllowed;
+            return (byte)(Version >> 4);
         }
 
         /// <summary>
@@ -96,9 +94,7 @@ namespace DownloadComponent
         {
             // das niederwertige Nibble entspricht der kleineren Zahl an der 
             // Stelle
-            byte hornerMinRequired = (byte)(Version & 0x0f);
-    
-            return hornerMinRequired;
+            return (byte)(Version & 0x0f);
         }
 
         /// <summary>

@@ -555,8 +555,7 @@ namespace DownloadComponent
                 {
                     byte high = (byte)proc.ProcedureData.GetValue(3);
                     byte low = (byte)proc.ProcedureData.GetValue(4);
-                    uint sA = ((uint)high <<8) | ((uint)low);
-                    return sA;
+                    return ((uint)high <<8) | ((uint)low);
                 }
             }
 
@@ -577,8 +576,7 @@ namespace DownloadComponent
                 {
                     byte high = (byte)proc.ProcedureData.GetValue(5);
                     byte low = (byte)proc.ProcedureData.GetValue(6);
-                    uint eA = ((uint)high << 8) | ((uint)low);
-                    return eA;
+                    return ((uint)high << 8) | ((uint)low);
                 }
             }
 
@@ -839,9 +837,7 @@ namespace DownloadComponent
             var device = (IDevice)deviceRef;
             var progRef = (IApplicationProgram)device.ApplicationProgram;
 
-            var programVersionInfo = new ApplicationProgramVersionInfo((ushort)((IManufacturer)progRef.Manufacturer).ID, (ushort)progRef.DeviceType, (byte)progRef.Version);
-
-            return programVersionInfo;
+            return new ApplicationProgramVersionInfo((ushort)((IManufacturer)progRef.Manufacturer).ID, (ushort)progRef.DeviceType, (byte)progRef.Version);
         }
 
         private ApplicationProgramVersionInfo GetProgramVersionFromImage(ImageHelper helperIn)
@@ -1118,7 +1114,7 @@ namespace DownloadComponent
             if (segment == null)
             {
                 // create new segment without data
-                segment = new ImageSegment(resloc, new byte[(long)byteCount], new byte[(long)byteCount]);
+                segment = new ImageSegment(resloc, new byte[byteCount], new byte[byteCount]);
 
                 // add it as only a const byte array is expected
                 helper.AddImageSegment(segment);

@@ -1533,8 +1533,7 @@ namespace Ets2Import
 
             int GetFilterType(string timerInfo)
             {
-                int ets2FilterType = Convert.ToInt32(timerInfo.Substring(s_stringOffsetFilterType, 2), 16);
-                return ets2FilterType;
+                return Convert.ToInt32(timerInfo.Substring(s_stringOffsetFilterType, 2), 16);
             }
 
             int GetDelayOn(string timerInfo)
@@ -1863,8 +1862,7 @@ namespace Ets2Import
 
             int GetSaveEnabledFlag(string gateInfo)
             {
-                int ets2SafeEnabledFlag = Convert.ToInt32(gateInfo.Substring(s_stringOffsetSaveEnabledFlag, 2), 16);
-                return ets2SafeEnabledFlag;
+                return Convert.ToInt32(gateInfo.Substring(s_stringOffsetSaveEnabledFlag, 2), 16);
             }
 
             /// <summary>

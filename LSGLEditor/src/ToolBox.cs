@@ -30,22 +30,22 @@ namespace LSGLEditor
 		static ToolBox()
 		{
 			s_mapping = new SortedList();
-			s_mapping.Add( (int)0, (string)"37CCF0F6-0578-4b0e-9167-806982F31268" ); // And
-			s_mapping.Add( (int)1, (string)"79800793-9AF5-4edc-B080-637006F031BC" ); // Or
-			s_mapping.Add( (int)2, (string)"Seperator" );
-			s_mapping.Add( (int)3, (string)"A9B9A3E6-E22E-4c9c-8827-407E7B06C105" ); // Gatter
-			s_mapping.Add( (int)4, (string)"B97AB4AB-0779-45f2-89D2-8588C0C54049" ); // Input
-			s_mapping.Add( (int)5, (string)"4FCF150F-6EFB-437b-8012-3452AE82BC5A" ); // Output
-			s_mapping.Add( (int)6, (string)"Seperator" );
-			s_mapping.Add( (int)7, (string)"0C870222-47A8-4617-AF7D-6BCA3F1C9A90" ); // Timer
-			s_mapping.Add( (int)8, (string)"0775FDFD-C9ED-4750-A777-FCF225D94832" ); // Splitter
-			s_mapping.Add( (int)9, (string)"Seperator" );
-			s_mapping.Add( (int)10, (string)"FB6DF84B-8199-429b-B663-F479198B5C03" );
-			s_mapping.Add( (int)11, (string)"A9AB0519-3607-4859-BCCF-A025BD75B974" );
-			s_mapping.Add( (int)12, (string)"Seperator" );
-			s_mapping.Add( (int)13, (string)"9011BAB6-CBD4-4449-A36E-CD7388800954" ); // Value Comparer
-			s_mapping.Add( (int)14, (string)"Seperator" );
-			s_mapping.Add( (int)15, (string)"F30B6EFC-6CEA-4e30-89A7-67D052257614" ); // Text Box
+			s_mapping.Add( 0, "37CCF0F6-0578-4b0e-9167-806982F31268" ); // And
+			s_mapping.Add( 1, "79800793-9AF5-4edc-B080-637006F031BC" ); // Or
+			s_mapping.Add( 2, "Seperator" );
+			s_mapping.Add( 3, "A9B9A3E6-E22E-4c9c-8827-407E7B06C105" ); // Gatter
+			s_mapping.Add( 4, "B97AB4AB-0779-45f2-89D2-8588C0C54049" ); // Input
+			s_mapping.Add( 5, "4FCF150F-6EFB-437b-8012-3452AE82BC5A" ); // Output
+			s_mapping.Add( 6, "Seperator" );
+			s_mapping.Add( 7, "0C870222-47A8-4617-AF7D-6BCA3F1C9A90" ); // Timer
+			s_mapping.Add( 8, "0775FDFD-C9ED-4750-A777-FCF225D94832" ); // Splitter
+			s_mapping.Add( 9, "Seperator" );
+			s_mapping.Add( 10, "FB6DF84B-8199-429b-B663-F479198B5C03" );
+			s_mapping.Add( 11, "A9AB0519-3607-4859-BCCF-A025BD75B974" );
+			s_mapping.Add( 12, "Seperator" );
+			s_mapping.Add( 13, "9011BAB6-CBD4-4449-A36E-CD7388800954" ); // Value Comparer
+			s_mapping.Add( 14, "Seperator" );
+			s_mapping.Add( 15, "F30B6EFC-6CEA-4e30-89A7-67D052257614" ); // Text Box
 		}
 
 		public ToolBox()

@@ -31,9 +31,7 @@ namespace LogicTimeValidators
 
             int uniqueNumber = Convert.ToInt32(typeString);
 
-            int obj = uniqueNumber % 10;
-
-            return obj;
+            return uniqueNumber % 10;
         }
 
         /// <summary>

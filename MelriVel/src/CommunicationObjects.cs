@@ -172,8 +172,7 @@ namespace MelriVel
         }
       }
       // Returns null when no data type matches the pair.
-      IEibDataType result = (IEibDataType)_typeToEibDataType[new EibTypeKey(type,subtype)];
-      return result;
+      return (IEibDataType)_typeToEibDataType[new EibTypeKey(type,subtype)];
     }
 
     /// <summary>

@@ -187,7 +187,7 @@ namespace MelriVel
             Overflow = true;
           }
         }
-        return (ushort)(((short)fval & 34815) |  ((int)_exp<<11));
+        return (ushort)(((short)fval & 34815) |  (_exp<<11));
       }
       // Decoding: a set sign bit extends the mantissa to a negative number, which is then shifted
       // by the exponent and divided by 100.

@@ -185,8 +185,7 @@ namespace ApplicationController.UndoableActions
             string name = GetNumberParameter(element).Value;
             // XmlConvert.ToUInt64 throws on text that is not an unsigned integer, such as an empty
             // value.
-            ulong value = XmlConvert.ToUInt64(name);
-            return value;
+            return XmlConvert.ToUInt64(name);
         }
         /// <summary>
         /// Determines whether the element number equal to the Number of the selected element.

@@ -373,8 +373,7 @@ namespace DownloadComponent.Reconstruction
             {
                 throw new ComandResultException(result);
             }
-            IElement element = comand.Add();
-            return element;
+            return comand.Add();
         }
 
         /// <summary>
