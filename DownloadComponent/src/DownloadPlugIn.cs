@@ -415,7 +415,7 @@ namespace DownloadComponent
 
         private bool IsFullDownload(uint options)
         {
-            uint fullDownloadBitmask = 0xFF;
+            uint fullDownloadBitmask = (uint)HawkDefinitions.ProcedureFlags.Application;
 
             if ((options & fullDownloadBitmask) == fullDownloadBitmask)
             {
@@ -486,7 +486,7 @@ namespace DownloadComponent
                 {
                     if (bPartialDownload)
                     {
-                        options |= 0xFF;
+                        options |= (uint)HawkDefinitions.ProcedureFlags.Application;
                     }
                 }
 
@@ -497,7 +497,7 @@ namespace DownloadComponent
             {
                 // When the project version equals the device version, a full download is cut down
                 // to option bits 0x3.
-                options &= ~(uint)0xFF;
+                options &= ~(uint)HawkDefinitions.ProcedureFlags.Application;
                 options |= 0x3; //VNb and VNd are equal (equal version of application) so no full control is given, so no full download is allowed.
             }
 

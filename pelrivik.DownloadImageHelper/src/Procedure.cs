@@ -113,7 +113,7 @@ namespace pelrivik.DownloadImageHelper
             // The state machine index goes in the high nibble and the unload code 0x4 in the low
             // nibble; for example, index 2 gives 0x24. Convert.ToByte throws if the index is 16 or
             // more.
-            uint unloadData = (((uint) stateMachineIndex << 4) | (uint) 0x4);
+            uint unloadData = (((uint) stateMachineIndex << 4) | (uint) EibAdm1Codes.ADM1_Unload);
             data[0] = Convert.ToByte(unloadData);
             return new Procedure(data);
         }
@@ -130,7 +130,7 @@ namespace pelrivik.DownloadImageHelper
             byte[] procedureData = new byte[MaxProcedureLength];
             procedureData[0] = (byte)EibAdm1Codes.ADM1_Extended;
             procedureData[1] = 0x04; // segment instruction
-            procedureData[2] = 0x00; // user memory
+            procedureData[2] = (byte)ADDRESS_SPACE.AS_USRMEM;
             procedureData[3] = (byte)((startAddress & 0xff00) >> 8);
             procedureData[4] = (byte)(startAddress & 0xff);
             procedureData[5] = (byte)((endAddress & 0xff00) >> 8);
@@ -175,8 +175,7 @@ namespace pelrivik.DownloadImageHelper
             byte[] procedureData = new byte[MaxProcedureLength];
             procedureData.Initialize();
 
-            // 0x06 is EibAdm1Codes.ADM1_PropWriteVerify.
-            procedureData[0] = 0x06;
+            procedureData[0] = (byte)EibAdm1Codes.ADM1_PropWriteVerify;
             procedureData[1] = (byte) objectIndex;
             procedureData[2] = (byte) propertyID;
             procedureData[3] = 0x00;  // ARRAY INDEX
