@@ -69,11 +69,9 @@ namespace InteropDalralioDom {
         void CollectionGetAllValues([In, MarshalAs(UnmanagedType.Interface)] IDomBaseCollection pThis, [In] uint dwCollectionTypeCookie, [In, MarshalAs(UnmanagedType.Interface)] IDomBaseObject pExclude, [In, MarshalAs(UnmanagedType.BStr)] string bstrFilter, [In, MarshalAs(UnmanagedType.BStr)] string bstrExpression, [Out, MarshalAs(UnmanagedType.Struct)] out object pvValues);
         void CollectionGetAggregateValue([In, MarshalAs(UnmanagedType.Interface)] IDomBaseCollection pThis, [In] uint dwCollectionTypeCookie, [In, MarshalAs(UnmanagedType.Interface)] IDomBaseObject pExclude, [In, MarshalAs(UnmanagedType.BStr)] string bstrFilter, [In, MarshalAs(UnmanagedType.BStr)] string bstrExpression, [In, MarshalAs(UnmanagedType.BStr)] string bstrTables, [Out, MarshalAs(UnmanagedType.Struct)] out object pvValue);
         /// <summary>
-        /// ppItems is passed by reference to its first element, so the caller must supply cObjects
-        /// contiguous items; pdwInstanceCookies is declared as a single out value although cObjects
-        /// cookies are implied, so this signature only round-trips one cookie.
+        /// ppItems holds cObjects items, and pdwInstanceCookies receives one cookie for each of them.
         /// </summary>
-        void CreateNewObjects([In, MarshalAs(UnmanagedType.Interface)] IDomBasePrimaryCollection pCollection, [In] uint dwCollectionTypeCookie, [In] uint cObjects, [In, MarshalAs(UnmanagedType.Interface)] ref IDomBaseObject ppItems, [In] uint dwItemTypeCookie, [In] ref stdole.DISPPARAMS pInit, [In, MarshalAs(UnmanagedType.Interface)] IDomOperationProgress pProgress, [Out] out uint pdwInstanceCookies);
+        void CreateNewObjects([In, MarshalAs(UnmanagedType.Interface)] IDomBasePrimaryCollection pCollection, [In] uint dwCollectionTypeCookie, [In] uint cObjects, [In, MarshalAs(UnmanagedType.LPArray, ArraySubType = UnmanagedType.Interface, SizeParamIndex = 2)] IDomBaseObject[] ppItems, [In] uint dwItemTypeCookie, [In] ref stdole.DISPPARAMS pInit, [In, MarshalAs(UnmanagedType.Interface)] IDomOperationProgress pProgress, [Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 2)] uint[] pdwInstanceCookies);
     }
 
     /// <summary>

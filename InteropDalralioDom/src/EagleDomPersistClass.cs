@@ -96,7 +96,7 @@ namespace InteropDalralioDom
 		/// to a single element.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		public virtual extern void CreateNewObjects([In, MarshalAs(UnmanagedType.Interface)] IDomBasePrimaryCollection pCollection, [In] uint dwCollectionTypeCookie, [In] uint cObjects, [In, MarshalAs(UnmanagedType.Interface)] ref IDomBaseObject ppItems, [In] uint dwItemTypeCookie, [In] ref stdole.DISPPARAMS pInit, [In, MarshalAs(UnmanagedType.Interface)] IDomOperationProgress pProgress, out uint pdwInstanceCookies);
+		public virtual extern void CreateNewObjects([In, MarshalAs(UnmanagedType.Interface)] IDomBasePrimaryCollection pCollection, [In] uint dwCollectionTypeCookie, [In] uint cObjects, [In, MarshalAs(UnmanagedType.LPArray, ArraySubType = UnmanagedType.Interface, SizeParamIndex = 2)] IDomBaseObject[] ppItems, [In] uint dwItemTypeCookie, [In] ref stdole.DISPPARAMS pInit, [In, MarshalAs(UnmanagedType.Interface)] IDomOperationProgress pProgress, [Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 2)] uint[] pdwInstanceCookies);
 		/// <summary>
 		/// The result is marshalled as IDispatch, so callers get a late-bound object typed as
 		/// object.

@@ -14,6 +14,17 @@ namespace InteropDalralioDom
     public interface IApplicationTemplateChannelParameters : IDomBasePrimaryCollection
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(536870924)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        IDomBase GetObject([In][MarshalAs(UnmanagedType.BStr)] string Path);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [SpecialName]
+        [DispId(536870925)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        string get_Path([In][MarshalAs(UnmanagedType.Interface)] IDomBase Parent = null);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(536870926)]
         [return: MarshalAs(UnmanagedType.BStr)]
         string Format([In][MarshalAs(UnmanagedType.BStr)] string Format = "");
@@ -21,27 +32,6 @@ namespace InteropDalralioDom
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(536870922)]
         bool Predicate([In][MarshalAs(UnmanagedType.BStr)] string Expression);
-
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [DispId(536870924)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        IDomBase GetObject([In][MarshalAs(UnmanagedType.BStr)] string Path);
-
-        /// <summary>
-        /// DispId -4 is the COM enumerator slot; the custom marshaler wraps the native enumerator
-        /// so foreach works from managed code.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [DispId(-4)]
-        [TypeLibFunc(1)]
-        [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=1.0.5000.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
-        new System.Collections.IEnumerator GetEnumerator();
-
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName]
-        [DispId(536870925)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        string get_Path([In][MarshalAs(UnmanagedType.Interface)] IDomBase Parent = null);
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         [SpecialName]
@@ -63,6 +53,16 @@ namespace InteropDalralioDom
         [SpecialName]
         [DispId(536870941)]
         void set_UserData([In][MarshalAs(UnmanagedType.BStr)] string Key, [In][MarshalAs(UnmanagedType.Struct)] object pVal);
+
+        /// <summary>
+        /// DispId -4 is the COM enumerator slot; the custom marshaler wraps the native enumerator
+        /// so foreach works from managed code.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(-4)]
+        [TypeLibFunc(1)]
+        [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=1.0.5000.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
+        new System.Collections.IEnumerator GetEnumerator();
 
         /// <summary>
         /// Hidden in the type library (flag 64); it yields the base object type, so callers should

@@ -14,15 +14,6 @@ namespace InteropDalralioDom
     public interface IApplicationTemplateChannels : IDomBasePrimaryCollection
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
-        [DispId(536870926)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        string Format([In][MarshalAs(UnmanagedType.BStr)] string Format = "");
-
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [DispId(536870922)]
-        bool Predicate([In][MarshalAs(UnmanagedType.BStr)] string Expression);
-
-        [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(536870924)]
         [return: MarshalAs(UnmanagedType.Interface)]
         IDomBase GetObject([In][MarshalAs(UnmanagedType.BStr)] string Path);
@@ -33,15 +24,14 @@ namespace InteropDalralioDom
         [return: MarshalAs(UnmanagedType.BStr)]
         string get_Path([In][MarshalAs(UnmanagedType.Interface)] IDomBase Parent = null);
 
-        /// <summary>
-        /// DispId -4 marks the COM enumerator; the custom marshaler turns it into a managed
-        /// IEnumerator for foreach.
-        /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        [TypeLibFunc(1)]
-        [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=1.0.5000.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
-        [DispId(-4)]
-        new System.Collections.IEnumerator GetEnumerator();
+        [DispId(536870926)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        string Format([In][MarshalAs(UnmanagedType.BStr)] string Format = "");
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(536870922)]
+        bool Predicate([In][MarshalAs(UnmanagedType.BStr)] string Expression);
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         [SpecialName]
@@ -62,6 +52,16 @@ namespace InteropDalralioDom
         [SpecialName]
         [DispId(536870941)]
         void set_UserData([In][MarshalAs(UnmanagedType.BStr)] string Key, [In][MarshalAs(UnmanagedType.Struct)] object pVal);
+
+        /// <summary>
+        /// DispId -4 marks the COM enumerator; the custom marshaler turns it into a managed
+        /// IEnumerator for foreach.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [TypeLibFunc(1)]
+        [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=1.0.5000.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
+        [DispId(-4)]
+        new System.Collections.IEnumerator GetEnumerator();
 
         /// <summary>
         /// Hidden member (flag 64) returning only the base object type; get_Item gives the typed

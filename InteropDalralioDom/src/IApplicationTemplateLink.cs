@@ -18,19 +18,6 @@ namespace InteropDalralioDom
         [return: MarshalAs(UnmanagedType.Interface)]
         IDomBase GetObject([In][MarshalAs(UnmanagedType.BStr)] string Path);
 
-        /// <summary>
-        /// Removes the link from the native model; the managed reference should not be used for
-        /// model access afterwards.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [DispId(536870923)]
-        void Delete();
-
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [DispId(536870926)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        string Format([In][MarshalAs(UnmanagedType.BStr)] string Format = "");
-
         [MethodImpl(MethodImplOptions.InternalCall)]
         [SpecialName]
         [DispId(536870925)]
@@ -38,20 +25,19 @@ namespace InteropDalralioDom
         string get_Path([In][MarshalAs(UnmanagedType.Interface)] IDomBase Parent = null);
 
         [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(536870926)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        string Format([In][MarshalAs(UnmanagedType.BStr)] string Format = "");
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(536870922)]
+        bool Predicate([In][MarshalAs(UnmanagedType.BStr)] string Expression);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
         [SpecialName]
         [DispId(536870939)]
         [return: MarshalAs(UnmanagedType.IUnknown)]
         object get_Service([In][MarshalAs(UnmanagedType.BStr)] string Service);
-
-        /// <summary>
-        /// Looks up an associated object by name; the accepted names are defined by the native
-        /// model.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName]
-        [DispId(536870938)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        IDomBase get_RelatedObject([In][MarshalAs(UnmanagedType.BStr)] string Name);
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         [SpecialName]
@@ -68,8 +54,22 @@ namespace InteropDalralioDom
         [SpecialName]
         void set_UserData([In][MarshalAs(UnmanagedType.BStr)] string Key, [In][MarshalAs(UnmanagedType.Struct)] object pVal);
 
+        /// <summary>
+        /// Removes the link from the native model; the managed reference should not be used for
+        /// model access afterwards.
+        /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        [DispId(536870922)]
-        bool Predicate([In][MarshalAs(UnmanagedType.BStr)] string Expression);
+        [DispId(536870923)]
+        void Delete();
+
+        /// <summary>
+        /// Looks up an associated object by name; the accepted names are defined by the native
+        /// model.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [SpecialName]
+        [DispId(536870938)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        IDomBase get_RelatedObject([In][MarshalAs(UnmanagedType.BStr)] string Name);
     }
 }

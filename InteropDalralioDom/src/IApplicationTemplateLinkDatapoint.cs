@@ -18,13 +18,11 @@ namespace InteropDalralioDom
         [return: MarshalAs(UnmanagedType.Interface)]
         IDomBase GetObject([In][MarshalAs(UnmanagedType.BStr)] string Path);
 
-        /// <summary>
-        /// Removes the datapoint from the native model; the managed reference should not be used
-        /// for model access afterwards.
-        /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        [DispId(536870923)]
-        void Delete();
+        [SpecialName]
+        [DispId(536870925)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        string get_Path([In][MarshalAs(UnmanagedType.Interface)] IDomBase Parent = null);
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(536870926)]
@@ -32,20 +30,8 @@ namespace InteropDalralioDom
         string Format([In][MarshalAs(UnmanagedType.BStr)] string Format = "");
 
         [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName]
-        [DispId(536870925)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        string get_Path([In][MarshalAs(UnmanagedType.Interface)] IDomBase Parent = null);
-
-        /// <summary>
-        /// Looks up an associated object by name; the accepted names are defined by the native
-        /// model.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [DispId(536870938)]
-        [SpecialName]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        IDomBase get_RelatedObject([In][MarshalAs(UnmanagedType.BStr)] string Name);
+        [DispId(536870922)]
+        bool Predicate([In][MarshalAs(UnmanagedType.BStr)] string Expression);
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         [SpecialName]
@@ -68,8 +54,22 @@ namespace InteropDalralioDom
         [DispId(536870941)]
         void set_UserData([In][MarshalAs(UnmanagedType.BStr)] string Key, [In][MarshalAs(UnmanagedType.Struct)] object pVal);
 
+        /// <summary>
+        /// Removes the datapoint from the native model; the managed reference should not be used
+        /// for model access afterwards.
+        /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        [DispId(536870922)]
-        bool Predicate([In][MarshalAs(UnmanagedType.BStr)] string Expression);
+        [DispId(536870923)]
+        void Delete();
+
+        /// <summary>
+        /// Looks up an associated object by name; the accepted names are defined by the native
+        /// model.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(536870938)]
+        [SpecialName]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        IDomBase get_RelatedObject([In][MarshalAs(UnmanagedType.BStr)] string Name);
     }
 }

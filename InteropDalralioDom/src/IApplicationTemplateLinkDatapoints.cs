@@ -19,15 +19,19 @@ namespace InteropDalralioDom
         IDomBase GetObject([In][MarshalAs(UnmanagedType.BStr)] string Path);
 
         [MethodImpl(MethodImplOptions.InternalCall)]
+        [SpecialName]
+        [DispId(536870925)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        string get_Path([In][MarshalAs(UnmanagedType.Interface)] IDomBase Parent = null);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(536870926)]
         [return: MarshalAs(UnmanagedType.BStr)]
         string Format([In][MarshalAs(UnmanagedType.BStr)] string Format = "");
 
         [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName]
-        [DispId(536870925)]
-        [return: MarshalAs(UnmanagedType.BStr)]
-        string get_Path([In][MarshalAs(UnmanagedType.Interface)] IDomBase Parent = null);
+        [DispId(536870922)]
+        bool Predicate([In][MarshalAs(UnmanagedType.BStr)] string Expression);
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         [SpecialName]
@@ -48,10 +52,6 @@ namespace InteropDalralioDom
         [SpecialName]
         [DispId(536870941)]
         void set_UserData([In][MarshalAs(UnmanagedType.BStr)] string Key, [In][MarshalAs(UnmanagedType.Struct)] object pVal);
-
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [DispId(536870922)]
-        bool Predicate([In][MarshalAs(UnmanagedType.BStr)] string Expression);
 
         /// <summary>
         /// DispId -4 is the COM enumerator slot; the custom marshaler adapts it so the collection

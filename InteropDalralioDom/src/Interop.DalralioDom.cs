@@ -149,7 +149,7 @@ namespace InteropDalralioDom
         /// With cObjects of 3 the caller needs room for three items and three cookies, not one.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void CreateNewObjects([MarshalAs(UnmanagedType.Interface), In] IDomBasePrimaryCollection pCollection, [In] uint dwCollectionTypeCookie, [In] uint cObjects, [MarshalAs(UnmanagedType.Interface), In] ref IDomBaseObject ppItems, [In] uint dwItemTypeCookie, [In] ref stdole.DISPPARAMS pInit, [MarshalAs(UnmanagedType.Interface), In] IDomOperationProgress pProgress, out uint pdwInstanceCookies);
+        public virtual extern void CreateNewObjects([MarshalAs(UnmanagedType.Interface), In] IDomBasePrimaryCollection pCollection, [In] uint dwCollectionTypeCookie, [In] uint cObjects, [In, MarshalAs(UnmanagedType.LPArray, ArraySubType = UnmanagedType.Interface, SizeParamIndex = 2)] IDomBaseObject[] ppItems, [In] uint dwItemTypeCookie, [In] ref stdole.DISPPARAMS pInit, [MarshalAs(UnmanagedType.Interface), In] IDomOperationProgress pProgress, [Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 2)] uint[] pdwInstanceCookies);
     }
 
     /// <summary>
