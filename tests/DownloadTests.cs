@@ -171,6 +171,8 @@ namespace Tests
 				ArrayList results = new ArrayList();
 				ImageHelper image = Download( new DownloadPlugIn(), device, results );
 				Assert.Equal( new object[] { 0, 0, 0, 0, 0, 0, S_FALSE }, results.ToArray() );
+				// The standard creator's write-verify procedure alone: no zero-filled record read past the stream's end.
+				Assert.Single( image.Procedures );
 
 				int input = (int)slot["in"], output = (int)slot["out"];
 				// External in/out @0x9100, 10 bytes per object: input (0) without send flag, output (1 << 1).

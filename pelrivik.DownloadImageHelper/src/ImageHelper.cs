@@ -47,17 +47,19 @@ namespace pelrivik.DownloadImageHelper
 				// One interpreter GUID is shared by every procedure read from this stream.
 				Guid currentInterpreter = new Guid(interpreterGuid);
 				
-				// Reads one byte at a time until a read returns zero bytes. The record in progress
-				// when the stream ends is still added, so the last procedure is usually padded
-				// with zeros or stale bytes.
+				// Reads one byte at a time until a read returns zero bytes. A record cut short by
+				// the end of the stream is still added, padded with zeros.
 				do {
                     byte[] procedureData = new byte[Procedure.MaxProcedureLength];
                     for (i = 0; i < Procedure.MaxProcedureLength; i++)
                     {
 						nativeProcedures.RemoteRead(out val, 1, out numRead);
+						if (numRead == 0)
+							break;
                         procedureData[i] = val;
 					}
-					_procedures.Add(new Procedure(currentInterpreter, procedureData));
+					if (i > 0)
+						_procedures.Add(new Procedure(currentInterpreter, procedureData));
 				} while (numRead != 0);
 				
 			}
