@@ -243,6 +243,7 @@ namespace Tests
 				using( DownloadWarningForm form = new DownloadWarningForm() )
 				{
 					form.InitialzeFromVersionInfos( device, new ApplicationProgramVersionInfo( 2, 0xA034, 0x10 ), new ApplicationProgramVersionInfo( 2, 0xA034, 0x11 ), false );
+					Assert.Equal( ApplicationProgramVersionInfo.CompareResults.CaseProjectVNBHigher, new ApplicationProgramVersionInfo( 2, 0xA034, 0x10 ).CompareTo( false, new ApplicationProgramVersionInfo( 2, 0xA034, 0x11 ) ) );
 					Assert.Equal( 13, (int)typeof( DownloadWarningForm ).GetField( "_caseNumber", BindingFlags.Instance | BindingFlags.NonPublic ).GetValue( form ) );
 					Control message = (Control)typeof( DownloadWarningForm ).GetField( "textBoxMessage", BindingFlags.Instance | BindingFlags.NonPublic ).GetValue( form );
 					Assert.Contains( "1.1", message.Text );

@@ -121,11 +121,11 @@ namespace DownloadComponent
             {
                 CompareResult = CompareResults.CaseVNADifferent;
             }
-            else if (VersionB(Version) > VersionB(compareTo.Version))
+            else if (VersionB(Version) < VersionB(compareTo.Version))
             {
                 CompareResult = CompareResults.CaseProjectVNBHigher;
             }
-            else if (VersionB(Version) < VersionB(compareTo.Version))
+            else if (VersionB(Version) > VersionB(compareTo.Version))
             {
                 CompareResult = CompareResults.CaseProjectVNBSmaller;
             }

@@ -92,7 +92,10 @@ namespace MelriVel
     public void ConvertToEIS5()
     {
       if (!_isFloat)
+      {
         Eis5 = (ushort)(_value);
+        _isFloat = true;
+      }
     }
     public override string ToString()
     {

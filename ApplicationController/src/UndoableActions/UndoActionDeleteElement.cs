@@ -37,15 +37,15 @@ namespace ApplicationController.UndoableActions
         {
             if (!AlreadyExecuted())
             {
-                // Removing all links, before deleting this element
-                RemoveAffectedLinks();
-
                 // create in logic
                 IComand deleteCommand = LogicRegistry.LogicComandFactory.CreateDeleteElementComand(_elementToDelete.LogicElement);
                 ComandResult result = deleteCommand.Validate();
 
                 if (result.Result == ComandResult.ResultEnum.Ok)
                 {
+                    // Removing all links, before deleting this element
+                    RemoveAffectedLinks();
+
                     _controller.RemoveWithoutCommand(_elementToDelete);
                     _controller.UpdateLinksConnectorStates();
 
